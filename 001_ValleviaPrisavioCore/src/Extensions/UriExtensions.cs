@@ -1,0 +1,25 @@
+using System;
+
+namespace Vallevia.Prisavio.Core.Extensions
+{
+    public static class UriExtensions
+    {
+        /// <summary>
+        /// Accepts relative strings as well, so most non-empty text counts as valid.
+        /// </summary>
+        public static bool IsValidUriString (string uriString)
+        {
+            Uri result;
+            return Uri.TryCreate(uriString, UriKind.RelativeOrAbsolute, out result);
+        }
+
+        /// <summary>
+        /// Escapes every reserved character, including "/" and ":", so it fits a single part of an
+        /// address, not a whole one.
+        /// </summary>
+        public static string EscapeUriString(string url)
+        {
+            return Uri.EscapeDataString(url);
+        }
+    }
+}

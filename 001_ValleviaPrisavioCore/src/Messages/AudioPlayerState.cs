@@ -1,0 +1,9 @@
+namespace Vallevia.Prisavio.Core.Messages
+{
+    public enum AudioPlayerState
+    {
+        Stopped,
+        Playing,
+        Paused
+    }
+}

@@ -1,0 +1,10 @@
+namespace Vallevia.Prisavio.Core.Messages
+{
+    public enum BookDownloadStatus
+    {
+        Downloaded,
+        Deleted,
+        Downloading,
+        Deleting
+    }
+}

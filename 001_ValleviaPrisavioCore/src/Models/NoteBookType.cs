@@ -1,0 +1,8 @@
+namespace Vallevia.Prisavio.Core.Models
+{
+    public enum NoteBookType
+    {
+        Whiteboard,
+        MaterialImport,
+    }
+}

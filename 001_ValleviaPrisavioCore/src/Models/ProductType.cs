@@ -1,0 +1,14 @@
+namespace Vallevia.Prisavio.Core.Models
+{
+    public enum ProductType
+    {
+        Book,
+        Workbook,
+        Multibook,
+        Notebook,
+        Uma,
+        Excluded,
+        ExamCoach,
+        Demo
+    }
+}

@@ -1,0 +1,9 @@
+namespace Vallevia.Prisavio.Core.Services
+{
+    public interface IErrorLogWriter
+    {
+        string GetErrorLogContent();
+
+        void WriteError(string errorMessage);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Vallevia.Prisavio.Core.Services
+{
+    public interface IJsonStringsQueryService
+    {
+        string Query(string key);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Vallevia.Prisavio.Core.Services.Interfaces
+{
+    public interface IFeedbackService
+    {
+        bool CheckPdfViewCount();
+    }
+}

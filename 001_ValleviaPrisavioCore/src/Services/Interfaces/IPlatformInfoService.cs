@@ -1,0 +1,8 @@
+namespace Vallevia.Prisavio.Core.Services.Interfaces
+{
+    public interface IPlatformInfoService
+    {
+        string GetDeviceInfo();
+    }
+
+}

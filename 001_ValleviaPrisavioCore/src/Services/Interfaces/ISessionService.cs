@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace Vallevia.Prisavio.Core.Services.Interfaces
+{
+    public interface ISessionService
+    {
+        Task Logout();
+
+        bool IsLoggedIn();
+    }
+}

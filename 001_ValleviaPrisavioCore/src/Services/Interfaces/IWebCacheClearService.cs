@@ -1,0 +1,7 @@
+namespace Vallevia.Prisavio.Core.Services.Interfaces
+{
+    public interface IWebCacheClearService
+    {
+        void Clear();
+    }
+}

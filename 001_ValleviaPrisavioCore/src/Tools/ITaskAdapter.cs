@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Vallevia.Prisavio.Core.Tools
+{
+    public interface ITaskAdapter
+    {
+        Task Delay(int duration);
+    }
+}

@@ -1,0 +1,12 @@
+namespace Vallevia.Prisavio.Core.ViewModels.Full
+{
+    public interface IStartView
+    {
+        void ShowLatestProducts();
+        void ShowAllProducts();
+        /// <summary>
+        /// Closes the drawer on the start view.
+        /// </summary>
+        void CloseDrawer();
+    }
+}

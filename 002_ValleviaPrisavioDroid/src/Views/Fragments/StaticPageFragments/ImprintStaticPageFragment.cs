@@ -1,0 +1,28 @@
+using Android.OS;
+using Android.Views;
+using Cirrious.MvvmCross.Droid.Fragging.Fragments;
+using Vallevia.Prisavio.Core.ViewModels.Partial.StaticPages;
+using Vallevia.Prisavio.Droid.Views.Activities;
+
+namespace Vallevia.Prisavio.Droid.Views.Fragments.StaticPageFragments
+{
+    /// <summary>
+    /// Imprint page; the view model comes from the hosting StaticPagesView activity.
+    /// </summary>
+    public class ImprintStaticPageFragment : StaticPageFragment<ImprintPageViewModel>
+    {
+        void SetViewModel()
+        {
+            ViewModel = ((StaticPagesView) Activity).ViewModel.ImprintPage;
+        }
+        
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            // The view model must be set before the binding context and inflation, so the layout
+            // binds to this page.
+            SetViewModel();
+            this.EnsureBindingContextIsSet(savedInstanceState);
+            return base.OnCreateView(inflater, container, savedInstanceState);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using Android.Runtime;
+
+namespace EvviRa.UI.Inspector {
+	/// <summary>
+	/// Carries the panel being prepared; the value is stored as given, null included.
+	/// </summary>
+	public class PreparePropertyInspectorEventArgs : global::System.EventArgs {
+
+		public PreparePropertyInspectorEventArgs (global::EvviRa.UI.Inspector.PropertyInspector p0)
+		{
+			this.p0 = p0;
+		}
+
+
+		global::EvviRa.UI.Inspector.PropertyInspector p0;
+		public global::EvviRa.UI.Inspector.PropertyInspector P0 {
+			get { return p0; }
+		}
+	}
+}
