@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Vallevia.Prisavio.Core.Data.Interfaces;
-using Vallevia.Prisavio.Core.Helpers;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;

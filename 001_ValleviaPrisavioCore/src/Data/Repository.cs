@@ -7,10 +7,8 @@ using System.Threading.Tasks;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Localization;
 using Vallevia.Prisavio.Core.Data.Interfaces;
-using Vallevia.Prisavio.Core.Helpers;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Newtonsoft.Json;
-using Acr.MvvmCross.Plugins.Network.RestClient;
 
 using Vallevia.Prisavio.Core.Models;
 

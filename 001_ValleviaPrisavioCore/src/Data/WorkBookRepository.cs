@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Vallevia.Prisavio.Core.Data.Interfaces;
-using Vallevia.Prisavio.Core.Helpers;
 using Vallevia.Prisavio.Core.Models.Workbook;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 

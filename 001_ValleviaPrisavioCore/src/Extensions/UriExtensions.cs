@@ -7,7 +7,7 @@ namespace Vallevia.Prisavio.Core.Extensions
         /// <summary>
         /// Accepts relative strings as well, so most non-empty text counts as valid.
         /// </summary>
-        public static bool IsValidUriString (string uriString)
+        public static bool IsValidUriString (this string uriString)
         {
             Uri result;
             return Uri.TryCreate(uriString, UriKind.RelativeOrAbsolute, out result);
@@ -17,7 +17,7 @@ namespace Vallevia.Prisavio.Core.Extensions
         /// Escapes every reserved character, including "/" and ":", so it fits a single part of an
         /// address, not a whole one.
         /// </summary>
-        public static string EscapeUriString(string url)
+        public static string EscapeUriString(this string url)
         {
             return Uri.EscapeDataString(url);
         }

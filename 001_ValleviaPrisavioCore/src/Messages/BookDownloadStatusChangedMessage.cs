@@ -1,5 +1,4 @@
 using Cirrious.MvvmCross.Plugins.Messenger;
-using Vallevia.Prisavio.Core.Models.DownloadManager;
 
 namespace Vallevia.Prisavio.Core.Messages
 {

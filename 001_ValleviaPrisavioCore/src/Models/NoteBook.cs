@@ -1,4 +1,3 @@
-using Vallevia.Prisavio.Core.Models.Text;
 using System;
 
 namespace Vallevia.Prisavio.Core.Models

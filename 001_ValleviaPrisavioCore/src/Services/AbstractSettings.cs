@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Vallevia.Prisavio.Core.Logger;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Start;
 using SQLite.Net.Async;

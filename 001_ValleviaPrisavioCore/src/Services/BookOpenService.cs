@@ -425,7 +425,7 @@ namespace Vallevia.Prisavio.Core.Services
             var res = await _downloadManager.Download(finalUrl, finalFile, (url, current, total) => OnPdfDownloadProgress(book, url, current, total));
             // Only a successful result marks the PDF as downloaded and persists it; any other
             // result leaves PdfIsDownloaded unchanged.
-            if (res.ResultType == AdvancedHttpServiceResult.ServiceResultType.Success)
+            if (res.ResultType == AdvancedHttpServiceResult.ServiceResultType.Successful)
             {
                 book.PdfIsDownloaded = true;
                 await _bookRepository.Update(book);

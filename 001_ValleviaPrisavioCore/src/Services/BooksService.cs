@@ -143,7 +143,7 @@ namespace Vallevia.Prisavio.Core.Services
                 }
                 else
                 {
-                    result.Add(new BookItem(b));
+                    result.Add(new BookItem(b, null));
                 }
             }
 

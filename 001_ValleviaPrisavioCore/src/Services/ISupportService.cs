@@ -11,6 +11,7 @@ namespace Vallevia.Prisavio.Core.Services
     [Flags]
     public enum ValidationPartsState
     {
+        None = 0,
         Valid = 0,
         EmailInvalid = 1,
         MessageInvalid = 2

@@ -10,7 +10,6 @@ using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Views;
 using Vallevia.Prisavio.Core.Data.Database.SqLite;
 using Vallevia.Prisavio.Core.Data.Interfaces;
-using Vallevia.Prisavio.Core.Localization;
 using Vallevia.Prisavio.Core.Messages;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.Services.Interfaces;

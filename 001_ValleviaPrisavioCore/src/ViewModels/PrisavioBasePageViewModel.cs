@@ -14,11 +14,6 @@ using System.Windows.Input;
 
 namespace Vallevia.Prisavio.Core.ViewModels
 {
-    public enum Device
-    {
-        Large, Small, Tablet
-    }
-    public enum ViewOrientation { Portrait, Landscape };
     /// <summary>
     /// Shared page behaviour: login state, connectivity, and message subscriptions that are set up
     /// in InitFromBundle and released in BeforeClose.

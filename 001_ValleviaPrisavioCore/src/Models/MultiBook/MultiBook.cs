@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Exceptions;
-using Vallevia.Prisavio.Core.Models.DownloadManager;
 using Vallevia.Prisavio.Core.Services;
-using Vallevia.Prisavio.Core.Services.Database;
 using Newtonsoft.Json;
 
 namespace Vallevia.Prisavio.Core.Models.MultiBook

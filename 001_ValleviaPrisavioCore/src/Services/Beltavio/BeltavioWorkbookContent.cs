@@ -1,6 +1,5 @@
 using System;
 using Vallevia.Prisavio.Core.Models;
-using Vallevia.Prisavio.Core.Models.Text;
 using Vallevia.Prisavio.Core.Models.Workbook;
 using Vallevia.Prisavio.Core.ViewModels.Full;
 using Beltavio.Core;

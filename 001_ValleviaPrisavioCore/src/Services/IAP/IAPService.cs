@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using Cirrious.CrossCore.Exceptions;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.Services.Json;
-using Vallevia.Prisavio.Core.Services.Mvx;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Messages;

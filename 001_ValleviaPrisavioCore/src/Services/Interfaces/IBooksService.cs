@@ -40,6 +40,6 @@ namespace Vallevia.Prisavio.Core.Services.Interfaces
 
         Task SetIsMine(BookApi book, Book.BookType bookType);
 
-        Task SetIsExcludedStatus(int id, bool status);
+        Task SetIsExcludedStatus(int id, bool isExcluded);
     }
 }

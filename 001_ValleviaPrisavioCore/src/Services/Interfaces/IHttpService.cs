@@ -10,7 +10,7 @@ namespace Vallevia.Prisavio.Core.Services.Interfaces
         /// <summary>
         /// With skipAuthentication set, the request is sent without the authentication step.
         /// </summary>
-        Task<HttpResult> Get(Uri uri, CancellationToken token, bool skipAuthentication = false);
+        Task<HttpResult> Get(Uri uri, CancellationToken token = default, bool skipAuthentication = false);
         /// <summary>
         /// Same as Get, but sends the given string as the request body.
         /// </summary>
@@ -18,7 +18,7 @@ namespace Vallevia.Prisavio.Core.Services.Interfaces
         Task<string> Download(Uri uri, string targetFolder, CancellationToken token);
         Task<string> DownloadToLocalPath(Uri uri, string targetFile, CancellationToken token);
 
-        Task<string> GetString(Uri uri, CancellationToken token);
+        Task<string> GetString(Uri uri, CancellationToken token = default);
         Task<byte[]> GetBytes(Uri uri, CancellationToken token);
     }
 }

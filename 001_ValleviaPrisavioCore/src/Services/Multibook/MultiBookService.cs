@@ -199,7 +199,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
             {
                 // Recursive delete is needed because the unzipped content holds nested folders,
                 // for example the single wrapper folder handled above.
-                _fileStore.DeleteFolder(path, recursively: true);
+                _fileStore.DeleteFolder(path, recursive: true);
             }
             if (_fileStore.Exists(zipMultiBookAssetsFilename))
             {

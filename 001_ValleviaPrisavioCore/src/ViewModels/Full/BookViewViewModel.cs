@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
-using Vallevia.Prisavio.Core.Constants;
 using Vallevia.Prisavio.Core.Data;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Messages;

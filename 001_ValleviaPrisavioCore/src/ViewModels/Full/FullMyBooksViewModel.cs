@@ -8,12 +8,10 @@ using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Data;
 using Vallevia.Prisavio.Core.Messages;
-using Vallevia.Prisavio.Core.Messages.Sync;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Partial;
-using Vallevia.Prisavio.Core.ViewModels.Partial.Sync;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Beltavio.Core;
 

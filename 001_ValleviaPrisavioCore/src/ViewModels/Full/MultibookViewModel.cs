@@ -12,12 +12,11 @@ using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Extensions;
 using Vallevia.Prisavio.Core.Manager;
 using Vallevia.Prisavio.Core.Messages;
-using Vallevia.Prisavio.Core.Models.Book;
+using static Vallevia.Prisavio.Core.Models.Book;
 using Vallevia.Prisavio.Core.Models.MultiBook;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Vallevia.Prisavio.Core.Services.Multibook;
 using Vallevia.Prisavio.Core.Services.Uma;
-using Vallevia.Prisavio.Core.ViewModels.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Items;
 
 namespace Vallevia.Prisavio.Core.ViewModels.Full

@@ -9,7 +9,6 @@ using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.ViewModels.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Items;
 
 #endregion

@@ -68,7 +68,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.BookItem.ExcludeCommand.Execute();
+                            this.BookItem.ExcludeCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -81,7 +81,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.BookItem.IncludeCommand.Execute();
+                            this.BookItem.IncludeCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -102,7 +102,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.BookItem.DownloadCommand.Execute();
+                            this.BookItem.DownloadCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -127,7 +127,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.DeleteCommand.Execute();
+                            this.Item.DeleteCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -142,7 +142,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.OpenCommand.Execute();
+                            this.Item.OpenCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -161,7 +161,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.UnlockCommand.Execute();
+                            this.Item.UnlockCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -176,7 +176,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.ShareCommand.Execute();
+                            this.Item.ShareCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -191,7 +191,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.RenameCommand.Execute();
+                            this.Item.RenameCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }
@@ -217,7 +217,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 return new MvxCommand(
                     () =>
                         {
-                            this.Item.TogglePdfVersionCommand.Execute();
+                            this.Item.TogglePdfVersionCommand.Execute(null);
                             this.SendUnselectedMessage();
                         });
             }

@@ -197,7 +197,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
         {
             if (message.Action == BookAction.Unlocked)
             {
-                this.CloseCommand.Execute();
+                this.CloseCommand.Execute(null);
             }
 
             if (message.Action != BookAction.Selected)
@@ -209,7 +209,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
             // the panel, so a second tap acts as a toggle.
             if (message.Product == null || (this.OptionsProductExists && this.OptionsProduct.Item == message.Product))
             {
-                this.HideOptionsProductCommand.Execute();
+                this.HideOptionsProductCommand.Execute(null);
                 return;
             }
 

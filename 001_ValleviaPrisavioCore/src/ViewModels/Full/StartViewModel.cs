@@ -17,11 +17,9 @@ using Vallevia.Prisavio.Core.Messages;
 using Vallevia.Prisavio.Core.Models;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.Services.Tracking;
 using Vallevia.Prisavio.Core.Tools;
 using Vallevia.Prisavio.Core.ViewModels.Dialogs;
 using Vallevia.Prisavio.Core.ViewModels.Partial;
-using Vallevia.Prisavio.Core.ViewModels.Partial.Networking;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Start;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;
 

@@ -3,7 +3,6 @@
 using System;
 using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Models.Workbook;
-using Vallevia.Prisavio.Core.ViewModels.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Items;
 
 #endregion

@@ -9,15 +9,12 @@ using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Plugins.File;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.ViewModels;
-using Combine;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Messages;
 using Vallevia.Prisavio.Core.Models.Workbook;
-using Vallevia.Prisavio.Core.Partial;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Beltavio;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.Utils;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Workbook;
 using Beltavio.Core;
 
@@ -785,7 +782,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 			// deleted note afterwards.
 			var currentNoteIndex = NoteEdit.Notes.IndexOf (note);
 
-			await _workbookService.RemoveNotes (note.Id);
+			await _workbookService.RemoveNotes (new[] { note.Id });
 			await GetNotesForExercise ();
 
 			// For example, deleting the third of three notes gives min(2 - 1, 2) = 1, the new last

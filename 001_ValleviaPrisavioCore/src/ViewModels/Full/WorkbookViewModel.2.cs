@@ -1,27 +1,16 @@
 using System;
 using Cirrious.MvvmCross.ViewModels;
 using System.Threading.Tasks;
-using Vallevia.Prisavio.Core.Workbook.Parser;
 using System.Net.Http;
 using Newtonsoft.Json;
-using Vallevia.Prisavio.Core.ViewModels.Full.Activities;
 using Vallevia.Prisavio.Core.Models.Workbook;
 using Vallevia.Prisavio.Core.Models;
-using Vallevia.Prisavio.Core.Workbook;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Workbook;
-using Vallevia.Prisavio.Core.Utils;
-using Vallevia.Prisavio.Core.Interfaces;
-using Vallevia.Prisavio.Core.Utils.Tracking;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using Vallevia.Prisavio.Core.Messenger.Lifecycle;
-using Vallevia.Prisavio.Core.Commands;
-using Vallevia.Prisavio.Core.Interfaces.Services;
 using Cirrious.MvvmCross.Localization;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Plugins.File;
 using HtmlAgilityPack;
-using Vallevia.Prisavio.Core.ViewModels.Partial.UnlockParts;
-using Vallevia.Prisavio.Core.ViewModels.Partial.Navigation;
 
 namespace Vallevia.Prisavio.Core.ViewModels.Full
 {

@@ -1,7 +1,4 @@
-using Vallevia.Prisavio.Core.Messenger.Navigation;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using Vallevia.Prisavio.Core.Interfaces.Services;
-using Vallevia.Prisavio.Core.Utils;
 
 namespace Vallevia.Prisavio.Core.ViewModels.Items
 {

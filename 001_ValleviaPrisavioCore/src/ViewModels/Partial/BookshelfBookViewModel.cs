@@ -2,8 +2,6 @@ using Vallevia.Prisavio.Core.Data;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Messages;
 using Vallevia.Prisavio.Core.Models;
-using Vallevia.Prisavio.Core.Resources;
-using Vallevia.Prisavio.Core.RestModels.DataTransfer;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Cirrious.MvvmCross.Localization;

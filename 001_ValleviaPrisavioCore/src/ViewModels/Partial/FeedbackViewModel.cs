@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using System.Text;
 using System.Windows.Input;
 using Cirrious.MvvmCross.ViewModels;
-using Vallevia.Prisavio.Core.RestModels.DataTransfer;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Common.Core.Resources;
 

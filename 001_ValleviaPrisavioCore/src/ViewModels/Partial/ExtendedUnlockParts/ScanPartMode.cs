@@ -1,4 +1,3 @@
-using Vallevia.Prisavio.Core.Interfaces.Services;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.CrossCore.Platform;
 

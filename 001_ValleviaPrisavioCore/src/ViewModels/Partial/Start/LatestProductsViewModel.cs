@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Vallevia.Prisavio.Core.Data;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.ViewModels.Partial.Messages;
-using Cirrious.CrossCore.Core;
 
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;

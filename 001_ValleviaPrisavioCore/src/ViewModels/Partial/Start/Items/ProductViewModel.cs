@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 using Cirrious.CrossCore;
-using Cirrious.CrossCore.Core;
 using Cirrious.MvvmCross.Localization;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.MvvmCross.ViewModels;
