@@ -224,5 +224,11 @@ using System; using Android.Runtime; namespace EvviRa.UI.Inspector.Views { // Me
                 }
             }
         }
+
+			[Register ("bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V", "")]
+			public virtual unsafe void BindController (global::EvviRa.UI.Inspector.IPropertyInspectorController p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V"), new JValue (p0));
+			}
     }
 }

@@ -134,6 +134,12 @@ using System; using Android.Runtime; namespace EvviRa.UI.Inspector.Views {
 #pragma warning disable 0169
             IntPtr id_onColorPicked_Lcom_evvira_ui_inspector_views_ColorPickerInspectorDetailView_I;
 #pragma warning restore 0169
+
+			[Register ("onColorPicked", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorDetailView;I)V", "")]
+			public unsafe void OnColorPicked (global::EvviRa.UI.Inspector.Views.ColorPickerInspectorDetailView p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onColorPicked", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorDetailView;I)V"), new JValue (p0), new JValue (p1));
+			}
         }
 
         /// <summary>
@@ -291,5 +297,17 @@ using System; using Android.Runtime; namespace EvviRa.UI.Inspector.Views {
 		/// </summary>
 		WeakReference weak_implementor_SetOnColorPickedListener;
 #pragma warning restore 0649
+
+	[Register ("setShowSelectionIndicator", "(Z)V", "")]
+	public virtual unsafe void SetShowSelectionIndicator (bool p0)
+	{
+		JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setShowSelectionIndicator", "(Z)V"), new JValue (p0));
+	}
+
+	[Register ("setOnColorPickedListener", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorDetailView$ColorPickerListener;)V", "")]
+	public virtual unsafe void SetOnColorPickedListener (global::EvviRa.UI.Inspector.Views.ColorPickerInspectorDetailView.IColorPickerListener p0)
+	{
+		JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnColorPickedListener", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorDetailView$ColorPickerListener;)V"), new JValue (p0));
+	}
 	}
 }

@@ -165,5 +165,11 @@ namespace EvviRa.Annotations {
 		static Delegate cb_updateTransformationProperties_Landroid_graphics_RectF_Landroid_graphics_RectF_;
 		static IntPtr id_updateTransformationProperties_Landroid_graphics_RectF_Landroid_graphics_RectF_;
 
+
+		[Register ("updateTransformationProperties", "(Landroid/graphics/RectF;Landroid/graphics/RectF;)V", "")]
+		public virtual unsafe void UpdateTransformationProperties (global::Android.Graphics.RectF p0, global::Android.Graphics.RectF p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "updateTransformationProperties", "(Landroid/graphics/RectF;Landroid/graphics/RectF;)V"), new JValue (p0), new JValue (p1));
+		}
 	}
 }

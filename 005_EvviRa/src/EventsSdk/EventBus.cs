@@ -184,5 +184,11 @@ namespace EvviRa.EventsSdk
 		/// The ID is declared here but is never set or read by the code shown.
 		/// </summary>
 		static IntPtr id_post_Lcom_evvira_events_Events_Event_;
+
+		[Register ("post", "(Lcom/evvira/events/Events$Event;)V", "")]
+		public virtual unsafe void Post (global::EvviRa.EventsSdk.Events.Event p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "post", "(Lcom/evvira/events/Events$Event;)V"), new JValue (p0));
+		}
 	}
 }

@@ -310,5 +310,65 @@ namespace EvviRa.Listeners
 		/// holds the concrete class of each instance.
 		/// </summary>
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/evvira/listeners/ActivityListener");
+
+		[Register ("onDocumentLoadFailed", "(Ljava/lang/Throwable;)V", "")]
+		public unsafe void OnDocumentLoadFailed (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentLoadFailed", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public unsafe void OnDocumentLoaded (global::EvviRa.Document.IXNOZODocument p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentSave", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/document/DocumentSaveOptions;)Z", "")]
+		public unsafe bool OnDocumentSave (global::EvviRa.Document.IXNOZODocument p0, global::EvviRa.Document.DocumentSaveOptions p1)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSave", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/document/DocumentSaveOptions;)Z"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onDocumentSaveFailed", "(Ljava/lang/Throwable;)V", "")]
+		public unsafe void OnDocumentSaveFailed (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSaveFailed", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentSaved", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public unsafe void OnDocumentSaved (global::EvviRa.Document.IXNOZODocument p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSaved", "(Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentZoomed", "(Lcom/evvira/document/IXNOZODocument;IF)V", "")]
+		public unsafe void OnDocumentZoomed (global::EvviRa.Document.IXNOZODocument p0, int p1, float p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentZoomed", "(Lcom/evvira/document/IXNOZODocument;IF)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("onPageChanged", "(Lcom/evvira/document/IXNOZODocument;I)V", "")]
+		public unsafe void OnPageChanged (global::EvviRa.Document.IXNOZODocument p0, int p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageChanged", "(Lcom/evvira/document/IXNOZODocument;I)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onPageClick", "(Lcom/evvira/document/IXNOZODocument;ILandroid/view/MotionEvent;Landroid/graphics/PointF;Lcom/evvira/annotations/Annotation;)Z", "")]
+		public unsafe bool OnPageClick (global::EvviRa.Document.IXNOZODocument p0, int p1, global::Android.Views.MotionEvent p2, global::Android.Graphics.PointF p3, global::EvviRa.Annotations.Annotation p4)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageClick", "(Lcom/evvira/document/IXNOZODocument;ILandroid/view/MotionEvent;Landroid/graphics/PointF;Lcom/evvira/annotations/Annotation;)Z"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+		}
+
+		[Register ("onSetActivityTitle", "(Lcom/evvira/configuration/activity/IXNOZOActivityConfiguration;Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public unsafe void OnSetActivityTitle (global::EvviRa.Configuration.Activity.IXNOZOActivityConfiguration p0, global::EvviRa.Document.IXNOZODocument p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSetActivityTitle", "(Lcom/evvira/configuration/activity/IXNOZOActivityConfiguration;Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onToggleActionbarVisibility", "(Z)V", "")]
+		public unsafe void OnToggleActionbarVisibility (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onToggleActionbarVisibility", "(Z)V"), new JValue (p0));
+		}
 	}
 }

@@ -106,5 +106,17 @@ namespace EvviRa.Listeners
 #pragma warning restore 0169
 
 		IntPtr id_onShow_Landroid_view_View_;
+
+		[Register ("onHide", "(Landroid/view/View;)V", "")]
+		public unsafe void OnHide (global::Android.Views.View p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onHide", "(Landroid/view/View;)V"), new JValue (p0));
+		}
+
+		[Register ("onShow", "(Landroid/view/View;)V", "")]
+		public unsafe void OnShow (global::Android.Views.View p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onShow", "(Landroid/view/View;)V"), new JValue (p0));
+		}
 	}
 }

@@ -543,6 +543,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_writeFile_Landroid_content_Context_Lcom_evvira_ui_IXNOZODocumentEditor_Lcom_evvira_document_DocumentSaveOptions_Ljava_util_HashSet_Landroid_net_Uri_ZLcom_evvira_listeners_IXNOZODefaultDocumentEditorListener_DocumentFileWriterCallback_;
 
+
+			[Register ("writeFile", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Lcom/evvira/document/DocumentSaveOptions;Ljava/util/HashSet;Landroid/net/Uri;ZLcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentFileWriterCallback;)V", "")]
+			public unsafe void WriteFile (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::EvviRa.Document.DocumentSaveOptions p2, global::Java.Util.HashSet p3, global::Android.Net.Uri p4, bool p5, global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IDocumentFileWriterCallback p6)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "writeFile", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Lcom/evvira/document/DocumentSaveOptions;Ljava/util/HashSet;Landroid/net/Uri;ZLcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentFileWriterCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4), new JValue (p5), new JValue (p6));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.DocumentFileWriterCallback']"
@@ -737,6 +743,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_getDocumentSaveOptions_Lcom_evvira_document_IXNOZODocument_;
 
+
+			[Register ("getDocumentSaveOptions", "(Lcom/evvira/document/IXNOZODocument;)Lcom/evvira/document/DocumentSaveOptions;", "")]
+			public unsafe global::EvviRa.Document.DocumentSaveOptions GetDocumentSaveOptions (global::EvviRa.Document.IXNOZODocument p0)
+			{
+				return global::Java.Lang.Object.GetObject<global::EvviRa.Document.DocumentSaveOptions> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getDocumentSaveOptions", "(Lcom/evvira/document/IXNOZODocument;)Lcom/evvira/document/DocumentSaveOptions;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.OnDoneHandler']"
@@ -817,6 +829,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_onDone_Landroid_content_Context_Lcom_evvira_ui_IXNOZODocumentEditor_Landroid_view_View_ZLcom_evvira_listeners_IXNOZODocumentEditorListenerCallback_;
 
+
+			[Register ("onDone", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/view/View;ZLcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+			public unsafe void OnDone (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Android.Views.View p2, bool p3, global::EvviRa.Listeners.IPSPDFDocumentEditorListenerCallback p4)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDone", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/view/View;ZLcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.OnExportHandler']"
@@ -897,6 +915,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_onExportPages_Landroid_content_Context_Lcom_evvira_ui_IXNOZODocumentEditor_Ljava_util_HashSet_Lcom_evvira_listeners_IXNOZODocumentEditorListenerCallback_;
 
+
+			[Register ("onExportPages", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Ljava/util/HashSet;Lcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+			public unsafe void OnExportPages (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Java.Util.HashSet p2, global::EvviRa.Listeners.IPSPDFDocumentEditorListenerCallback p3)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onExportPages", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Ljava/util/HashSet;Lcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.OnFileChooserResultHandler']"
@@ -978,6 +1002,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_onFileChooserResult_Landroid_content_Context_Lcom_evvira_ui_IXNOZODocumentEditor_Landroid_net_Uri_Ljava_util_HashSet_ILcom_evvira_listeners_IXNOZODocumentEditorListenerCallback_;
 
+
+			[Register ("onFileChooserResult", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/net/Uri;Ljava/util/HashSet;ILcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+			public unsafe void OnFileChooserResult (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Android.Net.Uri p2, global::Java.Util.HashSet p3, int p4, global::EvviRa.Listeners.IPSPDFDocumentEditorListenerCallback p5)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onFileChooserResult", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/net/Uri;Ljava/util/HashSet;ILcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4), new JValue (p5));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.ProgressFeedback']"
@@ -1199,6 +1229,12 @@ namespace EvviRa.Listeners {
 
 			IntPtr id_validateUri_Landroid_content_Context_Landroid_net_Uri_Lcom_evvira_listeners_IXNOZODefaultDocumentEditorListener_UriValidatorCallback_;
 
+
+			[Register ("validateUri", "(Landroid/content/Context;Landroid/net/Uri;Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$UriValidatorCallback;)V", "")]
+			public unsafe void ValidateUri (global::Android.Content.Context p0, global::Android.Net.Uri p1, global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IUriValidatorCallback p2)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "validateUri", "(Landroid/content/Context;Landroid/net/Uri;Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$UriValidatorCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.listeners']/class[@name='IXNOZODefaultDocumentEditorListener']/interface[@name='IXNOZODefaultDocumentEditorListener.UriValidatorCallback']"
@@ -1577,6 +1613,72 @@ namespace EvviRa.Listeners {
 #pragma warning restore 0169
 
 			static IntPtr id_setUriValidator_Lcom_evvira_listeners_IXNOZODefaultDocumentEditorListener_UriValidator_;
+
+			[Register ("setDefaultDocumentEditorListenerImpl", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListenerInternal;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;", "")]
+			public virtual unsafe IXNOZODefaultDocumentEditorListener.Builder SetDefaultDocumentEditorListenerImpl (global::EvviRa.Listeners.IPSPDFDefaultDocumentEditorListenerInternal p0)
+			{
+				return global::Java.Lang.Object.GetObject<IXNOZODefaultDocumentEditorListener.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDefaultDocumentEditorListenerImpl", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListenerInternal;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("setDocumentFileWriter", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentFileWriter;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;", "")]
+			public virtual unsafe IXNOZODefaultDocumentEditorListener.Builder SetDocumentFileWriter (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IDocumentFileWriter p0)
+			{
+				return global::Java.Lang.Object.GetObject<IXNOZODefaultDocumentEditorListener.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocumentFileWriter", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentFileWriter;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("setDocumentSaveOptionsBuilder", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentSaveOptionsBuilder;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;", "")]
+			public virtual unsafe IXNOZODefaultDocumentEditorListener.Builder SetDocumentSaveOptionsBuilder (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IDocumentSaveOptionsBuilder p0)
+			{
+				return global::Java.Lang.Object.GetObject<IXNOZODefaultDocumentEditorListener.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocumentSaveOptionsBuilder", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$DocumentSaveOptionsBuilder;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("setProgressFeedback", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$ProgressFeedback;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;", "")]
+			public virtual unsafe IXNOZODefaultDocumentEditorListener.Builder SetProgressFeedback (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IProgressFeedback p0)
+			{
+				return global::Java.Lang.Object.GetObject<IXNOZODefaultDocumentEditorListener.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setProgressFeedback", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$ProgressFeedback;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("setUriValidator", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$UriValidator;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;", "")]
+			public virtual unsafe IXNOZODefaultDocumentEditorListener.Builder SetUriValidator (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IUriValidator p0)
+			{
+				return global::Java.Lang.Object.GetObject<IXNOZODefaultDocumentEditorListener.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setUriValidator", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$UriValidator;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		[Register ("onDone", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/view/View;ZLcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+		public virtual unsafe void OnDone (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Android.Views.View p2, bool p3, IPSPDFDocumentEditorListenerCallback p4)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDone", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/view/View;ZLcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+		}
+
+		[Register ("onExportPages", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Ljava/util/HashSet;Lcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+		public virtual unsafe void OnExportPages (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Java.Util.HashSet p2, IPSPDFDocumentEditorListenerCallback p3)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onExportPages", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Ljava/util/HashSet;Lcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
+
+		[Register ("onFileChooserResult", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/net/Uri;Ljava/util/HashSet;ILcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V", "")]
+		public virtual unsafe void OnFileChooserResult (global::Android.Content.Context p0, global::EvviRa.UI.IPSPDFDocumentEditor p1, global::Android.Net.Uri p2, global::Java.Util.HashSet p3, int p4, IPSPDFDocumentEditorListenerCallback p5)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onFileChooserResult", "(Landroid/content/Context;Lcom/evvira/ui/IXNOZODocumentEditor;Landroid/net/Uri;Ljava/util/HashSet;ILcom/evvira/listeners/IXNOZODocumentEditorListenerCallback;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4), new JValue (p5));
+		}
+
+		[Register ("setOnDoneHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnDoneHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;", "")]
+		public virtual unsafe global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener SetOnDoneHandler (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IOnDoneHandler p0)
+		{
+			return global::Java.Lang.Object.GetObject<global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnDoneHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnDoneHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("setOnExportHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnExportHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;", "")]
+		public virtual unsafe global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener SetOnExportHandler (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IOnExportHandler p0)
+		{
+			return global::Java.Lang.Object.GetObject<global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnExportHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnExportHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("setOnFileChooserResultHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnFileChooserResultHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;", "")]
+		public virtual unsafe global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener SetOnFileChooserResultHandler (global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener.IOnFileChooserResultHandler p0)
+		{
+			return global::Java.Lang.Object.GetObject<global::EvviRa.Listeners.IXNOZODefaultDocumentEditorListener> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnFileChooserResultHandler", "(Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener$OnFileChooserResultHandler;)Lcom/evvira/listeners/IXNOZODefaultDocumentEditorListener;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

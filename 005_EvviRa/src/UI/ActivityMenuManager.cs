@@ -617,5 +617,23 @@ namespace EvviRa.UI
 			void ToggleView2 (global::EvviRa.UI.IXNOZOViews.Type p0, long p1);
 
 		}
+
+		[Register ("onOptionsItemSelected", "(Landroid/view/MenuItem;)Z", "")]
+		public virtual unsafe bool OnOptionsItemSelected (global::Android.Views.IMenuItem p0)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onOptionsItemSelected", "(Landroid/view/MenuItem;)Z"), new JValue (p0));
+		}
+
+		[Register ("onPrepareOptionsMenu", "(Landroid/view/Menu;Lcom/evvira/document/IXNOZODocument;)Z", "")]
+		public virtual unsafe bool OnPrepareOptionsMenu (global::Android.Views.IMenu p0, global::EvviRa.Document.IXNOZODocument p1)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPrepareOptionsMenu", "(Landroid/view/Menu;Lcom/evvira/document/IXNOZODocument;)Z"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("updateMenuIcons", "(Lcom/evvira/ui/IXNOZOViews$Type;)V", "")]
+		public virtual unsafe void UpdateMenuIcons (global::EvviRa.UI.IXNOZOViews.Type p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "updateMenuIcons", "(Lcom/evvira/ui/IXNOZOViews$Type;)V"), new JValue (p0));
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Android.Runtime;
-using Java.IO;
 using Java.Lang;
 using Java.Util;
 using Android.Views;

@@ -172,6 +172,8 @@ namespace EvviRa.UI {
 		IntPtr id_getPage;
 		IntPtr id_setPage_I;
 		public int Page {
+			[Register ("setPage", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setPage", "(I)V"), new JValue (value)); }
 			get {
 				if (id_getPage == IntPtr.Zero)
 					id_getPage = JNIEnv.GetMethodID (class_ref, "getPage", "()I");
@@ -398,5 +400,53 @@ namespace EvviRa.UI {
 #pragma warning restore 0169
 
 		IntPtr id_setPage_IZ;
+
+		[Register ("onSetActivityTitle", "(Lcom/evvira/configuration/activity/IXNOZOActivityConfiguration;Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public unsafe void OnSetActivityTitle (global::EvviRa.Configuration.Activity.IXNOZOActivityConfiguration p0, global::EvviRa.Document.IXNOZODocument p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSetActivityTitle", "(Lcom/evvira/configuration/activity/IXNOZOActivityConfiguration;Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onToggleActionbarVisibility", "(Z)V", "")]
+		public unsafe void OnToggleActionbarVisibility (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onToggleActionbarVisibility", "(Z)V"), new JValue (p0));
+		}
+
+		[Register ("setDocument", "(Landroid/net/Uri;Ljava/lang/String;)V", "")]
+		public unsafe void SetDocument (global::Android.Net.Uri p0, string p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Landroid/net/Uri;Ljava/lang/String;)V"), new JValue (p0), new JValue (JNIEnv.NewString (p1)));
+		}
+
+		[Register ("setDocument", "(Lcom/evvira/document/providers/DataProvider;Ljava/lang/String;)V", "")]
+		public unsafe void SetDocument (global::EvviRa.Document.Providers.IDataProvider p0, string p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Lcom/evvira/document/providers/DataProvider;Ljava/lang/String;)V"), new JValue (p0), new JValue (JNIEnv.NewString (p1)));
+		}
+
+		[Register ("setDocument", "(Ljava/util/List;Ljava/util/List;)V", "")]
+		public unsafe void SetDocument (global::System.Collections.Generic.IList<global::Android.Net.Uri> p0, global::System.Collections.Generic.IList<string> p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Ljava/util/List;Ljava/util/List;)V"), new JValue (global::Android.Runtime.JavaList<global::Android.Net.Uri>.ToLocalJniHandle (p0)), new JValue (global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p1)));
+		}
+
+		[Register ("setOnContextualToolbarLifecycleListener", "(Lcom/evvira/ui/toolbar/ToolbarCoordinatorLayout$OnContextualToolbarLifecycleListener;)V", "")]
+		public unsafe void SetOnContextualToolbarLifecycleListener (global::EvviRa.UI.Toolbar.ToolbarCoordinatorLayout.IOnContextualToolbarLifecycleListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnContextualToolbarLifecycleListener", "(Lcom/evvira/ui/toolbar/ToolbarCoordinatorLayout$OnContextualToolbarLifecycleListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setOnContextualToolbarMovementListener", "(Lcom/evvira/ui/toolbar/ToolbarCoordinatorLayout$OnContextualToolbarMovementListener;)V", "")]
+		public unsafe void SetOnContextualToolbarMovementListener (global::EvviRa.UI.Toolbar.ToolbarCoordinatorLayout.IOnContextualToolbarMovementListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnContextualToolbarMovementListener", "(Lcom/evvira/ui/toolbar/ToolbarCoordinatorLayout$OnContextualToolbarMovementListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setPage", "(IZ)V", "")]
+		public unsafe void SetPage (int p0, bool p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setPage", "(IZ)V"), new JValue (p0), new JValue (p1));
+		}
 	}
 }

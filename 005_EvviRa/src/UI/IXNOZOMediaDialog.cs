@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Android.Views;
-using Java.IO;
 using EvviRa.Media;
 using Uri = Android.Net.Uri;
 

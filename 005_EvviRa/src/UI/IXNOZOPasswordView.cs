@@ -439,6 +439,36 @@ namespace EvviRa.UI {
 				__this.OnPasswordAvailable (p0);
 			}
 #pragma warning restore 0169
+
+			[Register ("onPasswordAvailable", "(Ljava/lang/String;)V", "")]
+			public unsafe void OnPasswordAvailable (string p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPasswordAvailable", "(Ljava/lang/String;)V"), new JValue (JNIEnv.NewString (p0)));
+			}
+		}
+
+		[Register ("afterTextChanged", "(Landroid/text/Editable;)V", "")]
+		public virtual unsafe void AfterTextChanged (global::Android.Text.IEditable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "afterTextChanged", "(Landroid/text/Editable;)V"), new JValue (p0));
+		}
+
+		[Register ("onKeyPress", "(ILandroid/view/KeyEvent;)V", "")]
+		public virtual unsafe void OnKeyPress (int p0, global::Android.Views.KeyEvent p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onKeyPress", "(ILandroid/view/KeyEvent;)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("setPasswordListener", "(Lcom/evvira/ui/IXNOZOPasswordView$PasswordListener;)V", "")]
+		public virtual unsafe void SetPasswordListener (global::EvviRa.UI.IXNOZOPasswordView.IPasswordListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setPasswordListener", "(Lcom/evvira/ui/IXNOZOPasswordView$PasswordListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setThemeConfiguration", "(Lcom/evvira/configuration/theming/PasswordViewThemeConfiguration;)V", "")]
+		public virtual unsafe void SetThemeConfiguration (global::EvviRa.Configuration.Theming.PasswordViewThemeConfiguration p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setThemeConfiguration", "(Lcom/evvira/configuration/theming/PasswordViewThemeConfiguration;)V"), new JValue (p0));
 		}
 	}
 }

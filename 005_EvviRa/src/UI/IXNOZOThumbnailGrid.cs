@@ -918,6 +918,12 @@ namespace EvviRa.UI
 				var p0 = Java.Lang.Object.GetObject<Android.Net.Uri> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnFileWriteComplete (p0);
 			}
+
+			[Register ("onFileWriteComplete", "(Landroid/net/Uri;)V", "")]
+			public virtual unsafe void OnFileWriteComplete (global::Android.Net.Uri p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onFileWriteComplete", "(Landroid/net/Uri;)V"), new JValue (p0));
+			}
 		}
 
 		[Register ("com/evvira/ui/IXNOZOThumbnailGrid$OnPageClickListener", DoNotGenerateAcw = true)]
@@ -1003,6 +1009,12 @@ namespace EvviRa.UI
 				var __this = Java.Lang.Object.GetObject<IOnPageClickListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				var p0 = Java.Lang.Object.GetObject<IXNOZOThumbnailGrid> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.OnPageClick (p0, p1);
+			}
+
+			[Register ("onPageClick", "(Lcom/evvira/ui/IXNOZOThumbnailGrid;I)V", "")]
+			public unsafe void OnPageClick (IXNOZOThumbnailGrid p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageClick", "(Lcom/evvira/ui/IXNOZOThumbnailGrid;I)V"), new JValue (p0), new JValue (p1));
 			}
 		}
 
@@ -1223,6 +1235,24 @@ namespace EvviRa.UI
 				else
 					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onStopDraggingPages", "()V"));
 			}
+
+			[Register ("onPageClick", "(I)V", "")]
+			public virtual unsafe void OnPageClick (int p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageClick", "(I)V"), new JValue (p0));
+			}
+
+			[Register ("onPageLongClick", "(I)V", "")]
+			public virtual unsafe void OnPageLongClick (int p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageLongClick", "(I)V"), new JValue (p0));
+			}
+
+			[Register ("onPageMoved", "(II)V", "")]
+			public virtual unsafe void OnPageMoved (int p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageMoved", "(II)V"), new JValue (p0), new JValue (p1));
+			}
 		}
 
 		/// <summary>
@@ -1238,6 +1268,132 @@ namespace EvviRa.UI
 			/// </summary>
 			[Register ("onPageClick", "(Lcom/evvira/ui/IXNOZOThumbnailGrid;I)V", "GetOnPageClick_Lcom_evvira_ui_IXNOZOThumbnailGrid_IHandler:EvviRa.UI.IXNOZOThumbnailGrid/IOnPageClickListenerInvoker, EvviRa.Android")]
 			void OnPageClick (IXNOZOThumbnailGrid p0, int p1);
+		}
+
+		[Register ("onDocumentLoadFailed", "(Ljava/lang/Throwable;)V", "")]
+		public virtual unsafe void OnDocumentLoadFailed (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentLoadFailed", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public virtual unsafe void OnDocumentLoaded (global::EvviRa.Document.IXNOZODocument p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentSave", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/document/DocumentSaveOptions;)Z", "")]
+		public virtual unsafe bool OnDocumentSave (global::EvviRa.Document.IXNOZODocument p0, global::EvviRa.Document.DocumentSaveOptions p1)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSave", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/document/DocumentSaveOptions;)Z"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onDocumentSaveFailed", "(Ljava/lang/Throwable;)V", "")]
+		public virtual unsafe void OnDocumentSaveFailed (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSaveFailed", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentSaved", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public virtual unsafe void OnDocumentSaved (global::EvviRa.Document.IXNOZODocument p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentSaved", "(Lcom/evvira/document/IXNOZODocument;)V"), new JValue (p0));
+		}
+
+		[Register ("onDocumentZoomed", "(Lcom/evvira/document/IXNOZODocument;IF)V", "")]
+		public virtual unsafe void OnDocumentZoomed (global::EvviRa.Document.IXNOZODocument p0, int p1, float p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentZoomed", "(Lcom/evvira/document/IXNOZODocument;IF)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("onPageChanged", "(Lcom/evvira/document/IXNOZODocument;I)V", "")]
+		public virtual unsafe void OnPageChanged (global::EvviRa.Document.IXNOZODocument p0, int p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageChanged", "(Lcom/evvira/document/IXNOZODocument;I)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onPageClick", "(Lcom/evvira/document/IXNOZODocument;ILandroid/view/MotionEvent;Landroid/graphics/PointF;Lcom/evvira/annotations/Annotation;)Z", "")]
+		public virtual unsafe bool OnPageClick (global::EvviRa.Document.IXNOZODocument p0, int p1, global::Android.Views.MotionEvent p2, global::Android.Graphics.PointF p3, global::EvviRa.Annotations.Annotation p4)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPageClick", "(Lcom/evvira/document/IXNOZODocument;ILandroid/view/MotionEvent;Landroid/graphics/PointF;Lcom/evvira/annotations/Annotation;)Z"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
+		}
+
+		[Register ("addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public virtual unsafe void AddOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public virtual unsafe void RemoveOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V", "")]
+		public virtual unsafe void SetDocument (EvviRa.Document.IXNOZODocument p0, EvviRa.Configuration.IXNOZOConfiguration p1, EvviRa.EventsSdk.EventBus p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("onFileChooserResult", "(Landroid/net/Uri;I)V", "")]
+		public virtual unsafe void OnFileChooserResult (Android.Net.Uri p0, int p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onFileChooserResult", "(Landroid/net/Uri;I)V"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("registerDocumentEditingModeChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingModeChangeListener;)V", "")]
+		public virtual unsafe void RegisterDocumentEditingModeChangeListener (IDocumentEditingManagerOnDocumentEditingModeChangeListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "registerDocumentEditingModeChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingModeChangeListener;)V"), new JValue (p0));
+		}
+
+		[Register ("registerDocumentEditingPageSelectionChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingPageSelectionChangeListener;)V", "")]
+		public virtual unsafe void RegisterDocumentEditingPageSelectionChangeListener (IDocumentEditingManagerOnDocumentEditingPageSelectionChangeListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "registerDocumentEditingPageSelectionChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingPageSelectionChangeListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setDocumentEditorEnabled", "(Z)V", "")]
+		public virtual unsafe void SetDocumentEditorEnabled (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocumentEditorEnabled", "(Z)V"), new JValue (p0));
+		}
+
+		[Register ("setDocumentEditorExportEnabled", "(Z)V", "")]
+		public virtual unsafe void SetDocumentEditorExportEnabled (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocumentEditorExportEnabled", "(Z)V"), new JValue (p0));
+		}
+
+		[Register ("setDocumentEditorSaveAsEnabled", "(Z)V", "")]
+		public virtual unsafe void SetDocumentEditorSaveAsEnabled (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocumentEditorSaveAsEnabled", "(Z)V"), new JValue (p0));
+		}
+
+		[Register ("setOnPageClickListener", "(Lcom/evvira/ui/IXNOZOThumbnailGrid$OnPageClickListener;)V", "")]
+		public virtual unsafe void SetOnPageClickListener (IOnPageClickListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setOnPageClickListener", "(Lcom/evvira/ui/IXNOZOThumbnailGrid$OnPageClickListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setThemeConfiguration", "(Lcom/evvira/configuration/theming/ThumbnailGridThemeConfiguration;)V", "")]
+		public virtual unsafe void SetThemeConfiguration (ThumbnailGridThemeConfiguration p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setThemeConfiguration", "(Lcom/evvira/configuration/theming/ThumbnailGridThemeConfiguration;)V"), new JValue (p0));
+		}
+
+		[Register ("unregisterDocumentEditingModeChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingModeChangeListener;)V", "")]
+		public virtual unsafe void UnregisterDocumentEditingModeChangeListener (IDocumentEditingManagerOnDocumentEditingModeChangeListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "unregisterDocumentEditingModeChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingModeChangeListener;)V"), new JValue (p0));
+		}
+
+		[Register ("unregisterDocumentEditingPageSelectionChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingPageSelectionChangeListener;)V", "")]
+		public virtual unsafe void UnregisterDocumentEditingPageSelectionChangeListener (IDocumentEditingManagerOnDocumentEditingPageSelectionChangeListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "unregisterDocumentEditingPageSelectionChangeListener", "(Lcom/evvira/ui/special_mode/manager/DocumentEditingManager$OnDocumentEditingPageSelectionChangeListener;)V"), new JValue (p0));
 		}
 	}
 }

@@ -314,6 +314,30 @@ namespace EvviRa.Annotations.Defaults
         }
 
         static IntPtr java_class_ref = JNIEnv.FindClass ("com/evvira/annotations/defaults/AnnotationDefaultsManager");
+
+			[Register ("getAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;)Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;", "")]
+			public unsafe IAnnotationDefaultsProvider GetAnnotationDefaultsProvider (EvviRa.Annotations.AnnotationType p0)
+			{
+				return global::Java.Lang.Object.GetObject<IAnnotationDefaultsProvider> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;)Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("getAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;Ljava/lang/Class;)Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;", "")]
+			public unsafe IAnnotationDefaultsProvider GetAnnotationDefaultsProvider (EvviRa.Annotations.AnnotationType p0, global::Java.Lang.Class p1)
+			{
+				return global::Java.Lang.Object.GetObject<IAnnotationDefaultsProvider> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;Ljava/lang/Class;)Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("setAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;)V", "")]
+			public unsafe void SetAnnotationDefaultsProvider (EvviRa.Annotations.AnnotationType p0, EvviRa.Annotations.Defaults.IAnnotationDefaultsProvider p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setAnnotationDefaultsProvider", "(Lcom/evvira/annotations/AnnotationType;Lcom/evvira/annotations/defaults/AnnotationDefaultsProvider;)V"), new JValue (p0), new JValue (p1));
+			}
+
+			[Register ("supportsAnnotationProperty", "(Lcom/evvira/annotations/AnnotationType;Lcom/evvira/annotations/defaults/AnnotationProperty;)Z", "")]
+			public unsafe bool SupportsAnnotationProperty (EvviRa.Annotations.AnnotationType p0, EvviRa.Annotations.Defaults.AnnotationProperty p1)
+			{
+				return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "supportsAnnotationProperty", "(Lcom/evvira/annotations/AnnotationType;Lcom/evvira/annotations/defaults/AnnotationProperty;)Z"), new JValue (p0), new JValue (p1));
+			}
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using Android.Runtime;
 using Android.Graphics;
 using System;
 using System.Collections.Generic;
-using Java.Util.Concurrent;
 
 namespace EvviRa.Configuration.Annotations {
 	/// <summary>

@@ -462,6 +462,42 @@ namespace EvviRa.Configuration.Rendering {
 
 			static IntPtr id_toGrayscale_Z;
 
+
+			[Register ("cache", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder Cache (bool p0)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "cache", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("invertColors", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder InvertColors (bool p0)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "invertColors", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("paperColor", "(I)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder PaperColor (int p0)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "paperColor", "(I)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("region", "(IIII)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder Region (int p0, int p1, int p2, int p3)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "region", "(IIII)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("reuseBitmap", "(Landroid/graphics/Bitmap;)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder ReuseBitmap (global::Android.Graphics.Bitmap p0)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "reuseBitmap", "(Landroid/graphics/Bitmap;)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("toGrayscale", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;", "")]
+			public virtual unsafe PageRenderConfiguration.Builder ToGrayscale (bool p0)
+			{
+				return global::Java.Lang.Object.GetObject<PageRenderConfiguration.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "toGrayscale", "(Z)Lcom/evvira/configuration/rendering/PageRenderConfiguration$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
 		}
 	}
 }

@@ -308,6 +308,36 @@ namespace EvviRa.Document.Processor {
 				return __ret;
 			}
 #pragma warning restore 0169
+
+			[Register ("backgroundColor", "(I)Lcom/evvira/document/processor/NewPage$Builder;", "")]
+			public virtual unsafe NewPage.Builder BackgroundColor (int p0)
+			{
+				return global::Java.Lang.Object.GetObject<NewPage.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "backgroundColor", "(I)Lcom/evvira/document/processor/NewPage$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("rotation", "(I)Lcom/evvira/document/processor/NewPage$Builder;", "")]
+			public virtual unsafe NewPage.Builder Rotation (int p0)
+			{
+				return global::Java.Lang.Object.GetObject<NewPage.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "rotation", "(I)Lcom/evvira/document/processor/NewPage$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("withMargins", "(Landroid/graphics/RectF;)Lcom/evvira/document/processor/NewPage$Builder;", "")]
+			public virtual unsafe NewPage.Builder WithMargins (global::Android.Graphics.RectF p0)
+			{
+				return global::Java.Lang.Object.GetObject<NewPage.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "withMargins", "(Landroid/graphics/RectF;)Lcom/evvira/document/processor/NewPage$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("withPageItem", "(Lcom/evvira/document/processor/PageImage;)Lcom/evvira/document/processor/NewPage$Builder;", "")]
+			public virtual unsafe NewPage.Builder WithPageItem (global::EvviRa.Document.Processor.PageImage p0)
+			{
+				return global::Java.Lang.Object.GetObject<NewPage.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "withPageItem", "(Lcom/evvira/document/processor/PageImage;)Lcom/evvira/document/processor/NewPage$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
+
+			[Register ("withPageItem", "(Lcom/evvira/document/processor/PagePDF;)Lcom/evvira/document/processor/NewPage$Builder;", "")]
+			public virtual unsafe NewPage.Builder WithPageItem (global::EvviRa.Document.Processor.PagePDF p0)
+			{
+				return global::Java.Lang.Object.GetObject<NewPage.Builder> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "withPageItem", "(Lcom/evvira/document/processor/PagePDF;)Lcom/evvira/document/processor/NewPage$Builder;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			}
 		}
 
 		static IntPtr id_emptyPage_Lcom_evvira_utils_Size_;

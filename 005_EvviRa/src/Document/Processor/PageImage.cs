@@ -170,6 +170,8 @@ namespace EvviRa.Document.Processor {
 		static IntPtr id_getZOrder;
 		static IntPtr id_setZOrder_Lcom_evvira_document_processor_PageZOrder_;
 		public unsafe virtual global::EvviRa.Document.Processor.PageZOrder ZOrder {
+			[Register ("setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V"), new JValue (value)); }
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.document.processor']/class[@name='PageImage']/method[@name='getZOrder' and count(parameter)=0]"
 			[Register ("getZOrder", "()Lcom/evvira/document/processor/PageZOrder;", "GetGetZOrderHandler")]
 			get {
@@ -203,5 +205,11 @@ namespace EvviRa.Document.Processor {
 #pragma warning restore 0169
 
 		static IntPtr id_setJpegQuality_I;
+
+		[Register ("setJpegQuality", "(I)V", "")]
+		public virtual unsafe void SetJpegQuality (int p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setJpegQuality", "(I)V"), new JValue (p0));
+		}
 	}
 }

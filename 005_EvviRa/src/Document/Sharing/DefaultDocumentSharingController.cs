@@ -152,5 +152,11 @@ namespace EvviRa.Document.Sharing {
 			__this.OnDocumentPrepared (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("onDocumentPrepared", "(Landroid/net/Uri;)V", "")]
+		protected override unsafe void OnDocumentPrepared (global::Android.Net.Uri p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentPrepared", "(Landroid/net/Uri;)V"), new JValue (p0));
+		}
 	}
 }

@@ -330,5 +330,23 @@ namespace EvviRa.Document.Sharing {
 			} finally {
 			}
 		}
+
+		[Register ("onAttach", "(Landroid/content/Context;)V", "")]
+		public virtual unsafe void OnAttach (global::Android.Content.Context p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onAttach", "(Landroid/content/Context;)V"), new JValue (p0));
+		}
+
+		[Register ("onSharingFinished", "(Landroid/net/Uri;)V", "")]
+		public virtual unsafe void OnSharingFinished (Android.Net.Uri p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSharingFinished", "(Landroid/net/Uri;)V"), new JValue (p0));
+		}
+
+		[Register ("onSharingProgress", "(Lcom/evvira/document/processor/IXNOZOProcessor$ProcessorProgress;)V", "")]
+		public virtual unsafe void OnSharingProgress (EvviRa.Document.Processor.IXNOZOProcessor.ProcessorProgress p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSharingProgress", "(Lcom/evvira/document/processor/IXNOZOProcessor$ProcessorProgress;)V"), new JValue (p0));
+		}
 	}
 }

@@ -213,5 +213,35 @@ namespace EvviRa.Document.Sharing {
 				JNIEnv.CopyArray (p3, native_p3);
 			return __ret;
 		}
+
+		[Register ("delete", "(Landroid/net/Uri;Ljava/lang/String;[Ljava/lang/String;)I", "")]
+		public override unsafe int Delete (global::Android.Net.Uri p0, string p1, string[] p2)
+		{
+			return JNIEnv.CallIntMethod (Handle, JNIEnv.GetMethodID (class_ref, "delete", "(Landroid/net/Uri;Ljava/lang/String;[Ljava/lang/String;)I"), new JValue (p0), new JValue (JNIEnv.NewString (p1)), new JValue (JNIEnv.NewArray (p2)));
+		}
+
+		[Register ("getType", "(Landroid/net/Uri;)Ljava/lang/String;", "")]
+		public override unsafe string GetType (global::Android.Net.Uri p0)
+		{
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getType", "(Landroid/net/Uri;)Ljava/lang/String;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("insert", "(Landroid/net/Uri;Landroid/content/ContentValues;)Landroid/net/Uri;", "")]
+		public override unsafe global::Android.Net.Uri Insert (global::Android.Net.Uri p0, global::Android.Content.ContentValues p1)
+		{
+			return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "insert", "(Landroid/net/Uri;Landroid/content/ContentValues;)Landroid/net/Uri;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("query", "(Landroid/net/Uri;[Ljava/lang/String;Ljava/lang/String;[Ljava/lang/String;Ljava/lang/String;)Landroid/database/Cursor;", "")]
+		public override unsafe global::Android.Database.ICursor Query (global::Android.Net.Uri p0, string[] p1, string p2, string[] p3, string p4)
+		{
+			return global::Java.Lang.Object.GetObject<global::Android.Database.ICursor> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "query", "(Landroid/net/Uri;[Ljava/lang/String;Ljava/lang/String;[Ljava/lang/String;Ljava/lang/String;)Landroid/database/Cursor;"), new JValue (p0), new JValue (JNIEnv.NewArray (p1)), new JValue (JNIEnv.NewString (p2)), new JValue (JNIEnv.NewArray (p3)), new JValue (JNIEnv.NewString (p4))), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("update", "(Landroid/net/Uri;Landroid/content/ContentValues;Ljava/lang/String;[Ljava/lang/String;)I", "")]
+		public override unsafe int Update (global::Android.Net.Uri p0, global::Android.Content.ContentValues p1, string p2, string[] p3)
+		{
+			return JNIEnv.CallIntMethod (Handle, JNIEnv.GetMethodID (class_ref, "update", "(Landroid/net/Uri;Landroid/content/ContentValues;Ljava/lang/String;[Ljava/lang/String;)I"), new JValue (p0), new JValue (p1), new JValue (JNIEnv.NewString (p2)), new JValue (JNIEnv.NewArray (p3)));
+		}
 	}
 }

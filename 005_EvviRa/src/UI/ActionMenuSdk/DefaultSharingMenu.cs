@@ -212,6 +212,18 @@ namespace EvviRa.UI.ActionMenuSdk {
 #pragma warning restore 0169
 
 			IntPtr id_performShare_Lcom_evvira_document_sharing_ShareTarget_;
+
+			[Register ("showShareMenu", "(Lcom/evvira/document/sharing/ShareAction;)V", "")]
+			public unsafe void ShowShareMenu (global::EvviRa.Document.Sharing.ShareAction p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "showShareMenu", "(Lcom/evvira/document/sharing/ShareAction;)V"), new JValue (p0));
+			}
+
+			[Register ("performShare", "(Lcom/evvira/document/sharing/ShareTarget;)V", "")]
+			public unsafe void PerformShare (global::EvviRa.Document.Sharing.ShareTarget p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "performShare", "(Lcom/evvira/document/sharing/ShareTarget;)V"), new JValue (p0));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.ui.actionmenu']/class[@name='DefaultSharingMenu']/interface[@name='DefaultSharingMenu.SharingMenuListener']"
@@ -225,6 +237,18 @@ namespace EvviRa.UI.ActionMenuSdk {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.actionmenu']/class[@name='DefaultSharingMenu']/interface[@name='DefaultSharingMenu.SharingMenuListener']/method[@name='showShareMenu' and count(parameter)=1 and parameter[1][@type='com.evvira.document.sharing.ShareAction']]"
 			[Register ("showShareMenu", "(Lcom/evvira/document/sharing/ShareAction;)V", "GetShowShareMenu_Lcom_evvira_document_sharing_ShareAction_Handler:EvviRa.UI.ActionMenuSdk.DefaultSharingMenu/ISharingMenuListenerInvoker, EvviRa.Android")]
 			void ShowShareMenu (global::EvviRa.Document.Sharing.ShareAction p0);
+		}
+
+		[Register ("setPrintingEnabled", "(Z)V", "")]
+		public virtual unsafe void SetPrintingEnabled (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setPrintingEnabled", "(Z)V"), new JValue (p0));
+		}
+
+		[Register ("setSharingEnabled", "(Z)V", "")]
+		public virtual unsafe void SetSharingEnabled (bool p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setSharingEnabled", "(Z)V"), new JValue (p0));
 		}
 	}
 }

@@ -145,6 +145,36 @@ namespace EvviRa.UI.ActionMenuSdk {
 			return cb_onRemoveActionMenu_Lcom_evvira_ui_actionmenu_ActionMenu_;
 		}
 
+
+		[Register ("onActionMenuItemClicked", "(Lcom/evvira/ui/actionmenu/ActionMenu;Lcom/evvira/ui/actionmenu/ActionMenuItem;)Z", "")]
+		public unsafe bool OnActionMenuItemClicked (global::EvviRa.UI.ActionMenuSdk.ActionMenu p0, global::EvviRa.UI.ActionMenuSdk.ActionMenuItem p1)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onActionMenuItemClicked", "(Lcom/evvira/ui/actionmenu/ActionMenu;Lcom/evvira/ui/actionmenu/ActionMenuItem;)Z"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onActionMenuItemLongClicked", "(Lcom/evvira/ui/actionmenu/ActionMenu;Lcom/evvira/ui/actionmenu/ActionMenuItem;)Z", "")]
+		public unsafe bool OnActionMenuItemLongClicked (global::EvviRa.UI.ActionMenuSdk.ActionMenu p0, global::EvviRa.UI.ActionMenuSdk.ActionMenuItem p1)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onActionMenuItemLongClicked", "(Lcom/evvira/ui/actionmenu/ActionMenu;Lcom/evvira/ui/actionmenu/ActionMenuItem;)Z"), new JValue (p0), new JValue (p1));
+		}
+
+		[Register ("onDisplayActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)V", "")]
+		public unsafe void OnDisplayActionMenu (global::EvviRa.UI.ActionMenuSdk.ActionMenu p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDisplayActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)V"), new JValue (p0));
+		}
+
+		[Register ("onPrepareActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)Z", "")]
+		public unsafe bool OnPrepareActionMenu (global::EvviRa.UI.ActionMenuSdk.ActionMenu p0)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onPrepareActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)Z"), new JValue (p0));
+		}
+
+		[Register ("onRemoveActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)V", "")]
+		public unsafe void OnRemoveActionMenu (global::EvviRa.UI.ActionMenuSdk.ActionMenu p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onRemoveActionMenu", "(Lcom/evvira/ui/actionmenu/ActionMenu;)V"), new JValue (p0));
+		}
 	}
 	
 	public class ActionMenuItemClickedEventArgs : global::System.EventArgs {
@@ -352,6 +382,8 @@ namespace EvviRa.UI.ActionMenuSdk {
 
 		static IntPtr id_getShareAction;
 		public virtual unsafe global::EvviRa.Document.Sharing.ShareAction ShareAction {
+			[Register ("setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V"), new JValue (value)); }
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.actionmenu']/class[@name='SharingMenu']/method[@name='getShareAction' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("getShareAction", "()Lcom/evvira/document/sharing/ShareAction;", "GetGetShareActionHandler")]
 			get {
@@ -439,6 +471,12 @@ namespace EvviRa.UI.ActionMenuSdk {
 #pragma warning restore 0169
 
 			IntPtr id_performShare_Lcom_evvira_document_sharing_ShareTarget_;
+
+			[Register ("performShare", "(Lcom/evvira/document/sharing/ShareTarget;)V", "")]
+			public unsafe void PerformShare (global::EvviRa.Document.Sharing.ShareTarget p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "performShare", "(Lcom/evvira/document/sharing/ShareTarget;)V"), new JValue (p0));
+			}
 		}
 		static IntPtr id_setShareAction_Lcom_evvira_document_sharing_ShareAction_;
 		static Delegate cb_setShareAction_Lcom_evvira_document_sharing_ShareAction_;
@@ -515,6 +553,12 @@ namespace EvviRa.UI.ActionMenuSdk {
 			{
 				return value.Handler == null;
 			}
+		}
+
+		[Register ("setShareIntents", "(Ljava/util/List;)Lcom/evvira/ui/actionmenu/SharingMenu;", "")]
+		public virtual unsafe global::EvviRa.UI.ActionMenuSdk.SharingMenu SetShareIntents (global::System.Collections.Generic.IList<global::Android.Content.Intent> p0)
+		{
+			return global::Java.Lang.Object.GetObject<global::EvviRa.UI.ActionMenuSdk.SharingMenu> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "setShareIntents", "(Ljava/util/List;)Lcom/evvira/ui/actionmenu/SharingMenu;"), new JValue (global::Android.Runtime.JavaList<global::Android.Content.Intent>.ToLocalJniHandle (p0))), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }

@@ -83,6 +83,8 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getDefaultValue;
 		static IntPtr id_setDefaultValue_I;
 		public virtual int DefaultValue {
+			[Register ("setDefaultValue", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDefaultValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getDefaultValue", "()I", "GetGetDefaultValueHandler")]
 			get {
 				// The method ID is looked up once and reused for exact-type calls.
@@ -138,6 +140,8 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getMaximumValue;
 		static IntPtr id_setMaximumValue_I;
 		public virtual int MaximumValue {
+			[Register ("setMaximumValue", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setMaximumValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getMaximumValue", "()I", "GetGetMaximumValueHandler")]
 			get {
 				if (id_getMaximumValue == IntPtr.Zero)
@@ -188,6 +192,8 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getMinimumValue;
 		static IntPtr id_setMinimumValue_I;
 		public virtual int MinimumValue {
+			[Register ("setMinimumValue", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setMinimumValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getMinimumValue", "()I", "GetGetMinimumValueHandler")]
 			get {
 				if (id_getMinimumValue == IntPtr.Zero)
@@ -487,6 +493,12 @@ namespace EvviRa.UI.Editors {
 
 			IntPtr id_onValueSet_Lcom_evvira_ui_editors_UnitSelectionEditText_I;
 
+
+			[Register ("onValueSet", "(Lcom/evvira/ui/editors/UnitSelectionEditText;I)V", "")]
+			public unsafe void OnValueSet (global::EvviRa.UI.Editors.UnitSelectionEditText p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onValueSet", "(Lcom/evvira/ui/editors/UnitSelectionEditText;I)V"), new JValue (p0), new JValue (p1));
+			}
 		}
 
 		/// <summary>
@@ -572,6 +584,24 @@ namespace EvviRa.UI.Editors {
 			[global::Android.Runtime.Register ("onValueSet", "(Lcom/evvira/ui/editors/UnitSelectionEditText;I)V", "GetOnValueSet_Lcom_evvira_ui_editors_UnitSelectionEditText_IHandler:EvviRa.UI.Editors.UnitSelectionEditText/IUnitSelectionListenerInvoker, EvviRa.Android")]
 			void OnValueSet (global::EvviRa.UI.Editors.UnitSelectionEditText p0, int p1);
 
+		}
+
+		[Register ("parseValue", "(Ljava/lang/String;)I", "")]
+		public virtual unsafe int ParseValue (string p0)
+		{
+			return JNIEnv.CallIntMethod (Handle, JNIEnv.GetMethodID (class_ref, "parseValue", "(Ljava/lang/String;)I"), new JValue (JNIEnv.NewString (p0)));
+		}
+
+		[Register ("setTextToFormat", "(I)V", "")]
+		public virtual unsafe void SetTextToFormat (int p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setTextToFormat", "(I)V"), new JValue (p0));
+		}
+
+		[Register ("setUnitLabel", "(Ljava/lang/String;IIILcom/evvira/ui/editors/UnitSelectionEditText$UnitSelectionListener;)V", "")]
+		public virtual unsafe void SetUnitLabel (string p0, int p1, int p2, int p3, global::EvviRa.UI.Editors.UnitSelectionEditText.IUnitSelectionListener p4)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setUnitLabel", "(Ljava/lang/String;IIILcom/evvira/ui/editors/UnitSelectionEditText$UnitSelectionListener;)V"), new JValue (JNIEnv.NewString (p0)), new JValue (p1), new JValue (p2), new JValue (p3), new JValue (p4));
 		}
 	}
 }

@@ -200,5 +200,35 @@ namespace EvviRa.UI.Inspector {
 
         static IntPtr id_unregisterPropertyInspectorLifecycleListener_Lcom_evvira_ui_inspector_PropertyInspectorCoordinatorLayoutController_PropertyInspectorLifecycleListener_;
 
+
+			[Register ("hideInspector", "(Z)Z", "")]
+			public virtual unsafe bool HideInspector (bool p0)
+			{
+				return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "hideInspector", "(Z)Z"), new JValue (p0));
+			}
+
+			[Register ("registerPropertyInspectorLifecycleListener", "(Lcom/evvira/ui/inspector/PropertyInspectorCoordinatorLayoutController$PropertyInspectorLifecycleListener;)V", "")]
+			public virtual unsafe void RegisterPropertyInspectorLifecycleListener (IPropertyInspectorCoordinatorLayoutControllerPropertyInspectorLifecycleListener p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "registerPropertyInspectorLifecycleListener", "(Lcom/evvira/ui/inspector/PropertyInspectorCoordinatorLayoutController$PropertyInspectorLifecycleListener;)V"), new JValue (p0));
+			}
+
+			[Register ("showInspector", "(Lcom/evvira/ui/inspector/PropertyInspector;Z)Z", "")]
+			public virtual unsafe bool ShowInspector (global::EvviRa.UI.Inspector.PropertyInspector p0, bool p1)
+			{
+				return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "showInspector", "(Lcom/evvira/ui/inspector/PropertyInspector;Z)Z"), new JValue (p0), new JValue (p1));
+			}
+
+			[Register ("unregisterPropertyInspectorLifecycleListener", "(Lcom/evvira/ui/inspector/PropertyInspectorCoordinatorLayoutController$PropertyInspectorLifecycleListener;)V", "")]
+			public virtual unsafe void UnregisterPropertyInspectorLifecycleListener (IPropertyInspectorCoordinatorLayoutControllerPropertyInspectorLifecycleListener p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "unregisterPropertyInspectorLifecycleListener", "(Lcom/evvira/ui/inspector/PropertyInspectorCoordinatorLayoutController$PropertyInspectorLifecycleListener;)V"), new JValue (p0));
+			}
+
+	[Register ("invokeIsInspectorVisible", "(Lcom/evvira/ui/inspector/PropertyInspector;)Z", "")]
+	public virtual unsafe bool InvokeIsInspectorVisible (global::EvviRa.UI.Inspector.PropertyInspector p0)
+	{
+		return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "invokeIsInspectorVisible", "(Lcom/evvira/ui/inspector/PropertyInspector;)Z"), new JValue (p0));
+	}
     }
 }

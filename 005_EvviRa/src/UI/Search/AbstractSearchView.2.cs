@@ -162,5 +162,23 @@ namespace EvviRa.UI.Search {
 
 #endregion
 
+
+		[Register ("onMoreSearchResults", "(Ljava/util/List;)V", "")]
+		public override unsafe void OnMoreSearchResults (global::System.Collections.Generic.IList<global::EvviRa.Document.Search.IXNOZOSearchResult> p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onMoreSearchResults", "(Ljava/util/List;)V"), new JValue (global::Android.Runtime.JavaList<global::EvviRa.Document.Search.IXNOZOSearchResult>.ToLocalJniHandle (p0)));
+		}
+
+		[Register ("onSearchError", "(Ljava/lang/Throwable;)V", "")]
+		public override unsafe void OnSearchError (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchError", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onSearchStarted", "(Ljava/lang/String;)V", "")]
+		public override unsafe void OnSearchStarted (string p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchStarted", "(Ljava/lang/String;)V"), new JValue (JNIEnv.NewString (p0)));
+		}
 	}
 }

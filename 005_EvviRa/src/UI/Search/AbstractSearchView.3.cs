@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
-using EvviRa.Search;
 
 namespace EvviRa.UI.Search {
 	/// <summary>

@@ -157,6 +157,8 @@ namespace EvviRa.UI.Search {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='AbstractSearchView']/method[@name='getMaxSearchResults' and count(parameter)=0]"
 		[Register ("getMaxSearchResults", "()Ljava/lang/Integer;", "GetGetMaxSearchResultsHandler")]
 		public virtual unsafe global::Java.Lang.Integer MaxSearchResults {
+			[Register ("setMaxSearchResults", "(Ljava/lang/Integer;)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setMaxSearchResults", "(Ljava/lang/Integer;)V"), new JValue (value)); }
 			// Returns a boxed java.lang.Integer, so callers must handle null as well as numeric
 			// values.
 			get {
@@ -273,6 +275,8 @@ namespace EvviRa.UI.Search {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='AbstractSearchView']/method[@name='getSnippetLength' and count(parameter)=0]"
 		[Register ("getSnippetLength", "()I", "GetGetSnippetLengthHandler")]
 		public virtual unsafe int SnippetLength {
+			[Register ("setSnippetLength", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setSnippetLength", "(I)V"), new JValue (value)); }
 			get {
 				if (id_getSnippetLength == IntPtr.Zero)
 					id_getSnippetLength = JNIEnv.GetMethodID (class_ref, "getSnippetLength", "()I");
@@ -329,6 +333,8 @@ namespace EvviRa.UI.Search {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='AbstractSearchView']/method[@name='getStartSearchChars' and count(parameter)=0]"
 		[Register ("getStartSearchChars", "()I", "GetGetStartSearchCharsHandler")]
 		public virtual unsafe int StartSearchChars {
+			[Register ("setStartSearchChars", "(I)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setStartSearchChars", "(I)V"), new JValue (value)); }
 			get {
 				if (id_getStartSearchChars == IntPtr.Zero)
 					id_getStartSearchChars = JNIEnv.GetMethodID (class_ref, "getStartSearchChars", "()I");
@@ -385,6 +391,8 @@ namespace EvviRa.UI.Search {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='AbstractSearchView']/method[@name='isStartSearchOnCurrentPage' and count(parameter)=0]"
 		[Register ("isStartSearchOnCurrentPage", "()Z", "GetIsStartSearchOnCurrentPageHandler")]
 		public virtual unsafe bool StartSearchOnCurrentPage {
+			[Register ("setStartSearchOnCurrentPage", "(Z)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setStartSearchOnCurrentPage", "(Z)V"), new JValue (value)); }
 			get {
 				if (id_isStartSearchOnCurrentPage == IntPtr.Zero)
 					id_isStartSearchOnCurrentPage = JNIEnv.GetMethodID (class_ref, "isStartSearchOnCurrentPage", "()Z");
@@ -1275,9 +1283,47 @@ namespace EvviRa.UI.Search {
 				SetHandle (
 						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I, new JValue (local_p0), new JValue (local_p1), new JValue (p2)),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I, new JValue (local_p0), new JValue (local_p1), new JValue (p2));
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I, new JValue (local_p0), new JValue (local_p1), new JValue (p2));
 			} finally {
 			}
+		}
+
+		[Register ("setSearchViewListener", "(Lcom/evvira/ui/search/IXNOZOSearchView$Listener;)V", "")]
+		public virtual unsafe void SetSearchViewListener (global::EvviRa.UI.Search.IPSPDFSearchViewListener p0)
+		{
+			if (id_setSearchViewListener_Lcom_evvira_ui_search_IXNOZOSearchView_Listener_ == IntPtr.Zero)
+				id_setSearchViewListener_Lcom_evvira_ui_search_IXNOZOSearchView_Listener_ = JNIEnv.GetMethodID (class_ref, "setSearchViewListener", "(Lcom/evvira/ui/search/IXNOZOSearchView$Listener;)V");
+			JNIEnv.CallVoidMethod (Handle, id_setSearchViewListener_Lcom_evvira_ui_search_IXNOZOSearchView_Listener_, new JValue (p0));
+		}
+
+		[Register ("addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public virtual unsafe void AddOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public virtual unsafe void RemoveOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V", "")]
+		public virtual unsafe void SetDocument (EvviRa.Document.IXNOZODocument p0, EvviRa.Configuration.IXNOZOConfiguration p1, EvviRa.EventsSdk.EventBus p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("setInputFieldText", "(Ljava/lang/String;Z)V", "")]
+		public virtual unsafe void SetInputFieldText (string p0, bool p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setInputFieldText", "(Ljava/lang/String;Z)V"), new JValue (JNIEnv.NewString (p0)), new JValue (p1));
+		}
+
+		[Register ("setSearchConfiguration", "(Lcom/evvira/configuration/search/SearchConfiguration;)V", "")]
+		public virtual unsafe void SetSearchConfiguration (EvviRa.Configuration.Search.SearchConfiguration p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setSearchConfiguration", "(Lcom/evvira/configuration/search/SearchConfiguration;)V"), new JValue (p0));
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace EvviRa.UI.Search {
 		static IntPtr id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='IXNOZOSearchViewInline']/constructor[@name='IXNOZOSearchViewInline' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
-		public IXNOZOSearchViewInline (global::Android.Content.Context p0) : base (p0)
+		public IXNOZOSearchViewInline (global::Android.Content.Context p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A runtime type other than this one gets a Java peer of its own class through
 			// StartCreateInstance and FinishCreateInstance. NewObject on class_ref would build a
@@ -75,7 +75,7 @@ namespace EvviRa.UI.Search {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='IXNOZOSearchViewInline']/constructor[@name='IXNOZOSearchViewInline' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.util.AttributeSet']]"
 		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;)V", "")]
-		public IXNOZOSearchViewInline (global::Android.Content.Context p0, global::Android.Util.IAttributeSet p1) : base (p0, p1)
+		public IXNOZOSearchViewInline (global::Android.Content.Context p0, global::Android.Util.IAttributeSet p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Same split as the single-argument constructor: a runtime type other than this one
 			// gets its Java peer made for that type's own class.
@@ -500,6 +500,12 @@ namespace EvviRa.UI.Search {
 				__this.OnClick (p0);
 			}
 #pragma warning restore 0169
+
+			[Register ("onClick", "(Landroid/view/View;)V", "")]
+			public virtual unsafe void OnClick (global::Android.Views.View p0)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/view/View;)V"), new JValue (p0));
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='IXNOZOSearchViewInline.SavedState']"
@@ -544,6 +550,42 @@ namespace EvviRa.UI.Search {
 
 			static IntPtr id_ctor_Landroid_os_Parcelable_;
 			static IntPtr id_ctor_Landroid_os_Parcel_;
+		}
+
+		[Register ("addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public unsafe void AddOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public unsafe void RemoveOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V", "")]
+		public unsafe void SetDocument (EvviRa.Document.IXNOZODocument p0, EvviRa.Configuration.IXNOZOConfiguration p1, EvviRa.EventsSdk.EventBus p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("onMoreSearchResults", "(Ljava/util/List;)V", "")]
+		public override unsafe void OnMoreSearchResults (global::System.Collections.Generic.IList<global::EvviRa.Document.Search.IXNOZOSearchResult> p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onMoreSearchResults", "(Ljava/util/List;)V"), new JValue (global::Android.Runtime.JavaList<global::EvviRa.Document.Search.IXNOZOSearchResult>.ToLocalJniHandle (p0)));
+		}
+
+		[Register ("onSearchError", "(Ljava/lang/Throwable;)V", "")]
+		public override unsafe void OnSearchError (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchError", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onSearchStarted", "(Ljava/lang/String;)V", "")]
+		public override unsafe void OnSearchStarted (string p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchStarted", "(Ljava/lang/String;)V"), new JValue (JNIEnv.NewString (p0)));
 		}
 	}
 }

@@ -647,6 +647,24 @@ namespace EvviRa.UI.Search
 			//
 			static IntPtr id_onScrollStateChanged_Landroid_widget_AbsListView_I;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='IXNOZOSearchViewModular.InteractionHandler']/method[@name='onScrollStateChanged' and count(parameter)=2 and parameter[1][@type='android.widget.AbsListView'] and parameter[2][@type='android.widget.AbsListView.OnScrollListener.ScrollState']]"
+
+			[Register ("onItemClick", "(Landroid/widget/AdapterView;Landroid/view/View;IJ)V", "")]
+			public virtual unsafe void OnItemClick (global::Android.Widget.AdapterView p0, global::Android.Views.View p1, int p2, long p3)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onItemClick", "(Landroid/widget/AdapterView;Landroid/view/View;IJ)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			}
+
+			[Register ("onScroll", "(Landroid/widget/AbsListView;III)V", "")]
+			public virtual unsafe void OnScroll (global::Android.Widget.AbsListView p0, int p1, int p2, int p3)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onScroll", "(Landroid/widget/AbsListView;III)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			}
+
+			[Register ("onScrollStateChanged", "(Landroid/widget/AbsListView;I)V", "")]
+			public virtual unsafe void OnScrollStateChanged (global::Android.Widget.AbsListView p0, global::Android.Widget.ScrollState p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onScrollStateChanged", "(Landroid/widget/AbsListView;I)V"), new JValue (p0), new JValue ((int) p1));
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.evvira.ui.search']/class[@name='IXNOZOSearchViewModular.SavedState']"
@@ -689,5 +707,41 @@ namespace EvviRa.UI.Search
 			}
 		}
 
+
+		[Register ("addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public unsafe void AddOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "addOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V", "")]
+		public unsafe void RemoveOnVisibilityChangedListener (EvviRa.Listeners.IOnVisibilityChangedListener p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "removeOnVisibilityChangedListener", "(Lcom/evvira/listeners/OnVisibilityChangedListener;)V"), new JValue (p0));
+		}
+
+		[Register ("setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V", "")]
+		public unsafe void SetDocument (EvviRa.Document.IXNOZODocument p0, EvviRa.Configuration.IXNOZOConfiguration p1, EvviRa.EventsSdk.EventBus p2)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDocument", "(Lcom/evvira/document/IXNOZODocument;Lcom/evvira/configuration/IXNOZOConfiguration;Lcom/evvira/events/EventBus;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+		}
+
+		[Register ("onMoreSearchResults", "(Ljava/util/List;)V", "")]
+		public override unsafe void OnMoreSearchResults (global::System.Collections.Generic.IList<global::EvviRa.Document.Search.IXNOZOSearchResult> p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onMoreSearchResults", "(Ljava/util/List;)V"), new JValue (global::Android.Runtime.JavaList<global::EvviRa.Document.Search.IXNOZOSearchResult>.ToLocalJniHandle (p0)));
+		}
+
+		[Register ("onSearchError", "(Ljava/lang/Throwable;)V", "")]
+		public override unsafe void OnSearchError (global::Java.Lang.Throwable p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchError", "(Ljava/lang/Throwable;)V"), new JValue (p0));
+		}
+
+		[Register ("onSearchStarted", "(Ljava/lang/String;)V", "")]
+		public override unsafe void OnSearchStarted (string p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onSearchStarted", "(Ljava/lang/String;)V"), new JValue (JNIEnv.NewString (p0)));
+		}
 	}
 }

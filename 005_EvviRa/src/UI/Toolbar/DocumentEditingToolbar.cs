@@ -2,13 +2,11 @@ using System;
 using Android.Runtime;
 
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.Net;
 using Android.OS;
 using Android.Util;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Widget;
 using EvviRa.UI.SpecialMode.Controller;
 using EvviRa.UI.SpecialMode.Manager;
@@ -165,5 +163,25 @@ namespace EvviRa.UI.Toolbar
 			BindController (global::Android.Runtime.Extensions.JavaCast<EvviRa.UI.SpecialMode.Controller.IDocumentEditingController>(obj));
 		}
 
+
+		[Register ("onDocumentEditingPageSelectionChanged", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V", "")]
+		public virtual unsafe void OnDocumentEditingPageSelectionChanged (global::EvviRa.UI.SpecialMode.Controller.IDocumentEditingController p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onDocumentEditingPageSelectionChanged", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V"), new JValue (p0));
+		}
+
+		[Register ("onClick", "(Landroid/view/View;)V", "")]
+		public virtual unsafe void OnClick (Android.Views.View p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/view/View;)V"), new JValue (p0));
+		}
+
+		[Register ("bindController", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V", "GetBindController_Lcom_evvira_ui_special_mode_controller_DocumentEditingController_Handler")]
+		public virtual unsafe void BindController (global::EvviRa.UI.SpecialMode.Controller.IDocumentEditingController p0)
+		{
+			if (id_bindController_Lcom_evvira_ui_special_mode_controller_DocumentEditingController_ == IntPtr.Zero)
+				id_bindController_Lcom_evvira_ui_special_mode_controller_DocumentEditingController_ = JNIEnv.GetMethodID (class_ref, "bindController", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V");
+			JNIEnv.CallVoidMethod (Handle, id_bindController_Lcom_evvira_ui_special_mode_controller_DocumentEditingController_, new JValue (p0));
+		}
 	}
 }

@@ -2,13 +2,11 @@ using System;
 using Android.Runtime;
 
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.Net;
 using Android.OS;
 using Android.Util;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Widget;
 using EvviRa.UI.SpecialMode.Controller;
 
@@ -134,5 +132,19 @@ namespace EvviRa.UI.Toolbar
 			BindController (global::Android.Runtime.Extensions.JavaCast<EvviRa.UI.SpecialMode.Controller.ITextSelectionController>(obj));
 		}
 
+
+		[Register ("onClick", "(Landroid/view/View;)V", "")]
+		public virtual unsafe void OnClick (Android.Views.View p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/view/View;)V"), new JValue (p0));
+		}
+
+		[Register ("bindController", "(Lcom/evvira/ui/special_mode/controller/TextSelectionController;)V", "GetBindController_Lcom_evvira_ui_special_mode_controller_TextSelectionController_Handler")]
+		public virtual unsafe void BindController (global::EvviRa.UI.SpecialMode.Controller.ITextSelectionController p0)
+		{
+			if (id_bindController_Lcom_evvira_ui_special_mode_controller_TextSelectionController_ == IntPtr.Zero)
+				id_bindController_Lcom_evvira_ui_special_mode_controller_TextSelectionController_ = JNIEnv.GetMethodID (class_ref, "bindController", "(Lcom/evvira/ui/special_mode/controller/TextSelectionController;)V");
+			JNIEnv.CallVoidMethod (Handle, id_bindController_Lcom_evvira_ui_special_mode_controller_TextSelectionController_, new JValue (p0));
+		}
 	}
 }

@@ -428,6 +428,12 @@ namespace EvviRa.UI.Inspector.Views {
 			/// wrapped handle.
 			/// </summary>
 			static IntPtr java_class_ref = JNIEnv.FindClass ("com/evvira/ui/inspector/views/ColorPickerInspectorView$ColorPickerListener");
+
+			[Register ("onColorPicked", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorView;I)V", "")]
+			public unsafe void OnColorPicked (global::EvviRa.UI.Inspector.Views.ColorPickerInspectorView p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onColorPicked", "(Lcom/evvira/ui/inspector/views/ColorPickerInspectorView;I)V"), new JValue (p0), new JValue (p1));
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.evvira.ui.inspector.views']/class[@name='ColorPickerInspectorView.SavedState']"
@@ -478,5 +484,17 @@ namespace EvviRa.UI.Inspector.Views {
 			protected SavedState (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		}
 
+
+		[Register ("bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V", "")]
+		public virtual unsafe void BindController (global::EvviRa.UI.Inspector.IPropertyInspectorController p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V"), new JValue (p0));
+		}
+
+		[Register ("setColor", "(IZ)V", "")]
+		public virtual unsafe void SetColor (int p0, bool p1)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setColor", "(IZ)V"), new JValue (p0), new JValue (p1));
+		}
 	}
 }

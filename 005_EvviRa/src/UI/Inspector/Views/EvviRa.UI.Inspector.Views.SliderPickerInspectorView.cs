@@ -340,6 +340,12 @@ namespace EvviRa.UI.Inspector.Views {
 				__this.OnValuePicked (p0, p1);
 			}
 #pragma warning restore 0169
+
+			[Register ("onValuePicked", "(Lcom/evvira/ui/inspector/views/SliderPickerInspectorView;I)V", "")]
+			public unsafe void OnValuePicked (EvviRa.UI.Inspector.Views.SliderPickerInspectorView p0, int p1)
+			{
+				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onValuePicked", "(Lcom/evvira/ui/inspector/views/SliderPickerInspectorView;I)V"), new JValue (p0), new JValue (p1));
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.evvira.ui.inspector.views']/class[@name='SliderPickerInspectorView']/interface[@name='SliderPickerListener']"
@@ -406,6 +412,18 @@ namespace EvviRa.UI.Inspector.Views {
 			{
 				return value.Handler == null;
 			}
+		}
+
+		[Register ("bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V", "")]
+		public virtual unsafe void BindController (global::EvviRa.UI.Inspector.IPropertyInspectorController p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "bindController", "(Lcom/evvira/ui/inspector/PropertyInspectorController;)V"), new JValue (p0));
+		}
+
+		[Register ("setValue", "(I)V", "")]
+		public virtual unsafe void SetValue (int p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setValue", "(I)V"), new JValue (p0));
 		}
 	}
 }

@@ -215,6 +215,8 @@ namespace EvviRa.UI.SpecialMode.Controller {
 		IntPtr id_getTextSelection;
 		IntPtr id_setTextSelection_Lcom_evvira_datastructures_TextSelection_;
 		public unsafe global::EvviRa.Datastructures.TextSelection TextSelection {
+			[Register ("setTextSelection", "(Lcom/evvira/datastructures/TextSelection;)V", "")]
+			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setTextSelection", "(Lcom/evvira/datastructures/TextSelection;)V"), new JValue (value)); }
 			get {
 				if (id_getTextSelection == IntPtr.Zero)
 					id_getTextSelection = JNIEnv.GetMethodID (class_ref, "getTextSelection", "()Lcom/evvira/datastructures/TextSelection;");

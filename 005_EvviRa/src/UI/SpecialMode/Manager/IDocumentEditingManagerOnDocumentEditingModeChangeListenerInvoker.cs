@@ -98,6 +98,18 @@ namespace EvviRa.UI.SpecialMode.Manager {
 #pragma warning restore 0169
 
 		IntPtr id_onExitDocumentEditingMode_Lcom_evvira_ui_special_mode_controller_DocumentEditingController_;
+
+		[Register ("onEnterDocumentEditingMode", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V", "")]
+		public unsafe void OnEnterDocumentEditingMode (global::EvviRa.UI.SpecialMode.Controller.IDocumentEditingController p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onEnterDocumentEditingMode", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V"), new JValue (p0));
+		}
+
+		[Register ("onExitDocumentEditingMode", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V", "")]
+		public unsafe void OnExitDocumentEditingMode (global::EvviRa.UI.SpecialMode.Controller.IDocumentEditingController p0)
+		{
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "onExitDocumentEditingMode", "(Lcom/evvira/ui/special_mode/controller/DocumentEditingController;)V"), new JValue (p0));
+		}
 	}
 
 	/// <summary>

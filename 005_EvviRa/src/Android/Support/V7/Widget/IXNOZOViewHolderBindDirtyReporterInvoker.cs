@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Widget;
 using Android.Graphics;
 using Android.Content;
-using Android.Content.PM;
 using Android.Util;
 using Java.Lang;
 

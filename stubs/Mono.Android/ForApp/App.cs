@@ -1,0 +1,316 @@
+// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities run their lifecycle inline; the application's data folder; dialogs that draw nothing.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android
+{
+	// Android's own resource ids (android.R).
+	public sealed partial class Resource
+	{
+		public sealed partial class Color
+		{
+			public const int Black = 17170444;
+			public const int White = 17170443;
+			public const int Transparent = 17170445;
+		}
+
+		public sealed partial class Id
+		{
+			public const int Home = 16908332;
+			public const int Content = 16908290;
+		}
+
+		public sealed partial class Layout
+		{
+			public const int SimpleListItem1 = 17367043;
+		}
+	}
+}
+
+namespace Android.App
+{
+	public partial class Application : ContextWrapper
+	{
+		static string dataFolder;
+
+		// The folder that holds the app's private files and preferences (the device's /data/data/<package>).
+		public static string DataFolder {
+			get { return dataFolder ?? (dataFolder = Path.Combine (Path.GetTempPath (), "android-data")); }
+			set { dataFolder = value; }
+		}
+
+		public static string PackageId { get; set; } = "app.package";
+
+		public static Context Context { get; } = new Application ();
+	}
+
+	public enum Result
+	{
+		Canceled = 0,
+		FirstUser = 1,
+		Ok = -1,
+	}
+
+	public partial class Activity
+	{
+		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
+		bool created, destroyed;
+
+		public Intent Intent { get; set; }
+		public bool IsFinishing { get; private set; }
+		public bool IsDestroyed { get { return destroyed; } }
+		public bool IsInMultiWindowMode { get { return false; } }
+		public string Title { get; set; }
+		public View CurrentFocus { get; internal set; }
+		public Window Window { get; private set; }
+		public int ContentLayoutId { get; private set; }
+		public View ContentView { get; private set; }
+		public Application Application { get { return (Application) Application.Context; } }
+		public LayoutInflater LayoutInflater { get { return LayoutInflater.From (this); } }
+		public MenuInflater MenuInflater { get { return new MenuInflater (); } }
+		internal IMenu OptionsMenu { get; private set; }
+
+		// Creates the activity the intent names and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu.
+		internal static void Launch (Intent intent)
+		{
+			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
+				Console.WriteLine ("[Android] no activity handles intent " + intent.Action + " " + intent.Data);
+				return;
+			}
+			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
+			activity.Intent = intent;
+			activity.Window = new Window (activity);
+			activity.OnCreate (null);
+			activity.created = true;
+			activity.OnPostCreate (null);
+			activity.OnStart ();
+			activity.OnResume ();
+			activity.OnPostResume ();
+			activity.InvalidateOptionsMenu ();
+		}
+
+		public virtual void StartActivityForResult (Intent intent, int requestCode)
+		{
+			Launch (intent);
+		}
+
+		// Ends the activity: OnPause, OnStop, OnDestroy run inline.
+		public virtual void Finish ()
+		{
+			if (IsFinishing)
+				return;
+			IsFinishing = true;
+			if (!created)
+				return;
+			OnPause ();
+			OnStop ();
+			OnDestroy ();
+			destroyed = true;
+		}
+
+		public void SetResult (Result resultCode) { }
+		public void SetResult (Result resultCode, Intent data) { }
+
+		public virtual void SetContentView (int layoutResID)
+		{
+			ContentLayoutId = layoutResID;
+		}
+
+		public virtual void SetContentView (View view)
+		{
+			ContentView = view;
+		}
+
+		public View FindViewById (int id)
+		{
+			return FindViewById<View> (id);
+		}
+
+		// Hands back a plain view per id (the same one for the same id); no layout is read.
+		public T FindViewById<T> (int id) where T : View
+		{
+			var inContent = ContentView?.FindChild (id) as T;
+			return inContent ?? View.Plain<T> (views, id, this);
+		}
+
+		public void RunOnUiThread (Action action)
+		{
+			action ();
+		}
+
+		public virtual void InvalidateOptionsMenu ()
+		{
+			OptionsMenu = new Menu ();
+			OnCreateOptionsMenu (OptionsMenu);
+		}
+
+		public virtual void OnBackPressed ()
+		{
+			Finish ();
+		}
+
+		protected virtual void OnCreate (Bundle savedInstanceState) { }
+		protected virtual void OnPostCreate (Bundle savedInstanceState) { }
+		protected virtual void OnStart () { }
+		protected virtual void OnRestart () { }
+		protected virtual void OnResume () { }
+		protected virtual void OnPostResume () { }
+		protected virtual void OnPause () { }
+		protected virtual void OnStop () { }
+		protected virtual void OnDestroy () { }
+		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+		protected virtual void OnSaveInstanceState (Bundle outState) { }
+		protected virtual void OnRestoreInstanceState (Bundle savedInstanceState) { }
+		public virtual bool OnCreateOptionsMenu (IMenu menu) { return true; }
+		public virtual bool OnPrepareOptionsMenu (IMenu menu) { return true; }
+		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }
+		public virtual void OnConfigurationChanged (Configuration newConfig) { }
+		public virtual void OnWindowFocusChanged (bool hasFocus) { }
+		public virtual void OnLowMemory () { }
+	}
+
+	// A dialog of the stand-in: keeps its content and state, shows nothing.
+	public partial class Dialog : Java.Lang.Object, IDialogInterface
+	{
+		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
+		IDialogInterfaceOnKeyListener keyListener;
+
+		public Dialog (Context context) : this (context, 0) { }
+
+		public Dialog (Context context, int themeResId)
+		{
+			Context = context;
+			Window = new Window (context);
+		}
+
+		public Context Context { get; }
+		public Window Window { get; }
+		public bool IsShowing { get; private set; }
+		public View ContentView { get; private set; }
+		internal bool Cancelable { get; private set; } = true;
+		internal Action<Dialog> Dismissed;
+
+		public event EventHandler ShowEvent;
+		public event EventHandler DismissEvent;
+		public event EventHandler CancelEvent;
+
+		public virtual void SetContentView (View view) { ContentView = view; }
+		public virtual void SetContentView (int layoutResID) { }
+		public virtual void SetTitle (string title) { }
+		public void SetCancelable (bool flag) { Cancelable = flag; }
+		public void SetCanceledOnTouchOutside (bool cancel) { }
+		public void SetOnKeyListener (IDialogInterfaceOnKeyListener onKeyListener) { keyListener = onKeyListener; }
+		public bool RequestWindowFeature (int featureId) { return true; }
+
+		public T FindViewById<T> (int id) where T : View
+		{
+			return ContentView?.FindChild (id) as T ?? View.Plain<T> (views, id, Context);
+		}
+
+		public virtual void Show ()
+		{
+			IsShowing = true;
+			ShowEvent?.Invoke (this, EventArgs.Empty);
+		}
+
+		public virtual void Hide ()
+		{
+			IsShowing = false;
+		}
+
+		public virtual void Dismiss ()
+		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			DismissEvent?.Invoke (this, EventArgs.Empty);
+			Dismissed?.Invoke (this);
+		}
+
+		public virtual void Cancel ()
+		{
+			CancelEvent?.Invoke (this, EventArgs.Empty);
+			Dismiss ();
+		}
+
+		// The Back key as Android delivers it: the key listener first, then cancel when cancelable.
+		public virtual void OnBackPressed ()
+		{
+			if (keyListener != null && keyListener.OnKey (this, Keycode.Back, new KeyEvent (KeyEventActions.Up, Keycode.Back)))
+				return;
+			if (Cancelable)
+				Cancel ();
+		}
+	}
+
+	public partial class AlertDialog : Dialog
+	{
+		protected AlertDialog (Context context) : base (context) { }
+
+		public partial class Builder : Java.Lang.Object
+		{
+			readonly Context context;
+			View view;
+			bool cancelable = true;
+
+			public Builder (Context context) { this.context = context; }
+			public Builder (Context context, int themeResId) : this (context) { }
+
+			public Builder SetView (View view) { this.view = view; return this; }
+			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
+			public Builder SetTitle (string title) { return this; }
+			public Builder SetMessage (string message) { return this; }
+
+			public AlertDialog Create ()
+			{
+				var dialog = new AlertDialog (context);
+				if (view != null)
+					dialog.SetContentView (view);
+				dialog.SetCancelable (cancelable);
+				return dialog;
+			}
+		}
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+	public sealed partial class ActivityAttribute : Attribute
+	{
+		public bool MainLauncher { get; set; }
+		public bool NoHistory { get; set; }
+		public bool HardwareAccelerated { get; set; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public string Name { get; set; }
+		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+		public SoftInput WindowSoftInputMode { get; set; }
+		public LaunchMode LaunchMode { get; set; }
+	}
+
+	public enum LaunchMode
+	{
+		Multiple = 0,
+		SingleTop = 1,
+		SingleTask = 2,
+		SingleInstance = 3,
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+	public sealed partial class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string[] actions) { Actions = actions; }
+		public string[] Actions { get; }
+		public string[] Categories { get; set; }
+		public string DataMimeType { get; set; }
+		public string DataScheme { get; set; }
+		public string DataHost { get; set; }
+	}
+}

@@ -1,0 +1,55 @@
+// Stand-in for Mono.Android (Xamarin.Android), Android.Util: the screen of a plain phone; log lines go to the console.
+using System;
+
+namespace Android.Util
+{
+	public partial class DisplayMetrics : Java.Lang.Object
+	{
+		public int WidthPixels { get; set; } = 1080;
+		public int HeightPixels { get; set; } = 1920;
+		public float Density { get; set; } = 3;
+		public int DensityDpi { get; set; } = 480;
+		public float ScaledDensity { get; set; } = 3;
+		public float Xdpi { get; set; } = 480;
+		public float Ydpi { get; set; } = 480;
+	}
+
+	public enum ComplexUnitType
+	{
+		Px = 0,
+		Dip = 1,
+		Sp = 2,
+		Pt = 3,
+		In = 4,
+		Mm = 5,
+	}
+
+	public partial class TypedValue : Java.Lang.Object
+	{
+		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics)
+		{
+			switch (unit) {
+			case ComplexUnitType.Dip: return value * metrics.Density;
+			case ComplexUnitType.Sp: return value * metrics.ScaledDensity;
+			case ComplexUnitType.Pt: return value * metrics.Xdpi / 72;
+			case ComplexUnitType.In: return value * metrics.Xdpi;
+			case ComplexUnitType.Mm: return value * metrics.Xdpi / 25.4f;
+			default: return value;
+			}
+		}
+	}
+
+	public static partial class Log
+	{
+		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
+		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
+		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
+		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
+
+		static int Write (string level, string tag, string msg)
+		{
+			Console.WriteLine (level + "/" + tag + ": " + msg);
+			return 0;
+		}
+	}
+}

@@ -1,0 +1,515 @@
+// Stand-in for Mono.Android (Xamarin.Android), Android.Widget: widgets keep their text, values and adapters; nothing is drawn.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+
+namespace Android.Widget
+{
+	public partial class FrameLayout
+	{
+		// The layout resource this view was inflated from (the stand-in reads no layouts).
+		public int LayoutId { get; internal set; }
+
+		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			public LayoutParams (int width, int height) : base (width, height) { }
+			public LayoutParams (int width, int height, GravityFlags gravity) : base (width, height) { Gravity = gravity; }
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+			public GravityFlags Gravity { get; set; }
+		}
+	}
+
+	public partial class LinearLayout
+	{
+		public const int Horizontal = 0;
+		public const int Vertical = 1;
+
+		public Orientation Orientation { get; set; }
+
+		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			public LayoutParams (int width, int height) : base (width, height) { }
+			public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+			public float Weight { get; set; }
+			public GravityFlags Gravity { get; set; }
+		}
+	}
+
+	public enum Orientation
+	{
+		Horizontal = 0,
+		Vertical = 1,
+	}
+
+	public partial class RelativeLayout
+	{
+		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			readonly Dictionary<LayoutRules, int> rules = new Dictionary<LayoutRules, int> ();
+
+			public LayoutParams (int width, int height) : base (width, height) { }
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+
+			public void AddRule (LayoutRules verb) { rules [verb] = -1; }
+			public void AddRule (LayoutRules verb, int subject) { rules [verb] = subject; }
+			public void RemoveRule (LayoutRules verb) { rules.Remove (verb); }
+		}
+	}
+
+	public enum LayoutRules
+	{
+		LeftOf = 0,
+		RightOf = 1,
+		Above = 2,
+		Below = 3,
+		AlignBaseline = 4,
+		AlignLeft = 5,
+		AlignTop = 6,
+		AlignRight = 7,
+		AlignBottom = 8,
+		AlignParentLeft = 9,
+		AlignParentTop = 10,
+		AlignParentRight = 11,
+		AlignParentBottom = 12,
+		CenterInParent = 13,
+		CenterHorizontal = 14,
+		CenterVertical = 15,
+	}
+
+	public partial class ScrollView
+	{
+		public void ScrollTo (int x, int y) { ScrollX = x; ScrollY = y; }
+		public void SmoothScrollTo (int x, int y) { ScrollTo (x, y); }
+		public bool FullScroll (FocusSearchDirection direction) { return true; }
+	}
+
+	public enum FocusSearchDirection
+	{
+		Up = 33,
+		Down = 130,
+		Left = 17,
+		Right = 66,
+	}
+
+	public partial class HorizontalScrollView : FrameLayout
+	{
+		public HorizontalScrollView (Context context) : base (context) { }
+		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public void ScrollTo (int x, int y) { ScrollX = x; ScrollY = y; }
+		public void SmoothScrollTo (int x, int y) { ScrollTo (x, y); }
+	}
+
+	public partial class TextView
+	{
+		Java.Lang.ICharSequence text = new Java.Lang.String (string.Empty);
+
+		public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
+		public event EventHandler<TextChangedEventArgs> TextChanged;
+		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+		public event EventHandler<EditorActionEventArgs> EditorAction;
+
+		// Setting the text raises BeforeTextChanged, TextChanged and AfterTextChanged, as Android's text watchers are told.
+		public string Text {
+			get { return text.ToString (); }
+			set { TextFormatted = new Java.Lang.String (value ?? string.Empty); }
+		}
+
+		public Java.Lang.ICharSequence TextFormatted {
+			get { return text; }
+			set {
+				var old = text;
+				var next = value ?? new Java.Lang.String (string.Empty);
+				BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (old, 0, old.Length (), next.Length ()));
+				text = next;
+				TextChanged?.Invoke (this, new TextChangedEventArgs (next, 0, old.Length (), next.Length ()));
+				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs (null));
+			}
+		}
+
+		public string Hint { get; set; }
+		public int CurrentTextColor { get; private set; } = Color.Black;
+		public float TextSize { get; set; } = 14;
+		public GravityFlags Gravity { get; set; }
+		public ImeAction ImeOptions { get; set; }
+		public InputTypes InputType { get; set; }
+		public ITransformationMethod TransformationMethod { get; set; }
+		public Typeface Typeface { get; set; }
+		public int Length () { return text.Length (); }
+
+		public void SetText (string text) { Text = text; }
+		public void SetText (int resid) { Text = Resources.GetString (resid); }
+		public void SetText (Java.Lang.ICharSequence text, BufferType type) { TextFormatted = text; }
+		public void SetText (string text, BufferType type) { Text = text; }
+		public void SetTextColor (Color color) { CurrentTextColor = color; }
+		public void SetTextColor (Android.Content.Res.ColorStateList colors) { CurrentTextColor = colors.DefaultColor; }
+		public void SetTextSize (ComplexUnitType unit, float size) { TextSize = size; }
+		public void SetTypeface (Typeface tf, TypefaceStyle style) { Typeface = tf; }
+		public void SetImeActionLabel (string label, ImeAction actionId) { }
+		public void SetSingleLine (bool singleLine) { }
+		public void SetCompoundDrawablesWithIntrinsicBounds (Drawable left, Drawable top, Drawable right, Drawable bottom) { }
+		public void SetCompoundDrawablesWithIntrinsicBounds (int left, int top, int right, int bottom) { }
+
+		// The editor action as the keyboard's action key delivers it; true when a handler took it.
+		public bool OnEditorAction (ImeAction actionCode)
+		{
+			var args = new EditorActionEventArgs (true, actionCode, null);
+			EditorAction?.Invoke (this, args);
+			return EditorAction != null && args.Handled;
+		}
+
+		public enum BufferType
+		{
+			Normal = 0,
+			Spannable = 1,
+			Editable = 2,
+		}
+
+		public partial class EditorActionEventArgs : EventArgs
+		{
+			public EditorActionEventArgs (bool handled, ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
+			public bool Handled { get; set; }
+			public ImeAction ActionId { get; }
+			public KeyEvent Event { get; }
+		}
+	}
+
+	[Flags]
+	public enum InputTypes
+	{
+		Null = 0,
+		ClassText = 1,
+		ClassNumber = 2,
+		TextVariationEmailAddress = 32,
+		TextVariationPassword = 128,
+		TextVariationVisiblePassword = 144,
+	}
+
+	public partial class EditText
+	{
+		public void SetSelection (int index) { }
+		public void SelectAll () { }
+	}
+
+	public partial class Button : TextView
+	{
+		public Button (Context context) : base (context) { }
+		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public Button (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+	}
+
+	public partial class ImageView : View
+	{
+		public ImageView (Context context) : base (context) { }
+		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ImageView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Drawable Drawable { get; private set; }
+
+		public virtual void SetImageBitmap (Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable (Resources, bm); }
+		public virtual void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
+		public virtual void SetImageResource (int resId) { Drawable = Resources.GetDrawable (resId); }
+		public void SetScaleType (ScaleType scaleType) { }
+
+		public sealed partial class ScaleType : Java.Lang.Object
+		{
+			public static readonly ScaleType Center = new ScaleType ();
+			public static readonly ScaleType CenterCrop = new ScaleType ();
+			public static readonly ScaleType CenterInside = new ScaleType ();
+			public static readonly ScaleType FitCenter = new ScaleType ();
+			public static readonly ScaleType FitXy = new ScaleType ();
+		}
+	}
+
+	public partial class ImageButton : ImageView
+	{
+		public ImageButton (Context context) : base (context) { }
+		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ImageButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+	}
+
+	public partial interface IAdapter : IJavaObject
+	{
+		int Count { get; }
+		Java.Lang.Object GetItem (int position);
+		long GetItemId (int position);
+		View GetView (int position, View convertView, ViewGroup parent);
+	}
+
+	public partial interface IListAdapter : IAdapter
+	{
+	}
+
+	// An adapter tells its views when its data changed; views then ask it again.
+	public abstract partial class BaseAdapter : Java.Lang.Object, IListAdapter
+	{
+		internal event EventHandler DataSetChanged;
+
+		protected BaseAdapter () { }
+		protected BaseAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public abstract int Count { get; }
+		public abstract Java.Lang.Object GetItem (int position);
+		public abstract long GetItemId (int position);
+		public abstract View GetView (int position, View convertView, ViewGroup parent);
+		public virtual bool HasStableIds { get { return false; } }
+		public virtual bool IsEmpty { get { return Count == 0; } }
+		public virtual int ViewTypeCount { get { return 1; } }
+		public virtual int GetItemViewType (int position) { return 0; }
+
+		public virtual void NotifyDataSetChanged ()
+		{
+			DataSetChanged?.Invoke (this, EventArgs.Empty);
+		}
+
+		public virtual void NotifyDataSetInvalidated ()
+		{
+			DataSetChanged?.Invoke (this, EventArgs.Empty);
+		}
+	}
+
+	public abstract partial class BaseAdapter<T> : BaseAdapter
+	{
+		public abstract T this [int position] { get; }
+
+		public override Java.Lang.Object GetItem (int position)
+		{
+			return this [position] as Java.Lang.Object;
+		}
+	}
+
+	public partial class AdapterView
+	{
+		IListAdapter adapter;
+
+		public event EventHandler<ItemClickEventArgs> ItemClick;
+		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
+
+		public virtual IListAdapter Adapter {
+			get { return adapter; }
+			set { adapter = value; }
+		}
+
+		public int SelectedItemPosition { get; private set; } = -1;
+		public int FirstVisiblePosition { get { return 0; } }
+		public int LastVisiblePosition { get { return (adapter?.Count ?? 0) - 1; } }
+		public int Count { get { return adapter?.Count ?? 0; } }
+		public IOnItemClickListener OnItemClickListener { get; set; }
+
+		public virtual void SetSelection (int position) { SelectedItemPosition = position; }
+		public Java.Lang.Object GetItemAtPosition (int position) { return adapter?.GetItem (position); }
+
+		public bool PerformItemClick (View view, int position, long id)
+		{
+			OnItemClickListener?.OnItemClick (this, view, position, id);
+			ItemClick?.Invoke (this, new ItemClickEventArgs (this, view, position, id));
+			return OnItemClickListener != null || ItemClick != null;
+		}
+
+		public partial class ItemClickEventArgs : EventArgs
+		{
+			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
+
+		public partial class ItemLongClickEventArgs : EventArgs
+		{
+			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
+			public bool Handled { get; set; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
+	}
+
+	public partial class AbsListView
+	{
+		public void SmoothScrollToPosition (int position) { SetSelection (position); }
+		public void SetOnScrollListener (IOnScrollListener l) { }
+	}
+
+	public partial class ListView : AbsListView
+	{
+		public ListView (Context context) : base (context) { }
+		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ListView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		protected ListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public int DividerHeight { get; set; }
+		public Drawable Divider { get; set; }
+		public void SetSelectionFromTop (int position, int y) { SetSelection (position); }
+	}
+
+	public partial class GridView : AbsListView
+	{
+		public GridView (Context context) : base (context) { }
+		public GridView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public GridView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public int NumColumns { get; private set; } = 1;
+		public void SetNumColumns (int numColumns) { NumColumns = numColumns; }
+		public void SetColumnWidth (int columnWidth) { }
+	}
+
+	public partial class ProgressBar : View
+	{
+		public ProgressBar (Context context) : base (context) { }
+		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+
+		public virtual int Progress { get; set; }
+		public int Max { get; set; } = 100;
+		public bool Indeterminate { get; set; }
+	}
+
+	public partial class SeekBar : ProgressBar
+	{
+		public SeekBar (Context context) : base (context) { }
+		public SeekBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public event EventHandler<StartTrackingTouchEventArgs> StartTrackingTouch;
+		public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
+		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
+
+		public override int Progress {
+			get { return base.Progress; }
+			set {
+				base.Progress = value;
+				ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (this, value, false));
+			}
+		}
+
+		// A drag by the user: start tracking, move to progress, stop tracking.
+		public void Track (int progress)
+		{
+			StartTrackingTouch?.Invoke (this, new StartTrackingTouchEventArgs (this));
+			base.Progress = progress;
+			ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (this, progress, true));
+			StopTrackingTouch?.Invoke (this, new StopTrackingTouchEventArgs (this));
+		}
+
+		public partial class StartTrackingTouchEventArgs : EventArgs
+		{
+			public StartTrackingTouchEventArgs (SeekBar seekBar) { SeekBar = seekBar; }
+			public SeekBar SeekBar { get; }
+		}
+
+		public partial class StopTrackingTouchEventArgs : EventArgs
+		{
+			public StopTrackingTouchEventArgs (SeekBar seekBar) { SeekBar = seekBar; }
+			public SeekBar SeekBar { get; }
+		}
+
+		public partial class ProgressChangedEventArgs : EventArgs
+		{
+			public ProgressChangedEventArgs (SeekBar seekBar, int progress, bool fromUser) { SeekBar = seekBar; Progress = progress; FromUser = fromUser; }
+			public SeekBar SeekBar { get; }
+			public int Progress { get; }
+			public bool FromUser { get; }
+		}
+	}
+
+	// A popup list that is shown nowhere; it keeps its adapter and anchor.
+	public partial class ListPopupWindow : Java.Lang.Object
+	{
+		public ListPopupWindow (Context context)
+		{
+			ListView = new ListView (context);
+		}
+
+		public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick {
+			add { ListView.ItemClick += value; }
+			remove { ListView.ItemClick -= value; }
+		}
+
+		public event EventHandler DismissEvent;
+
+		public View AnchorView { get; set; }
+		public int Width { get; set; }
+		public int Height { get; set; }
+		public bool Modal { get; set; }
+		public ListView ListView { get; }
+		public bool IsShowing { get; private set; }
+
+		public void SetAdapter (IListAdapter adapter) { ListView.Adapter = adapter; }
+		public void SetBackgroundDrawable (Drawable d) { }
+		public void Show () { IsShowing = true; }
+
+		public void Dismiss ()
+		{
+			IsShowing = false;
+			DismissEvent?.Invoke (this, EventArgs.Empty);
+		}
+	}
+
+	// A video view that plays nothing; it keeps the path and the playing state.
+	public partial class VideoView : View
+	{
+		public VideoView (Context context) : base (context) { }
+		public VideoView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public event EventHandler Completion;
+
+		public string VideoPath { get; private set; }
+		public bool IsPlaying { get; private set; }
+
+		public void SetVideoPath (string path) { VideoPath = path; }
+		public void SetMediaController (MediaController controller) { controller?.SetAnchorView (this); }
+		public void Start () { IsPlaying = true; }
+		public void Pause () { IsPlaying = false; }
+		public void StopPlayback () { IsPlaying = false; }
+		public void SeekTo (int msec) { }
+	}
+
+	public partial class MediaController : FrameLayout
+	{
+		public MediaController (Context context) : base (context) { }
+
+		public bool IsShowing { get; private set; }
+
+		public void SetAnchorView (View view) { }
+		public void Show () { IsShowing = true; }
+		public void Show (int timeout) { IsShowing = true; }
+		public void Hide () { IsShowing = false; }
+	}
+
+	public enum ToastLength
+	{
+		Short = 0,
+		Long = 1,
+	}
+
+	// A toast writes its text to the console.
+	public partial class Toast : Java.Lang.Object
+	{
+		string text;
+
+		public static Toast MakeText (Context context, string text, ToastLength duration)
+		{
+			return new Toast { text = text };
+		}
+
+		public static Toast MakeText (Context context, int resId, ToastLength duration)
+		{
+			return MakeText (context, context.Resources.GetString (resId), duration);
+		}
+
+		public void SetText (string s) { text = s; }
+		public void Show () { Console.WriteLine ("[Toast] " + text); }
+	}
+}

@@ -1,0 +1,34 @@
+// Stand-in for Mono.Android (Java.Interop.EventHelper): joins C# events to one shared listener implementor, as the bindings' events expect.
+using System;
+
+namespace Java.Interop
+{
+	public static partial class EventHelper
+	{
+		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			TImplementor impl = implementor == null ? null : implementor.Target as TImplementor;
+			if (impl == null) {
+				impl = creator ();
+				implementor = new WeakReference (impl, true);
+				setListener (impl);
+			}
+			add (impl);
+		}
+
+		public static void RemoveEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor, bool> empty, Action<TInterface> unsetListener, Action<TImplementor> remove)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			TImplementor impl = implementor == null ? null : implementor.Target as TImplementor;
+			if (impl == null)
+				return;
+			remove (impl);
+			if (empty (impl)) {
+				unsetListener (impl);
+				implementor = null;
+				impl.Dispose ();
+			}
+		}
+	}
+}
