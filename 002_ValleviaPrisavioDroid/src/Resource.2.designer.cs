@@ -5,7 +5,7 @@ namespace Vallevia.Prisavio.Droid {
 	
 	public partial class Resource {
 		
-		public class Drawable {
+		public partial class Drawable {
 			
 			// aapt resource value: 0x7f070006
 			public const int abc_ab_share_pack_mtrl_alpha = 2131165190;

@@ -5,7 +5,7 @@ namespace Vallevia.Prisavio.Droid {
 	
 	public partial class Resource {
 
-		public class Id {
+		public partial class Id {
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -987,7 +987,7 @@ namespace Vallevia.Prisavio.Droid {
 			public const int wrap_content = 2131231205;
 		}
 		
-		public class Integer {
+		public partial class Integer {
 			
 			static Integer() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -8,7 +8,7 @@ namespace Vallevia.Prisavio.Droid {
 	///</summary>
 	public partial class Resource {
 
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f0a0000
 			public const int abc_action_bar_title_item = 2131361792;
@@ -585,7 +585,7 @@ namespace Vallevia.Prisavio.Droid {
 			}
 		}
 		
-		public class Menu {
+		public partial class Menu {
 			
 			// aapt resource value: 0x7f0b0000
 			public const int bookshelf_menu = 2131427328;
@@ -616,7 +616,7 @@ namespace Vallevia.Prisavio.Droid {
 			}
 		}
 		
-		public class Plurals {
+		public partial class Plurals {
 			
 			// aapt resource value: 0x7f0c0000
 			public const int ixnozo__annotations_number = 2131492864;
@@ -635,7 +635,7 @@ namespace Vallevia.Prisavio.Droid {
 			}
 		}
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f0d0003
 			public const int abc_action_bar_home_description = 2131558403;

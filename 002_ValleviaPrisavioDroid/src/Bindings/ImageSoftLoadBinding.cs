@@ -87,8 +87,8 @@ namespace Vallevia.Prisavio.Droid.Bindings
             if (!_downloadService.FileExists(localCoverPath))
             {
                 await _downloadSemaphore.WaitAsync();
-                localCoverPath = await _downloadService.DownloadBookCover(path, token);
-                _downloadSemaphore.Release();
+                try { localCoverPath = await _downloadService.DownloadBookCover(path, token); }
+                finally { _downloadSemaphore.Release(); }
             }
 
             if (localCoverPath == null || token.IsCancellationRequested)

@@ -96,8 +96,8 @@ namespace Vallevia.Prisavio.Droid.Bindings
             if (!_downloadService.FileExists(localCoverPath))
             {
                 await DownloadSemaphore.WaitAsync();
-                localCoverPath = await _downloadService.DownloadBookCover(path, token);
-                DownloadSemaphore.Release();
+                try { localCoverPath = await _downloadService.DownloadBookCover(path, token); }
+                finally { DownloadSemaphore.Release(); }
             }
 
             if (localCoverPath == null || token.IsCancellationRequested)

@@ -177,7 +177,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
 
                 if (_listPoup.ListView != null)
                 {
-                    _listPoup.ListView.ItemClick += ListViewOnItemClick;
+                    _listPoup.ListView.ItemClick -= ListViewOnItemClick;
                 }
             }
         }

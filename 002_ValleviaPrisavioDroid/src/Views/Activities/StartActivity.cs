@@ -481,9 +481,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         /// <param name="index">The index.</param>
         private void MarkTab(int index)
         {
-            // Only the first two tab children are cleared here, while index 2 is still marked.
-            // That marking needs a third child in the tabs layout.
-            int count = 2;
+            // Every tab is cleared before the chosen one is marked.
+            int count = 3;
             // ZAHL DER TABS
 
             _lastShownFragmentIndex = index;

@@ -17,7 +17,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         {
             base.OnCreate(savedInstanceState);
 
-            SetContentView(Resource.Layout.WorkBookView);
+            SetContentView(Resource.Layout.WorkBookHomeworkView);
 
             ViewInjector.AutoInjectViews(this);
 

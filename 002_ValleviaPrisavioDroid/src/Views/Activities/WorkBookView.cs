@@ -114,8 +114,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             // it as PreloadWebView, while only _webViewManager's view is shown and reports load
             // changes.
             _webViewManager2 = new WebViewManager<WorkBookWebViewClient>();
-            _webViewManager2.Init(this);
             _webViewManager2.WebViewHolderResourceId = Resource.Id.webViewContainerHidden;
+            _webViewManager2.Init(this);
             ViewModel.PreloadWebView = _webViewManager2.WebView;
             _webViewManager2.WebView.Visibility = ViewStates.Gone;
 
