@@ -21,16 +21,17 @@ namespace Vallevia.Prisavio.Droid
 
         protected override void OutputDiagnostic(string message)
         {
-
+            Android.Util.Log.Debug("Prisavio", message);
         }
 
         protected override void OutputWarning(string message)
         {
-
+            Android.Util.Log.Warn("Prisavio", message);
         }
 
         protected override void OutputError(string message)
         {
+            Android.Util.Log.Error("Prisavio", message);
         }
 
         public void WriteCrashReport(Context context, Exception ex, String exceptionMessage)

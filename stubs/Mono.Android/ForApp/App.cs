@@ -209,6 +209,11 @@ namespace Android.App
 		public void SetOnKeyListener (IDialogInterfaceOnKeyListener onKeyListener) { keyListener = onKeyListener; }
 		public bool RequestWindowFeature (int featureId) { return true; }
 
+		public View FindViewById (int id)
+		{
+			return FindViewById<View> (id);
+		}
+
 		public T FindViewById<T> (int id) where T : View
 		{
 			return ContentView?.FindChild (id) as T ?? View.Plain<T> (views, id, Context);

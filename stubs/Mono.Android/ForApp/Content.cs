@@ -28,6 +28,10 @@ namespace Android.Content
 			get { return Application.PackageId; }
 		}
 
+		public virtual Android.Content.PM.PackageManager PackageManager {
+			get { return Android.Content.PM.PackageManager.Shared; }
+		}
+
 		public virtual AssetManager Assets {
 			get { return AssetManager.Shared; }
 		}
@@ -272,7 +276,7 @@ namespace Android.Content
 		public int GetIntExtra (string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt (name, defaultValue); }
 		public long GetLongExtra (string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong (name, defaultValue); }
 		public Bundle GetBundleExtra (string name) { return extras?.GetBundle (name); }
-		public Java.Lang.Object GetParcelableExtra (string name) { return extras?.GetParcelable (name); }
+		public IParcelable GetParcelableExtra (string name) { return extras?.GetParcelable (name); }
 	}
 
 	public partial interface IDialogInterface : IJavaObject
@@ -452,6 +456,32 @@ namespace Android.Content.PM
 		SmallestScreenSize = 2048,
 		LayoutDirection = 8192,
 		FontScale = 1073741824,
+	}
+
+	// The installed app as the package manager reports it.
+	public partial class PackageManager : Java.Lang.Object
+	{
+		internal static readonly PackageManager Shared = new PackageManager ();
+
+		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
+		{
+			return new PackageInfo { PackageName = packageName };
+		}
+	}
+
+	public partial class PackageInfo : Java.Lang.Object
+	{
+		public string PackageName { get; set; }
+		public string VersionName { get; set; } = "1.0";
+		public int VersionCode { get; set; } = 1;
+	}
+
+	[Flags]
+	public enum PackageInfoFlags
+	{
+		Activities = 1,
+		Signatures = 64,
+		MetaData = 128,
 	}
 
 	public enum ScreenOrientation

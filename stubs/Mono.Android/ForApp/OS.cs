@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Android.OS
 {
-	public partial class Bundle
+	public partial class Bundle : IParcelable
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
@@ -55,7 +55,7 @@ namespace Android.OS
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
 		public Bundle GetBundle (string key) { return Get<Bundle> (key, null); }
 		public IList<string> GetStringArrayList (string key) { return Get<IList<string>> (key, null); }
-		public Java.Lang.Object GetParcelable (string key) { return Get<Java.Lang.Object> (key, null); }
+		public IParcelable GetParcelable (string key) { return Get<IParcelable> (key, null); }
 	}
 
 	public enum BuildVersionCodes
@@ -87,5 +87,14 @@ namespace Android.OS
 			public static BuildVersionCodes SdkInt { get; set; } = BuildVersionCodes.N;
 			public static string Release { get; set; } = "7.0";
 		}
+	}
+}
+
+namespace Android.Runtime
+{
+	// The designer's static constructors call this; the stand-in has no library resources to renumber.
+	public static partial class ResourceIdManager
+	{
+		public static void UpdateIdValues () { }
 	}
 }

@@ -361,8 +361,7 @@ namespace Android.Widget
 		public GridView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public int NumColumns { get; private set; } = 1;
-		public void SetNumColumns (int numColumns) { NumColumns = numColumns; }
+		public int NumColumns { get; set; } = 1;
 		public void SetColumnWidth (int columnWidth) { }
 	}
 
