@@ -29,6 +29,20 @@ namespace Vallevia.Prisavio.Core
             return date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// The size to decode a cover for: the parent's measured size, or 300 x 400 while the
+        /// parent has not been measured yet (0).
+        /// </summary>
+        public static (int width, int height) FittingDimensions(int parentWidth, int parentHeight)
+        {
+            if (parentWidth <= 0 || parentHeight <= 0)
+            {
+                return (300, 400);
+            }
+
+            return (parentWidth, parentHeight);
+        }
+
         public static bool AreParseableToInt(params string[] values)
         {
             int number;

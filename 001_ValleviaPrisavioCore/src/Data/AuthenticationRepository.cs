@@ -107,8 +107,8 @@ namespace Vallevia.Prisavio.Core.Data
                 return UnknownErrorLoginResult();
             }
 
-            //Save current credentials
-            _settings.SessionCookie = string.Join("; ", result.Cookies);
+            //Save current credentials; only the name=value part of each Set-Cookie goes back as Cookie
+            _settings.SessionCookie = string.Join("; ", result.Cookies.Select(x => x.Split(';')[0].Trim()));
             _settings.LastEmailAdress = email;
             if (saveCredentials)
             {

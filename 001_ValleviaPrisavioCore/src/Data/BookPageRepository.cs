@@ -366,7 +366,7 @@ namespace Vallevia.Prisavio.Core.Data
 
 
         /// <summary>
-        /// With offset 2 and 10 pages, pages 0 to 2 show "Buchanfang", 3 to 10 show 1 to 8, and
+        /// With offset 2 and 10 pages, pages 0 to 2 show "Buchanfang" and 3 to 9 show 1 to 7;
         /// nothing exceeds 8, so "Buchende" needs the page number to be above pagesCount.
         /// </summary>
         private string GetDisplayPageNumber(int pageNumber, int pageOffset, int pagesCount)

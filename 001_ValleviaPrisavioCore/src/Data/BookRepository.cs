@@ -181,7 +181,7 @@ namespace Vallevia.Prisavio.Core.Data
 
         private AsyncTableQuery<Book> UseOnlyMultibooksForIos(AsyncTableQuery<Book> query)
         {
-            if (Settings.SessionCookie == null)
+            if (string.IsNullOrEmpty(Settings.SessionCookie))
             {
                 query = query.Where(x => x.Type == Book.BookType.Multibook);
             }

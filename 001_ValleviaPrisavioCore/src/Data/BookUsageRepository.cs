@@ -24,7 +24,7 @@ namespace Vallevia.Prisavio.Core.Data
 
         /// <summary>
         /// Returns the stored row for the book, or inserts a new one with OpenCount 0 and
-        /// LastOpenedPage 1, so callers always get a row with a non-zero Id and Post updates it.
+        /// LastOpenedPage 0, so callers always get a row with a non-zero Id and Post updates it.
         /// </summary>
         private async Task<BookUsage> BookUsageForBook(int bookId)
 	    {
@@ -33,7 +33,7 @@ namespace Vallevia.Prisavio.Core.Data
                 var usage = await conn.Table<BookUsage>().Where(x => x.BookId == bookId).FirstOrDefaultAsync();
                 if (usage == null)
                 {
-                    usage = new BookUsage { BookId = bookId, OpenCount = 0, LastOpenedPage = 1};
+                    usage = new BookUsage { BookId = bookId, OpenCount = 0, LastOpenedPage = 0};
                     await conn.InsertAsync(usage);
                 }
 
@@ -57,7 +57,8 @@ namespace Vallevia.Prisavio.Core.Data
 		}
 
         /// <summary>
-        /// A book never opened reads as page 1, and a row is created for it as a side effect.
+        /// A book never opened reads as page 0, the first entry of the reader's 0-based page list,
+        /// and a row is created for it as a side effect.
         /// </summary>
         public async Task<int> GetLastOpenedPageNumber(int bookId)
         {

@@ -287,8 +287,8 @@ namespace Vallevia.Prisavio.Core.Services
 
         private async Task OpenPdf(Book book, MvxBundle bundle)
         {
-            // Without a session the login screen is shown, but the method goes on; Id and
-            // FromUnlock are added only if missing, because callers may already have set them.
+            // Without a session only the login screen is shown; Id and FromUnlock are added only
+            // if missing, because callers may already have set them.
             if (string.IsNullOrEmpty(_settings.SessionCookie))
             {
                 if (!bundle.Data.ContainsKey("Id"))
@@ -296,6 +296,7 @@ namespace Vallevia.Prisavio.Core.Services
                 if (!bundle.Data.ContainsKey("FromUnlock"))
                     bundle.Data.Add("FromUnlock", "true");
                 ShowViewModel<LoginViewModel>(bundle);
+                return;
             }
 
             var localFileUrl = await _booksService.GetLocalPathForPdf(book.Isbn);
@@ -501,13 +502,13 @@ namespace Vallevia.Prisavio.Core.Services
             }
             else
             {
-                // When both flags are false, this alert is shown and then the no-assets alert
-                // below as well.
+                // When both flags are false, this alert is shown and then the no-content alert
+                // below as well; a book with exercises only opens without an asset download.
                 if (!book.HasAssets && !book.HasExercises)
                     await _dialogService.AlertAsync("Es ist ein Fehler aufgetreten: hasExercises und hasAssets waren beide false", "Fehler");
-                if (!book.HasAssets)
+                if (!book.HasAssets && !book.HasExercises)
                     await _dialogService.AlertAsync(TextSource.GetText("Multibook_NoAssetsExercises_Dialog_Message"), TextSource.GetText("Multibook_NoAssetsExercises_Dialog_Title"));
-                else if (!book.IsDownloaded)
+                else if (book.HasAssets && !book.IsDownloaded)
                 {
                     var doIt = false;
                     // If an asset download is already running, the user is not asked again and the

@@ -264,11 +264,17 @@ namespace Vallevia.Prisavio.Core.Services
             }
 
             // The task is stored before it is awaited, so a second caller that arrives during the
-            // sync awaits the same work instead of starting another. If the sync throws, the field
-            // is never reset, and every later ForceSync rethrows the same faulted task.
+            // sync awaits the same work instead of starting another. The field is reset even when
+            // the sync throws, so the next ForceSync starts a new one.
             _theMainSyncTask = TheMainSyncTask();
-            await _theMainSyncTask;
-            _theMainSyncTask = null;
+            try
+            {
+                await _theMainSyncTask;
+            }
+            finally
+            {
+                _theMainSyncTask = null;
+            }
         }
 
         private async Task TheMainSyncTask()
@@ -341,10 +347,9 @@ namespace Vallevia.Prisavio.Core.Services
                 else
                 {
                     Mvx.Trace("BooksService GetBooksFromApi - Unexpected Status code from Reauthentication; will exit now");
-                    // Any status other than 200 or 401 returns an empty list, not null. The caller
-                    // then treats it as a successful sync with no books, which reaches
-                    // SaveBooksInDatabase.
-                    return new List<Book>();
+                    // Any status other than 200 or 401 aborts the sync like a failed products call,
+                    // so the stored shelf stays as it is.
+                    return null;
                 }
                 
             }
@@ -372,10 +377,9 @@ namespace Vallevia.Prisavio.Core.Services
 
             Mvx.Trace($"BooksService BookApiResult - received response from {url}");
 
-            // Because of the OR, any response with content is deserialized, even a non-200 one. A
-            // body that fails to parse yields an empty list through the catch in
-            // ProcessBookResult, not null.
-            if (apiResult.StatusCode == 200 || apiResult.Content != null)
+            // Only a 200 response with content is deserialized. A body that fails to parse yields
+            // an empty list through the catch in ProcessBookResult, not null.
+            if (apiResult.StatusCode == 200 && apiResult.Content != null)
             {
                 Mvx.Trace("BooksService BookApiResult - response is valid; deserialzing");
                 return await ProcessBookResult(apiResult);
@@ -503,10 +507,9 @@ namespace Vallevia.Prisavio.Core.Services
 
             await _purchasableProductsService.SetIAPIds(apiBooks);
 
-            // Sorted by Id so that Last() yields the highest Id already in use. The list is empty
-            // only if the API and the UMA and IAP steps returned no books, and then Last() throws.
-            // An empty result from the products call therefore fails here rather than clearing the
-            // shelf.
+            // Sorted by Id so that the last entry holds the highest Id already in use. The list is
+            // empty only if the API and the UMA and IAP steps returned no books, and then there is
+            // nothing to number.
             var completeBookList = apiBooks.OrderBy(x => x.Id).ToList(); //only necessary for setting up new books
 
             //iterate over user books without ids and assign new ones.
@@ -514,7 +517,7 @@ namespace Vallevia.Prisavio.Core.Services
             // New Ids continue after the current maximum. For example, with Ids {0, 0, 3, 7}, the
             // two unsaved books get 8 and 9. This works only because KeepExistingBooksStatus has
             // already copied database Ids onto known ISBNs.
-            int newId = completeBookList.Last().Id;
+            int newId = completeBookList.LastOrDefault()?.Id ?? 0;
 
             foreach (var book in newBooksWithoutId)
             {
@@ -1053,9 +1056,8 @@ namespace Vallevia.Prisavio.Core.Services
 
             book.IsExcluded = status;
 
-            // The tracking event is sent only when a Multibook is set to not excluded. Exclusions
-            // are not tracked.
-            if (status == false && book.Type == Book.BookType.Multibook)
+            // The tracking event ("ausblenden") is sent only when a Multibook is excluded.
+            if (status && book.Type == Book.BookType.Multibook)
             {
                 _beltavioService.Session.AddPageView(BeltavioMultibooksContent.Multibook_Exclude(book));
             }

@@ -219,7 +219,7 @@ namespace Vallevia.Prisavio.Core.Services
 				// every term.
 				foreach (var noteBook in await GetNoteBooks())
 				{
-					if (result.Contains(noteBook) || !noteBook.Title.ToLower().Contains(term))
+					if (result.Exists(x => x.Id == noteBook.Id) || !noteBook.Title.ToLower().Contains(term))
 					{
 						continue;
 					}

@@ -502,7 +502,7 @@ namespace Vallevia.Prisavio.Core.Services
             var localExerciseUrl = await SafeDownloadAndUnzip(text.ExerciseUrl);
 
             var finalHtml = GetFinalHtml(localExerciseUrl, text.EngineUrl, text.DesignPackUrl);
-            ModifyIndexFile(finalHtml, localExerciseUrl, localEngineUrl);
+            ModifyIndexFile(finalHtml, localExerciseUrl, localEngineUrl, text.ExerciseUrl);
 
             var exerciseIndex = workbook.GetExercisesForTextIndex(text.Index).IndexOf(exercise);
             return finalHtml + "?a5_start_task=" + exerciseIndex;
@@ -529,7 +529,7 @@ namespace Vallevia.Prisavio.Core.Services
             return "index.mobile." + hashCode + ".v5.html";
         }
 
-        private void ModifyIndexFile(string finalHtml, string localExerciseUrl, string localEngineUrl)
+        private void ModifyIndexFile(string finalHtml, string localExerciseUrl, string localEngineUrl, string exerciseUrl)
         {
             if (!_fileStore.Exists(finalHtml))
             {
@@ -540,7 +540,7 @@ namespace Vallevia.Prisavio.Core.Services
                 string contents;
                 if (!_fileStore.TryReadTextFile(indexHtmlUrl, out contents) || string.IsNullOrWhiteSpace(contents))
                 {
-                    DeleteWorkBookContent(localExerciseUrl);
+                    DeleteWorkBookContent(exerciseUrl);
                     return;
                 }
 

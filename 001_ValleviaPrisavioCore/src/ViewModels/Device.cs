@@ -9,6 +9,8 @@ namespace Vallevia.Prisavio.Core.ViewModels
     public enum ViewOrientation
     {
         Portrait,
-        Landscape
+        Landscape,
+        Both,
+        Single
     }
 }

@@ -147,8 +147,9 @@ namespace Vallevia.Prisavio.Core.Models.Workbook
 
         /// There are 3 cases:
         /// 1. You are in the middle of the texts and the call returns the next text
-        /// 2. You are at the last text and the call returns the first text
-        /// 3. You are at the first text and the call returns the last text
+        /// 2. You are at the last exercise of the last text and the call returns null (no wrap;
+        ///    the workbook view's NavigateToText stops at the ends too)
+        /// 3. You are at the first exercise of the first text and the call returns null
         public Text GetNextOrPreviousText(int exerciseIndex)
         {
             var texts = GetTexts();

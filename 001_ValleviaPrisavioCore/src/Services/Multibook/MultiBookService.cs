@@ -364,8 +364,8 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
             }
             catch (Exception e)
             {
-                _dialogService.AlertAsync("Fehler beim Abspielen",
-                    $"Beim Abspielen der Audiodatei ist ein Fehler aufgetreten: ({e.Message})", "OK");
+                _dialogService.AlertAsync($"Beim Abspielen der Audiodatei ist ein Fehler aufgetreten: ({e.Message})",
+                    "Fehler beim Abspielen", "OK");
             }
         }
 

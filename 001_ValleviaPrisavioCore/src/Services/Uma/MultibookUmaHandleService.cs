@@ -219,7 +219,7 @@ namespace Vallevia.Prisavio.Core.Services.Uma
 					_fileStore.DeleteFile(targetFile);
 
 					_contentMoveServiceHelper.Move(_fileStore.GetFilesIn(targetFolder), multibook.DbMultiBook.LocalContentBasePath);
-					_contentMoveServiceHelper.Move(_fileStore.GetFilesIn(targetFolder), multibook.DbMultiBook.LocalContentBasePath);
+					_contentMoveServiceHelper.Move(_fileStore.GetFoldersIn(targetFolder), multibook.DbMultiBook.LocalContentBasePath);
 					// The status is marked downloaded only after the content has been moved, so an
 					// interrupted run is retried next time.
 					await UpdateDownloadStatus(status);

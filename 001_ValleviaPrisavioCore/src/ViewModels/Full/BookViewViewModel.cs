@@ -99,8 +99,8 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 		{
 			base.InitFromBundle(parameters);
 
-			// The book id must be present and numeric; a missing or unparsable page parameter
-			// leaves the page at -1 or 0, which Start then treats as page 1.
+			// The book id must be present and numeric; a missing page parameter leaves the page at
+			// -1 (last-read page) and an unparsable one at 0 (first page).
 			if (!parameters.Data.ContainsKey(IdParameterKey)
 				|| !int.TryParse(parameters.Data[IdParameterKey], out _bookId))
 				throw new Exception("BookViewViewModel InitFromBundle - IdParameter was not provided");
@@ -161,10 +161,6 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 				_jumpToPage = await _bookUsageRepository.GetLastOpenedPageNumber(_bookId);
 			}
 
-			// A stored or passed page below 1 becomes 1, so a missing last-read page (0) or an
-			// unparsed page parameter (-1) both open page 1.
-			_jumpToPage = _jumpToPage < 1 ? 1 : _jumpToPage;
-				
 			PagesReceived(pages, _jumpToPage);
 
 			RaisePropertyChanged(() => HasPages);
@@ -636,7 +632,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 			}
 			if (pageNumber >= TotalPagesNumber)
 			{
-				pageNumber = TotalPagesNumber - GetOffset();
+				pageNumber = TotalPagesNumber - 1;
 			}
 
 			if (UseOnePage())
@@ -645,9 +641,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 			}
 			else{
 				
-				// In two-page layout an odd index is moved back by offset minus 1, so with the
-				// default offset 2 index 7 becomes 6 and a spread always starts on an even index.
-				CurrentPageNumber = (pageNumber % 2) > 0 ? pageNumber - (GetOffset()-1) : pageNumber;
+				// In two-page layout an odd index is moved back by one, so index 7 becomes 6 and a
+				// spread always starts on an even index.
+				CurrentPageNumber = (pageNumber % 2) > 0 ? pageNumber - 1 : pageNumber;
 			}
 
 			RaisePropertyChanged(() => CurrentPagesIndicator);

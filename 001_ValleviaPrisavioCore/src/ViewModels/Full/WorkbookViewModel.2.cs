@@ -21,7 +21,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
     {
         None,
         HomeworkAdded,
-        HomeworkRemoved
+        HomeworkRemoved,
+        AddToHomework = HomeworkAdded,
+        RemovFromHomework = HomeworkRemoved
     }
 
     /// <summary>

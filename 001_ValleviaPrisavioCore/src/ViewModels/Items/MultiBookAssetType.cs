@@ -13,6 +13,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Items
         Video,
         WordDocument,
         Image,
-        External
+        External,
+        Flipbook, MultipleChoice, EPUB, SelfAssessment
     }
 }

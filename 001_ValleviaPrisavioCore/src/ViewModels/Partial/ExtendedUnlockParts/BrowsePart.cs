@@ -138,7 +138,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.ExtendedUnlockParts
         /// </summary>
         private async void LoadMore()
         {
-            if (!string.IsNullOrEmpty(SearchTerm) || _isLoadingMore || _allBooksLoaded)
+            // A count that is not a whole number of pages means the last page came back short,
+            // so the catalogue is complete.
+            if (!string.IsNullOrEmpty(SearchTerm) || _isLoadingMore || _allBooksLoaded || Books.Count % Limit != 0)
             {
                 return;
             }
@@ -146,7 +148,6 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.ExtendedUnlockParts
             _isLoadingMore = true;
 
             // The next page comes from the count, e.g. 100 books shown with Limit 50 gives page 3.
-            // A short last page makes this repeat that page.
             var page = Books.Count / Limit + 1;
             var books = await _bookRepository.GetAllBooksFromDatabase(page, Limit);
 

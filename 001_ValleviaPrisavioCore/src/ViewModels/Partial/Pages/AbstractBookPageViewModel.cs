@@ -146,7 +146,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Pages
                 {
                     var p = page;
                     // hack for now. proper solution: keep complete state within view model...
-                    var localPath = await DownloadService.DownloadBookCover(page.Z50Image);
+                    var localPath = await DownloadService.DownloadBookPage(page.Z50Image);
                     p.ThumbnailSizeImageOnDisk = localPath;
                     ThumbnailDownloadQueue.Remove(page);
                     if (!PagesToUpdate.Contains(page))

@@ -228,7 +228,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
 					yield return new WorkbookSearchResult
 						{
 							ResultType = WorkbookSearchResult.SearchResultType.Normal,
-                            TextIndex = exercise.Index,
+                            TextIndex = exercise.TextIndex,
 							Path = WorkBook.GetPath(exercise),
 							Title = exercise.Title,
 							Snippet = exercise.Description,
