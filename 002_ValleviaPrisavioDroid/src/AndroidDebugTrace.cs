@@ -5,7 +5,6 @@ using Android.Text;
 using Vallevia.Prisavio.Core.Tools;
 using Java.IO;
 using Android.Content;
-using Android.Preferences;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 
 namespace Vallevia.Prisavio.Droid

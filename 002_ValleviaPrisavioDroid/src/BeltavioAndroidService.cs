@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using Android.Locations;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Acr.MvvmCross.Plugins.Network;
 using Beltavio.Android;

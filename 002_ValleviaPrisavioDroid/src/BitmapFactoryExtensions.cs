@@ -24,7 +24,7 @@ namespace Vallevia.Prisavio.Droid
             return CalculateInSampleSize2(options, reqWidth, reqHeight);
         }
 
-        public static async Task<Bitmap> DecodeSampleSizeFromFileAsync(string path, int reqWidth, int reqHeight)
+        public static async Task<Bitmap> DecodeSampleSizeFromFileAsync(this string path, int reqWidth, int reqHeight)
         {
             var options = new BitmapFactory.Options { InJustDecodeBounds = true };
             using (var temp = await BitmapFactory.DecodeFileAsync(path, options))

@@ -11,7 +11,7 @@ using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Droid.Fragging;
 using Cirrious.MvvmCross.Droid.Fragging.Fragments;
 using Cirrious.MvvmCross.ViewModels;
-using Vallevia.Prisavio.Core.ViewModels;
+using Vallevia.Prisavio.Core.ViewModels.Partial;
 
 namespace Vallevia.Prisavio.Droid
 {

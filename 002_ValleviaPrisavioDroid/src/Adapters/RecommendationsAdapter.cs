@@ -7,7 +7,6 @@ using Vallevia.Prisavio.Core.ViewModels.Partial.ExtendedUnlockParts;
 using System.Collections.Specialized;
 using System.Linq;
 using Android.Views.Animations;
-using Vallevia.Prisavio.Core.ViewModels.Partial.Decision;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Pages;
 using static Android.Views.View;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;

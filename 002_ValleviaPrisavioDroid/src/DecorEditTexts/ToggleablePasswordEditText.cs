@@ -1,7 +1,6 @@
 using Android.Util;
 using Android.Widget;
 using Android.Content;
-using Android.Provider;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Text;

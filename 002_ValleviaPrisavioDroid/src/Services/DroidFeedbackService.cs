@@ -8,7 +8,6 @@ using Cirrious.CrossCore.Droid.Platform;
 using Cirrious.MvvmCross.Localization;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
-using Vallevia.Prisavio.Core.Utils;
 
 namespace Vallevia.Prisavio.Droid.Services
 {

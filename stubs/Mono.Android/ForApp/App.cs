@@ -25,11 +25,6 @@ namespace Android
 			public const int Home = 16908332;
 			public const int Content = 16908290;
 		}
-
-		public sealed partial class Layout
-		{
-			public const int SimpleListItem1 = 17367043;
-		}
 	}
 }
 
@@ -60,15 +55,15 @@ namespace Android.App
 	public partial class Activity
 	{
 		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
-		bool created, destroyed;
+		bool created;
+		Window window;
 
 		public Intent Intent { get; set; }
 		public bool IsFinishing { get; private set; }
-		public bool IsDestroyed { get { return destroyed; } }
 		public bool IsInMultiWindowMode { get { return false; } }
 		public string Title { get; set; }
 		public View CurrentFocus { get; internal set; }
-		public Window Window { get; private set; }
+		public Window Window { get { return window ?? (window = new Window (this)); } }
 		public int ContentLayoutId { get; private set; }
 		public View ContentView { get; private set; }
 		public Application Application { get { return (Application) Application.Context; } }
@@ -85,7 +80,6 @@ namespace Android.App
 			}
 			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
 			activity.Intent = intent;
-			activity.Window = new Window (activity);
 			activity.OnCreate (null);
 			activity.created = true;
 			activity.OnPostCreate (null);
@@ -111,11 +105,7 @@ namespace Android.App
 			OnPause ();
 			OnStop ();
 			OnDestroy ();
-			destroyed = true;
 		}
-
-		public void SetResult (Result resultCode) { }
-		public void SetResult (Result resultCode, Intent data) { }
 
 		public virtual void SetContentView (int layoutResID)
 		{
@@ -158,7 +148,6 @@ namespace Android.App
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnPostCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
-		protected virtual void OnRestart () { }
 		protected virtual void OnResume () { }
 		protected virtual void OnPostResume () { }
 		protected virtual void OnPause () { }
@@ -169,11 +158,9 @@ namespace Android.App
 		protected virtual void OnSaveInstanceState (Bundle outState) { }
 		protected virtual void OnRestoreInstanceState (Bundle savedInstanceState) { }
 		public virtual bool OnCreateOptionsMenu (IMenu menu) { return true; }
-		public virtual bool OnPrepareOptionsMenu (IMenu menu) { return true; }
 		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }
 		public virtual void OnConfigurationChanged (Configuration newConfig) { }
 		public virtual void OnWindowFocusChanged (bool hasFocus) { }
-		public virtual void OnLowMemory () { }
 	}
 
 	// A dialog of the stand-in: keeps its content and state, shows nothing.
@@ -203,11 +190,9 @@ namespace Android.App
 
 		public virtual void SetContentView (View view) { ContentView = view; }
 		public virtual void SetContentView (int layoutResID) { }
-		public virtual void SetTitle (string title) { }
 		public void SetCancelable (bool flag) { Cancelable = flag; }
 		public void SetCanceledOnTouchOutside (bool cancel) { }
 		public void SetOnKeyListener (IDialogInterfaceOnKeyListener onKeyListener) { keyListener = onKeyListener; }
-		public bool RequestWindowFeature (int featureId) { return true; }
 
 		public View FindViewById (int id)
 		{
@@ -270,8 +255,6 @@ namespace Android.App
 
 			public Builder SetView (View view) { this.view = view; return this; }
 			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
-			public Builder SetTitle (string title) { return this; }
-			public Builder SetMessage (string message) { return this; }
 
 			public AlertDialog Create ()
 			{
@@ -295,17 +278,7 @@ namespace Android.App
 		public string Theme { get; set; }
 		public string Name { get; set; }
 		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
-		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
-		public LaunchMode LaunchMode { get; set; }
-	}
-
-	public enum LaunchMode
-	{
-		Multiple = 0,
-		SingleTop = 1,
-		SingleTask = 2,
-		SingleInstance = 3,
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
@@ -315,7 +288,5 @@ namespace Android.App
 		public string[] Actions { get; }
 		public string[] Categories { get; set; }
 		public string DataMimeType { get; set; }
-		public string DataScheme { get; set; }
-		public string DataHost { get; set; }
 	}
 }

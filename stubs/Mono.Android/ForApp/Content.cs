@@ -32,6 +32,10 @@ namespace Android.Content
 			get { return Android.Content.PM.PackageManager.Shared; }
 		}
 
+		public virtual ContentResolver ContentResolver {
+			get { return ContentResolver.Shared; }
+		}
+
 		public virtual AssetManager Assets {
 			get { return AssetManager.Shared; }
 		}
@@ -59,11 +63,6 @@ namespace Android.Content
 		public virtual Java.IO.File GetExternalFilesDir (string type)
 		{
 			return DataDir (type == null ? "external/files" : "external/files/" + type);
-		}
-
-		public virtual Java.IO.File GetDir (string name, FileCreationMode mode)
-		{
-			return DataDir ("app_" + name);
 		}
 
 		static Java.IO.File DataDir (string name)
@@ -108,6 +107,19 @@ namespace Android.Content
 		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs)
 		{
 			return new TypedArray ();
+		}
+	}
+
+	// Only file: URIs can be opened; no content providers exist here.
+	public partial class ContentResolver : Java.Lang.Object
+	{
+		internal static readonly ContentResolver Shared = new ContentResolver ();
+
+		public Stream OpenInputStream (Android.Net.Uri uri)
+		{
+			if (uri.Scheme != "file")
+				throw new Java.IO.FileNotFoundException ("No content provider: " + uri);
+			return File.OpenRead (uri.Path);
 		}
 	}
 
@@ -203,18 +215,6 @@ namespace Android.Content
 			return chooser;
 		}
 
-		public Intent SetClass (Context packageContext, Type type)
-		{
-			ComponentType = type;
-			return this;
-		}
-
-		public Intent SetAction (string action)
-		{
-			Action = action;
-			return this;
-		}
-
 		public Intent SetData (Android.Net.Uri data)
 		{
 			Data = data;
@@ -254,28 +254,17 @@ namespace Android.Content
 			return this;
 		}
 
-		public bool HasExtra (string name)
-		{
-			return extras != null && extras.ContainsKey (name);
-		}
-
 		public Intent PutExtra (string name, string value) { Values.PutString (name, value); return this; }
-		public Intent PutExtra (string name, string[] value) { Values.Put (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { Values.PutBoolean (name, value); return this; }
 		public Intent PutExtra (string name, int value) { Values.PutInt (name, value); return this; }
 		public Intent PutExtra (string name, long value) { Values.PutLong (name, value); return this; }
-		public Intent PutExtra (string name, float value) { Values.PutFloat (name, value); return this; }
-		public Intent PutExtra (string name, double value) { Values.PutDouble (name, value); return this; }
 		public Intent PutExtra (string name, Bundle value) { Values.PutBundle (name, value); return this; }
 		public Intent PutExtra (string name, IParcelable value) { Values.PutParcelable (name, value); return this; }
-		public Intent PutExtras (Bundle extras) { Values.PutAll (extras); return this; }
 
 		public string GetStringExtra (string name) { return extras?.GetString (name); }
-		public string[] GetStringArrayExtra (string name) { return extras?.Get (name) as string[]; }
 		public bool GetBooleanExtra (string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean (name, defaultValue); }
 		public int GetIntExtra (string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt (name, defaultValue); }
 		public long GetLongExtra (string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong (name, defaultValue); }
-		public Bundle GetBundleExtra (string name) { return extras?.GetBundle (name); }
 		public IParcelable GetParcelableExtra (string name) { return extras?.GetParcelable (name); }
 	}
 
@@ -483,15 +472,6 @@ namespace Android.Content.PM
 		Signatures = 64,
 		MetaData = 128,
 	}
-
-	public enum ScreenOrientation
-	{
-		Unspecified = -1,
-		Landscape = 0,
-		Portrait = 1,
-		User = 2,
-		Sensor = 4,
-	}
 }
 
 namespace Android.Content.Res
@@ -517,11 +497,7 @@ namespace Android.Content.Res
 		public ColorStateList GetColorStateList (int id) { return new ColorStateList (); }
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable (Android.Graphics.Color.Transparent); }
 		public string GetString (int id) { return string.Empty; }
-		public string GetString (int id, params Java.Lang.Object[] formatArgs) { return string.Empty; }
 		public float GetDimension (int id) { return 0; }
-		public int GetDimensionPixelSize (int id) { return 0; }
-		public int GetInteger (int id) { return 0; }
-		public bool GetBoolean (int id) { return false; }
 
 		public Theme NewTheme ()
 		{
@@ -531,11 +507,6 @@ namespace Android.Content.Res
 		public sealed partial class Theme : Java.Lang.Object
 		{
 			public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
-			{
-				return new TypedArray ();
-			}
-
-			public TypedArray ObtainStyledAttributes (int[] attrs)
 			{
 				return new TypedArray ();
 			}
@@ -560,13 +531,8 @@ namespace Android.Content.Res
 	{
 		public Android.Graphics.Color GetColor (int index, int defValue) { return new Android.Graphics.Color (defValue); }
 		public float GetDimension (int index, float defValue) { return defValue; }
-		public int GetDimensionPixelSize (int index, int defValue) { return defValue; }
 		public int GetInt (int index, int defValue) { return defValue; }
-		public int GetInteger (int index, int defValue) { return defValue; }
-		public float GetFloat (int index, float defValue) { return defValue; }
-		public bool GetBoolean (int index, bool defValue) { return defValue; }
 		public string GetString (int index) { return null; }
-		public bool HasValue (int index) { return false; }
 		public void Recycle () { }
 	}
 

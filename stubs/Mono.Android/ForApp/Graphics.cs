@@ -24,14 +24,8 @@ namespace Android.Graphics
 		public static Color White { get { return new Color (255, 255, 255); } }
 		public static Color Transparent { get { return new Color (0); } }
 		public static Color LightGray { get { return new Color (0xCC, 0xCC, 0xCC); } }
-		public static Color Gray { get { return new Color (0x88, 0x88, 0x88); } }
-		public static Color DarkGray { get { return new Color (0x44, 0x44, 0x44); } }
-		public static Color Red { get { return new Color (255, 0, 0); } }
-		public static Color Green { get { return new Color (0, 255, 0); } }
-		public static Color Blue { get { return new Color (0, 0, 255); } }
 
 		public static Color Rgb (int red, int green, int blue) { return new Color (red, green, blue); }
-		public static Color Argb (int alpha, int red, int green, int blue) { return new Color (red, green, blue, alpha); }
 
 		// #RRGGBB or #AARRGGBB, as android.graphics.Color.parseColor.
 		public static Color ParseColor (string colorString)
@@ -66,13 +60,20 @@ namespace Android.Graphics
 
 		public void Recycle () { IsRecycled = true; }
 
-		public static Bitmap CreateBitmap (int width, int height, Config config) { return new Bitmap (width, height); }
-		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) { return new Bitmap (dstWidth, dstHeight); }
-
-		public sealed partial class Config : Java.Lang.Object
+		// Writes only a PNG signature and header with the size (enough for BitmapFactory here to read it back).
+		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
-			public static readonly Config Argb8888 = new Config ();
-			public static readonly Config Rgb565 = new Config ();
+			var header = new byte [] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte) 'I', (byte) 'H', (byte) 'D', (byte) 'R' };
+			stream.Write (header, 0, header.Length);
+			foreach (var value in new[] { Width, Height })
+				stream.Write (new[] { (byte) (value >> 24), (byte) (value >> 16), (byte) (value >> 8), (byte) value }, 0, 4);
+			return true;
+		}
+
+		public sealed partial class CompressFormat : Java.Lang.Object
+		{
+			public static readonly CompressFormat Png = new CompressFormat ();
+			public static readonly CompressFormat Jpeg = new CompressFormat ();
 		}
 	}
 
@@ -94,8 +95,6 @@ namespace Android.Graphics
 
 		public static Task<Bitmap> DecodeFileAsync (string pathName) { return Task.Run (() => DecodeFile (pathName)); }
 		public static Task<Bitmap> DecodeFileAsync (string pathName, Options opts) { return Task.Run (() => DecodeFile (pathName, opts)); }
-
-		public static Bitmap DecodeResource (Resources res, int id) { return new Bitmap (1, 1); }
 
 		public static Bitmap DecodeStream (Stream stream, Rect outPadding, Options opts)
 		{
@@ -147,7 +146,6 @@ namespace Android.Graphics
 			public int InSampleSize { get; set; }
 			public int OutWidth { get; set; }
 			public int OutHeight { get; set; }
-			public Bitmap.Config InPreferredConfig { get; set; }
 		}
 	}
 
@@ -198,20 +196,17 @@ namespace Android.Graphics
 	public partial class Canvas : Java.Lang.Object
 	{
 		public Canvas () { }
-		public Canvas (Bitmap bitmap) { }
 
 		public void DrawArc (RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
 		public void DrawCircle (float cx, float cy, float radius, Paint paint) { }
 		public void DrawText (string text, float x, float y, Paint paint) { }
 		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) { }
-		public void DrawColor (Color color) { }
 	}
 
 	// Paint keeps its settings; text is measured at half the text size per character.
 	public partial class Paint : Java.Lang.Object
 	{
 		public Paint () { }
-		public Paint (PaintFlags flags) { AntiAlias = (flags & PaintFlags.AntiAlias) != 0; }
 
 		public Color Color { get; set; } = Color.Black;
 		public bool AntiAlias { get; set; }
@@ -234,27 +229,11 @@ namespace Android.Graphics
 		}
 	}
 
-	[Flags]
-	public enum PaintFlags
-	{
-		AntiAlias = 1,
-		FilterBitmap = 2,
-	}
-
 	public partial class Typeface : Java.Lang.Object
 	{
 		public static readonly Typeface Default = new Typeface ();
 
 		public static Typeface CreateFromAsset (AssetManager mgr, string path) { return new Typeface (); }
-		public static Typeface Create (Typeface family, TypefaceStyle style) { return family ?? Default; }
-	}
-
-	public enum TypefaceStyle
-	{
-		Normal = 0,
-		Bold = 1,
-		Italic = 2,
-		BoldItalic = 3,
 	}
 }
 
@@ -263,8 +242,8 @@ namespace Android.Graphics.Drawables
 	public partial class Drawable
 	{
 		public virtual int IntrinsicWidth { get { return -1; } }
-		public virtual int IntrinsicHeight { get { return -1; } }
-		public void SetBounds (int left, int top, int right, int bottom) { }
+		public virtual int Alpha { get; set; } = 255;
+		public virtual void SetAlpha (int alpha) { Alpha = alpha; }
 	}
 
 	public partial class ColorDrawable : Drawable
@@ -278,7 +257,5 @@ namespace Android.Graphics.Drawables
 	{
 		public BitmapDrawable (Resources res, Bitmap bitmap) { Bitmap = bitmap; }
 		public Bitmap Bitmap { get; }
-		public override int IntrinsicWidth { get { return Bitmap?.Width ?? -1; } }
-		public override int IntrinsicHeight { get { return Bitmap?.Height ?? -1; } }
 	}
 }

@@ -9,9 +9,7 @@ namespace Java.Lang
 {
 	public partial interface ICharSequence : IJavaObject, IEnumerable<char>
 	{
-		char CharAt (int index);
 		int Length ();
-		ICharSequence SubSequenceFormatted (int start, int end);
 		string ToString ();
 	}
 
@@ -22,22 +20,10 @@ namespace Java.Lang
 		public String () : this (string.Empty) { }
 		public String (string value) { this.value = value ?? string.Empty; }
 
-		public char CharAt (int index) { return value [index]; }
 		public int Length () { return value.Length; }
-		public ICharSequence SubSequenceFormatted (int start, int end) { return new String (value.Substring (start, end - start)); }
 		public override string ToString () { return value; }
 		public IEnumerator<char> GetEnumerator () { return value.GetEnumerator (); }
 		IEnumerator IEnumerable.GetEnumerator () { return value.GetEnumerator (); }
-	}
-
-	public sealed partial class Boolean : Object
-	{
-		public static readonly Boolean True = new Boolean (true);
-		public static readonly Boolean False = new Boolean (false);
-
-		public Boolean (bool value) { Value = value; }
-		public bool Value { get; }
-		public override string ToString () { return Value ? "true" : "false"; }
 	}
 
 	public partial interface IRunnable : IJavaObject
@@ -132,16 +118,6 @@ namespace Java.IO
 
 		public bool Exists () { return IsFile || IsDirectory; }
 		public long Length () { return IsFile ? new FileInfo (Path).Length : 0; }
-		public bool CanRead () { return Exists (); }
-		public bool CanWrite () { return Exists (); }
-
-		public bool Mkdir ()
-		{
-			if (Exists () || !Directory.Exists (Parent))
-				return false;
-			Directory.CreateDirectory (Path);
-			return true;
-		}
 
 		public bool Mkdirs ()
 		{
@@ -172,16 +148,6 @@ namespace Java.IO
 				return true;
 			}
 			return false;
-		}
-
-		public File[] ListFiles ()
-		{
-			if (!IsDirectory)
-				return null;
-			var files = new List<File> ();
-			foreach (var entry in Directory.GetFileSystemEntries (Path))
-				files.Add (new File (entry));
-			return files.ToArray ();
 		}
 
 		public override string ToString () { return Path; }

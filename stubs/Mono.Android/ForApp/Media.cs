@@ -17,7 +17,6 @@ namespace Android.Media
 	public partial class MediaPlayer : Java.Lang.Object
 	{
 		public event EventHandler Completion;
-		public event EventHandler Prepared;
 
 		public bool IsPlaying { get; private set; }
 		public int CurrentPosition { get; private set; }
@@ -25,16 +24,12 @@ namespace Android.Media
 
 		public void SetDataSource (string path) { }
 		public void SetDataSource (Java.IO.FileDescriptor fd) { }
-		public void SetDataSource (Java.IO.FileDescriptor fd, long offset, long length) { }
-		public void SetDataSource (Context context, Android.Net.Uri uri) { }
 		public void SetAudioStreamType (Stream streamtype) { }
 		public void Prepare () { }
-		public void PrepareAsync () { Prepared?.Invoke (this, EventArgs.Empty); }
 		public void Start () { IsPlaying = true; }
 		public void Pause () { IsPlaying = false; }
 		public void Stop () { IsPlaying = false; }
 		public void SeekTo (int msec) { CurrentPosition = Math.Max (0, Math.Min (msec, Duration)); }
-		public void Reset () { IsPlaying = false; CurrentPosition = 0; }
 		public void Release () { IsPlaying = false; }
 	}
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Android.Net
 {
-	public partial class Uri
+	public partial class Uri : Android.OS.IParcelable
 	{
 		string text;
 

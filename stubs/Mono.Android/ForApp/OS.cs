@@ -13,12 +13,8 @@ namespace Android.OS
 			PutAll (b);
 		}
 
-		public int Size () { return values.Count; }
-		public bool IsEmpty { get { return values.Count == 0; } }
 		public ICollection<string> KeySet () { return new List<string> (values.Keys); }
 		public bool ContainsKey (string key) { return values.ContainsKey (key); }
-		public void Remove (string key) { values.Remove (key); }
-		public void Clear () { values.Clear (); }
 
 		public void PutAll (Bundle bundle)
 		{
@@ -28,7 +24,6 @@ namespace Android.OS
 		}
 
 		internal void Put (string key, object value) { values [key] = value; }
-		internal object Get (string key) { return values.TryGetValue (key, out var value) ? value : null; }
 
 		T Get<T> (string key, T defaultValue) { return values.TryGetValue (key, out var value) && value is T typed ? typed : defaultValue; }
 
@@ -36,25 +31,20 @@ namespace Android.OS
 		public void PutInt (string key, int value) { Put (key, value); }
 		public void PutLong (string key, long value) { Put (key, value); }
 		public void PutFloat (string key, float value) { Put (key, value); }
-		public void PutDouble (string key, double value) { Put (key, value); }
 		public void PutString (string key, string value) { Put (key, value); }
 		public void PutBundle (string key, Bundle value) { Put (key, value); }
 		public void PutParcelable (string key, IParcelable value) { Put (key, value); }
-		public void PutStringArrayList (string key, IList<string> value) { Put (key, value); }
 
 		public bool GetBoolean (string key) { return Get (key, false); }
 		public bool GetBoolean (string key, bool defaultValue) { return Get (key, defaultValue); }
 		public int GetInt (string key) { return Get (key, 0); }
 		public int GetInt (string key, int defaultValue) { return Get (key, defaultValue); }
-		public long GetLong (string key) { return Get (key, 0L); }
 		public long GetLong (string key, long defaultValue) { return Get (key, defaultValue); }
 		public float GetFloat (string key) { return Get (key, 0f); }
 		public float GetFloat (string key, float defaultValue) { return Get (key, defaultValue); }
-		public double GetDouble (string key) { return Get (key, 0d); }
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
 		public Bundle GetBundle (string key) { return Get<Bundle> (key, null); }
-		public IList<string> GetStringArrayList (string key) { return Get<IList<string>> (key, null); }
 		public IParcelable GetParcelable (string key) { return Get<IParcelable> (key, null); }
 	}
 
@@ -78,9 +68,6 @@ namespace Android.OS
 	{
 		public static string Model { get; set; } = "Stand-in";
 		public static string Manufacturer { get; set; } = "Stand-in";
-		public static string Brand { get; set; } = "Stand-in";
-		public static string Device { get; set; } = "stand-in";
-		public static string Product { get; set; } = "stand-in";
 
 		public static partial class VERSION
 		{

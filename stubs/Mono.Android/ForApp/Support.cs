@@ -30,13 +30,8 @@ namespace Android.Support.V4.App
 		public bool IsVisible { get { return IsAdded && View != null; } }
 		public bool IsResumed { get; private set; }
 		public Resources Resources { get { return Activity?.Resources ?? Android.Content.Res.Resources.System; } }
-		public bool HasOptionsMenu { get; private set; }
-
-		FragmentManager children;
-		public FragmentManager ChildFragmentManager { get { return children ?? (children = new FragmentManager (Activity)); } }
 
 		public string GetString (int resId) { return Resources.GetString (resId); }
-		public void SetHasOptionsMenu (bool hasMenu) { HasOptionsMenu = hasMenu; }
 		public void StartActivity (Intent intent) { Activity.StartActivity (intent); }
 
 		// OnAttach → OnCreate → OnCreateView (the view goes into the container) → OnActivityCreated → OnStart → OnResume.
@@ -102,8 +97,6 @@ namespace Android.Support.V4.App
 		public virtual void OnSaveInstanceState (Bundle outState) { }
 		public virtual void OnConfigurationChanged (Configuration newConfig) { }
 		public virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
-		public virtual void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater) { }
-		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }
 	}
 
 	public partial class DialogFragment : Fragment
@@ -178,14 +171,10 @@ namespace Android.Support.V4.App
 			FragmentManager?.BeginTransaction ().Remove (this).Commit ();
 		}
 
-		public virtual void DismissAllowingStateLoss () { Dismiss (); }
-
 		public virtual void OnDismiss (IDialogInterface dialog)
 		{
 			Dismiss ();
 		}
-
-		public virtual void OnCancel (IDialogInterface dialog) { }
 	}
 
 	public partial class FragmentActivity : Android.App.Activity
@@ -214,7 +203,6 @@ namespace Android.Support.V4.App
 		internal FragmentManager (FragmentActivity activity) { this.activity = activity; }
 
 		public IList<Fragment> Fragments { get { return added.AsReadOnly (); } }
-		public int BackStackEntryCount { get { return backStack.Count; } }
 
 		public FragmentTransaction BeginTransaction () { return new FragmentTransaction (this); }
 		public bool ExecutePendingTransactions () { return false; }
@@ -306,11 +294,7 @@ namespace Android.Support.V4.App
 			return this;
 		}
 
-		public FragmentTransaction Show (Fragment fragment) { return this; }
-		public FragmentTransaction Hide (Fragment fragment) { return this; }
 		public FragmentTransaction SetCustomAnimations (int enter, int exit) { return this; }
-		public FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) { return this; }
-		public FragmentTransaction SetTransition (int transit) { return this; }
 
 		public FragmentTransaction AddToBackStack (string name)
 		{
@@ -328,8 +312,6 @@ namespace Android.Support.V4.App
 			}
 			return 0;
 		}
-
-		public int CommitAllowingStateLoss () { return Commit (); }
 	}
 
 	public abstract partial class FragmentPagerAdapter : Android.Support.V4.View.PagerAdapter
@@ -410,9 +392,6 @@ namespace Android.Support.V4.View
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
 		public event EventHandler<PageScrolledEventArgs> PageScrolled;
 		public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
-
-		public int OffscreenPageLimit { get; set; } = 1;
-		public int PageMargin { get; set; }
 
 		public PagerAdapter Adapter {
 			get { return adapter; }
@@ -510,7 +489,6 @@ namespace Android.Support.V4.View
 		public ViewPropertyAnimatorCompat TranslationX (float value) { animator.TranslationX (value); return this; }
 		public ViewPropertyAnimatorCompat TranslationY (float value) { animator.TranslationY (value); return this; }
 		public ViewPropertyAnimatorCompat SetDuration (long value) { return this; }
-		public ViewPropertyAnimatorCompat SetStartDelay (long value) { return this; }
 		public ViewPropertyAnimatorCompat SetInterpolator (IInterpolator value) { return this; }
 		public ViewPropertyAnimatorCompat WithLayer () { return this; }
 		public ViewPropertyAnimatorCompat WithEndAction (Java.Lang.IRunnable runnable) { animator.WithEndAction (runnable); return this; }
@@ -538,8 +516,6 @@ namespace Android.Support.V4.Widget
 				listeners.Add (listener);
 		}
 
-		public void AddDrawerListener (IDrawerListener listener) { listeners.Add (listener); }
-		public void RemoveDrawerListener (IDrawerListener listener) { listeners.Remove (listener); }
 
 		public bool IsDrawerOpen (Android.Views.View drawerView) { return open.Contains (drawerView); }
 		public bool IsDrawerOpen (int gravity) { return open.Count > 0; }
@@ -558,12 +534,6 @@ namespace Android.Support.V4.Widget
 				return;
 			foreach (var l in listeners.ToArray ())
 				l.OnDrawerClosed (drawerView);
-		}
-
-		public void CloseDrawers ()
-		{
-			foreach (var view in new List<Android.Views.View> (open))
-				CloseDrawer (view);
 		}
 
 		public partial interface IDrawerListener : IJavaObject
@@ -585,14 +555,6 @@ namespace Android.Support.V4.Widget
 		public bool Refreshing { get; set; }
 
 		public void SetColorScheme (params int[] colors) { }
-		public void SetColorSchemeResources (params int[] colorResIds) { }
-
-		// The user's pull: refreshing starts and listeners hear Refresh.
-		public void PullToRefresh ()
-		{
-			Refreshing = true;
-			Refresh?.Invoke (this, EventArgs.Empty);
-		}
 	}
 }
 
@@ -628,17 +590,13 @@ namespace Android.Support.V7.App
 		public void Hide () { IsShowing = false; }
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { }
 		public void SetDisplayShowTitleEnabled (bool showTitle) { }
-		public void SetDisplayShowHomeEnabled (bool showHome) { }
 		public void SetHomeButtonEnabled (bool enabled) { }
-		public void SetHomeAsUpIndicator (int resId) { }
 	}
 
 	public partial class ActionBarDrawerToggle : Java.Lang.Object, Android.Support.V4.Widget.DrawerLayout.IDrawerListener
 	{
 		public ActionBarDrawerToggle (Android.App.Activity activity, Android.Support.V4.Widget.DrawerLayout drawerLayout, int openDrawerContentDescRes, int closeDrawerContentDescRes) { }
 		public ActionBarDrawerToggle (Android.App.Activity activity, Android.Support.V4.Widget.DrawerLayout drawerLayout, Android.Support.V7.Widget.Toolbar toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes) { }
-
-		public bool DrawerIndicatorEnabled { get; set; } = true;
 
 		public void SyncState () { }
 		public void OnConfigurationChanged (Configuration newConfig) { }
@@ -664,8 +622,6 @@ namespace Android.Support.V7.Widget
 
 		public void InflateMenu (int resId) { }
 		public void SetCollapsible (bool collapsible) { }
-		public void SetNavigationIcon (int resId) { }
-		public void SetTitleTextColor (int color) { }
 	}
 
 	public partial class CardView : FrameLayout
@@ -691,8 +647,6 @@ namespace Android.Support.V7.Widget
 		public Adapter GetAdapter () { return adapter; }
 		public LayoutManager GetLayoutManager () { return layoutManager; }
 		public void ScrollToPosition (int position) { }
-		public void SmoothScrollToPosition (int position) { }
-		public void SetItemViewCacheSize (int size) { }
 
 		public void SetLayoutManager (LayoutManager layout)
 		{
@@ -709,13 +663,8 @@ namespace Android.Support.V7.Widget
 			public abstract int ItemCount { get; }
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public abstract ViewHolder OnCreateViewHolder (ViewGroup parent, int viewType);
-			public virtual int GetItemViewType (int position) { return 0; }
-			public virtual long GetItemId (int position) { return -1; }
 
 			public void NotifyDataSetChanged () { }
-			public void NotifyItemChanged (int position) { }
-			public void NotifyItemInserted (int position) { }
-			public void NotifyItemRemoved (int position) { }
 		}
 
 		public abstract partial class LayoutManager : Java.Lang.Object

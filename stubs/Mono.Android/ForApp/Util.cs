@@ -19,23 +19,13 @@ namespace Android.Util
 		Px = 0,
 		Dip = 1,
 		Sp = 2,
-		Pt = 3,
-		In = 4,
-		Mm = 5,
 	}
 
 	public partial class TypedValue : Java.Lang.Object
 	{
 		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics)
 		{
-			switch (unit) {
-			case ComplexUnitType.Dip: return value * metrics.Density;
-			case ComplexUnitType.Sp: return value * metrics.ScaledDensity;
-			case ComplexUnitType.Pt: return value * metrics.Xdpi / 72;
-			case ComplexUnitType.In: return value * metrics.Xdpi;
-			case ComplexUnitType.Mm: return value * metrics.Xdpi / 25.4f;
-			default: return value;
-			}
+			return unit == ComplexUnitType.Dip ? value * metrics.Density : unit == ComplexUnitType.Sp ? value * metrics.ScaledDensity : value;
 		}
 	}
 

@@ -76,10 +76,13 @@ namespace Android.Views
 				return same;
 			var type = typeof (T);
 			if (type.IsAbstract)
-				type = typeof (T).IsAssignableFrom (typeof (Android.Widget.ListView)) ? typeof (Android.Widget.ListView) : typeof (Android.Widget.FrameLayout);
+				type = typeof (T).IsAssignableFrom (typeof (Android.Widget.FrameLayout)) ? typeof (Android.Widget.FrameLayout) : typeof (Android.Widget.ListView);
 			if (!typeof (T).IsAssignableFrom (type))
 				return null;
-			var view = (T) Activator.CreateInstance (type, context);
+			var withAttrs = type.GetConstructor (new[] { typeof (Context), typeof (Android.Util.IAttributeSet) });
+			var view = (T) (type.GetConstructor (new[] { typeof (Context) }) == null && withAttrs != null
+				? withAttrs.Invoke (new object[] { context, null })
+				: Activator.CreateInstance (type, context));
 			view.Id = id;
 			cache [id] = view;
 			return view;
@@ -100,19 +103,8 @@ namespace Android.Views
 			return FindChild (id) as T ?? Plain<T> (views, id, Context);
 		}
 
-		public View RootView {
-			get {
-				View view = this;
-				while (view.Parent is View parent)
-					view = parent;
-				return view;
-			}
-		}
-
 		public float GetX () { return Left + TranslationX; }
 		public float GetY () { return Top + TranslationY; }
-		public void SetX (float x) { TranslationX = x - Left; }
-		public void SetY (float y) { TranslationY = y - Top; }
 
 		public void SetOnClickListener (IOnClickListener l) { clickListener = l; }
 		public void SetOnLongClickListener (IOnLongClickListener l) { longClickListener = l; }
@@ -162,29 +154,11 @@ namespace Android.Views
 		public void SetBackgroundDrawable (Drawable background) { Background = background; }
 		public void SetBackgroundResource (int resid) { Background = Resources.GetDrawable (resid); }
 		public virtual void Invalidate () { }
-		public void PostInvalidate () { }
-		public virtual void RequestLayout () { }
 
 		public bool Post (Action action)
 		{
 			action ();
 			return true;
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			action ();
-			return true;
-		}
-
-		public void Layout (int l, int t, int r, int b)
-		{
-			Left = l;
-			Top = t;
-			Right = r;
-			Bottom = b;
-			Width = r - l;
-			Height = b - t;
 		}
 
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
@@ -203,8 +177,8 @@ namespace Android.Views
 			MeasuredHeight = measuredHeight;
 		}
 
+		public virtual bool OnTouchEvent (MotionEvent e) { return false; }
 		protected virtual void OnDraw (Canvas canvas) { }
-		protected virtual void OnSizeChanged (int w, int h, int oldw, int oldh) { }
 		protected virtual IParcelable OnSaveInstanceState () { return null; }
 		protected virtual void OnRestoreInstanceState (IParcelable state) { }
 
@@ -214,7 +188,6 @@ namespace Android.Views
 			animation?.Run ();
 		}
 
-		public void ClearAnimation () { }
 
 		public ViewPropertyAnimator Animate ()
 		{
@@ -290,7 +263,6 @@ namespace Android.Views
 		readonly List<View> children = new List<View> ();
 
 		public event EventHandler<ChildViewAddedEventArgs> ChildViewAdded;
-		public event EventHandler<ChildViewRemovedEventArgs> ChildViewRemoved;
 
 		public int ChildCount { get { return children.Count; } }
 
@@ -298,8 +270,6 @@ namespace Android.Views
 		{
 			return index >= 0 && index < children.Count ? children [index] : null;
 		}
-
-		public int IndexOfChild (View child) { return children.IndexOf (child); }
 
 		public virtual void AddView (View child) { AddView (child, -1, child.LayoutParameters); }
 		public virtual void AddView (View child, int index) { AddView (child, index, child.LayoutParameters); }
@@ -322,10 +292,7 @@ namespace Android.Views
 			if (view == null || !children.Remove (view))
 				return;
 			view.Parent = null;
-			ChildViewRemoved?.Invoke (this, new ChildViewRemovedEventArgs (this, view));
 		}
-
-		public virtual void RemoveViewAt (int index) { RemoveView (GetChildAt (index)); }
 
 		public virtual void RemoveAllViews ()
 		{
@@ -383,13 +350,6 @@ namespace Android.Views
 			public View Parent { get; }
 			public View Child { get; }
 		}
-
-		public partial class ChildViewRemovedEventArgs : EventArgs
-		{
-			public ChildViewRemovedEventArgs (View parent, View child) { Parent = parent; Child = child; }
-			public View Parent { get; }
-			public View Child { get; }
-		}
 	}
 
 	// Inflating gives a plain, empty FrameLayout: no layout resources are read.
@@ -436,9 +396,6 @@ namespace Android.Views
 		public void AddFlags (WindowManagerFlags flags) { Flags |= flags; }
 		public void ClearFlags (WindowManagerFlags flags) { Flags &= ~flags; }
 		public void SetSoftInputMode (SoftInput mode) { SoftInputMode = mode; }
-		public void SetLayout (int width, int height) { }
-		public void SetBackgroundDrawable (Drawable drawable) { }
-		public void SetBackgroundDrawableResource (int resId) { }
 	}
 
 	[Flags]
@@ -466,21 +423,6 @@ namespace Android.Views
 		AdjustResize = 16,
 		AdjustPan = 32,
 		AdjustNothing = 48,
-	}
-
-	[Flags]
-	public enum GravityFlags
-	{
-		NoGravity = 0,
-		Left = 3,
-		Right = 5,
-		Top = 48,
-		Bottom = 80,
-		CenterVertical = 16,
-		CenterHorizontal = 1,
-		Center = 17,
-		Start = 8388611,
-		End = 8388613,
 	}
 
 	public partial interface IMenu : IJavaObject
@@ -582,11 +524,19 @@ namespace Android.Views
 		Cancel = 3,
 	}
 
+	// A touch at a point (tests make one with Obtain); the stand-in sends none itself.
 	public partial class MotionEvent
 	{
-		public MotionEventActions Action { get; internal set; }
-		public float GetX () { return 0; }
-		public float GetY () { return 0; }
+		float x, y;
+
+		public MotionEventActions Action { get; private set; }
+		public float GetX () { return x; }
+		public float GetY () { return y; }
+
+		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+		{
+			return new MotionEvent (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Action = action, x = x, y = y };
+		}
 	}
 
 	public partial interface ITimeInterpolator : IJavaObject
@@ -655,16 +605,11 @@ namespace Android.Views.Animations
 		public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta) { }
 	}
 
-	public partial class AlphaAnimation : Animation
-	{
-		public AlphaAnimation (float fromAlpha, float toAlpha) { }
-	}
-
 	public static partial class AnimationUtils
 	{
 		public static Animation LoadAnimation (Context context, int id)
 		{
-			return new AlphaAnimation (1, 1);
+			return new TranslateAnimation (0, 0, 0, 0);
 		}
 	}
 }

@@ -22,10 +22,7 @@ namespace Android.Webkit
 
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url { get; private set; }
-		public string Title { get; private set; }
 		public int Progress { get; private set; }
-
-		public static void SetWebContentsDebuggingEnabled (bool enabled) { }
 
 		public virtual void SetWebViewClient (WebViewClient client) { this.client = client; }
 		public virtual void SetWebChromeClient (WebChromeClient client) { chromeClient = client; }
@@ -51,19 +48,11 @@ namespace Android.Webkit
 			LoadUrl ("data:" + mimeType + "," + data);
 		}
 
-		public virtual void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
-		{
-			LoadUrl ("data:" + mimeType + "," + data);
-		}
-
 		// No script runs: the callback hears "null", as for a script without a result.
 		public virtual void EvaluateJavascript (string script, IValueCallback resultCallback)
 		{
 			resultCallback?.OnReceiveValue (new Java.Lang.String ("null"));
 		}
-
-		public virtual void AddJavascriptInterface (Java.Lang.Object obj, string interfaceName) { }
-		public virtual void RemoveJavascriptInterface (string name) { }
 
 		public virtual WebBackForwardList SaveState (Bundle outState)
 		{
@@ -80,14 +69,8 @@ namespace Android.Webkit
 			return new WebBackForwardList ();
 		}
 
-		public virtual bool CanGoBack () { return false; }
-		public virtual void GoBack () { }
 		public virtual void Reload () { if (Url != null) LoadUrl (Url); }
-		public virtual void StopLoading () { }
 		public virtual void ClearCache (bool includeDiskFiles) { }
-		public virtual void ClearHistory () { }
-		public virtual void OnPause () { }
-		public virtual void OnResume () { }
 		public virtual void Destroy () { }
 	}
 
@@ -100,29 +83,11 @@ namespace Android.Webkit
 		public virtual bool ShouldOverrideUrlLoading (WebView view, string url) { return false; }
 		public virtual void OnPageStarted (WebView view, string url, Bitmap favicon) { }
 		public virtual void OnPageFinished (WebView view, string url) { }
-		public virtual void OnReceivedError (WebView view, ClientError errorCode, string description, string failingUrl) { }
-		public virtual void OnLoadResource (WebView view, string url) { }
-	}
-
-	public enum ClientError
-	{
-		Unknown = -1,
-		HostLookup = -2,
-		Connect = -6,
-		Timeout = -8,
-		FileNotFound = -14,
 	}
 
 	public partial class WebChromeClient : Java.Lang.Object
 	{
 		public virtual void OnProgressChanged (WebView view, int newProgress) { }
-		public virtual void OnReceivedTitle (WebView view, string title) { }
-		public virtual bool OnConsoleMessage (ConsoleMessage consoleMessage) { return false; }
-	}
-
-	public partial class ConsoleMessage : Java.Lang.Object
-	{
-		public string Message () { return string.Empty; }
 	}
 
 	public partial interface IValueCallback : IJavaObject
@@ -145,15 +110,12 @@ namespace Android.Webkit
 		public string DatabasePath { get; set; }
 		public bool DomStorageEnabled { get; set; }
 		public ZoomDensity DefaultZoom { get; set; } = ZoomDensity.Medium;
-		public CacheModes CacheMode { get; set; } = CacheModes.Default;
-		public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android)";
 		public bool SupportZoom { get; private set; } = true;
 
 		public void SetSupportZoom (bool support) { SupportZoom = support; }
 		public void SetLayoutAlgorithm (LayoutAlgorithm l) { }
 		public void SetRenderPriority (RenderPriority priority) { }
 		public void SetPluginState (PluginState state) { }
-		public void SetAppCacheEnabled (bool flag) { }
 
 		public sealed partial class ZoomDensity : Java.Lang.Object
 		{
@@ -183,23 +145,5 @@ namespace Android.Webkit
 			public static readonly PluginState OnDemand = new PluginState ();
 			public static readonly PluginState Off = new PluginState ();
 		}
-	}
-
-	public enum CacheModes
-	{
-		Default = -1,
-		Normal = 0,
-		CacheElseNetwork = 1,
-		NoCache = 2,
-		CacheOnly = 3,
-	}
-
-	public partial class CookieManager : Java.Lang.Object
-	{
-		public static CookieManager Instance { get; } = new CookieManager ();
-
-		public void RemoveAllCookie () { }
-		public void RemoveAllCookies (IValueCallback callback) { callback?.OnReceiveValue (Java.Lang.Boolean.True); }
-		public void Flush () { }
 	}
 }

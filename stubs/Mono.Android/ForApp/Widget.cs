@@ -21,9 +21,7 @@ namespace Android.Widget
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
-			public LayoutParams (int width, int height, GravityFlags gravity) : base (width, height) { Gravity = gravity; }
 			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
-			public GravityFlags Gravity { get; set; }
 		}
 	}
 
@@ -40,7 +38,6 @@ namespace Android.Widget
 			public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
 			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 			public float Weight { get; set; }
-			public GravityFlags Gravity { get; set; }
 		}
 	}
 
@@ -89,15 +86,6 @@ namespace Android.Widget
 	{
 		public void ScrollTo (int x, int y) { ScrollX = x; ScrollY = y; }
 		public void SmoothScrollTo (int x, int y) { ScrollTo (x, y); }
-		public bool FullScroll (FocusSearchDirection direction) { return true; }
-	}
-
-	public enum FocusSearchDirection
-	{
-		Up = 33,
-		Down = 130,
-		Left = 17,
-		Right = 66,
 	}
 
 	public partial class HorizontalScrollView : FrameLayout
@@ -139,11 +127,8 @@ namespace Android.Widget
 		public string Hint { get; set; }
 		public int CurrentTextColor { get; private set; } = Color.Black;
 		public float TextSize { get; set; } = 14;
-		public GravityFlags Gravity { get; set; }
 		public ImeAction ImeOptions { get; set; }
-		public InputTypes InputType { get; set; }
 		public ITransformationMethod TransformationMethod { get; set; }
-		public Typeface Typeface { get; set; }
 		public int Length () { return text.Length (); }
 
 		public void SetText (string text) { Text = text; }
@@ -152,12 +137,7 @@ namespace Android.Widget
 		public void SetText (string text, BufferType type) { Text = text; }
 		public void SetTextColor (Color color) { CurrentTextColor = color; }
 		public void SetTextColor (Android.Content.Res.ColorStateList colors) { CurrentTextColor = colors.DefaultColor; }
-		public void SetTextSize (ComplexUnitType unit, float size) { TextSize = size; }
-		public void SetTypeface (Typeface tf, TypefaceStyle style) { Typeface = tf; }
 		public void SetImeActionLabel (string label, ImeAction actionId) { }
-		public void SetSingleLine (bool singleLine) { }
-		public void SetCompoundDrawablesWithIntrinsicBounds (Drawable left, Drawable top, Drawable right, Drawable bottom) { }
-		public void SetCompoundDrawablesWithIntrinsicBounds (int left, int top, int right, int bottom) { }
 
 		// The editor action as the keyboard's action key delivers it; true when a handler took it.
 		public bool OnEditorAction (ImeAction actionCode)
@@ -183,23 +163,6 @@ namespace Android.Widget
 		}
 	}
 
-	[Flags]
-	public enum InputTypes
-	{
-		Null = 0,
-		ClassText = 1,
-		ClassNumber = 2,
-		TextVariationEmailAddress = 32,
-		TextVariationPassword = 128,
-		TextVariationVisiblePassword = 144,
-	}
-
-	public partial class EditText
-	{
-		public void SetSelection (int index) { }
-		public void SelectAll () { }
-	}
-
 	public partial class Button : TextView
 	{
 		public Button (Context context) : base (context) { }
@@ -219,16 +182,6 @@ namespace Android.Widget
 		public virtual void SetImageBitmap (Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable (Resources, bm); }
 		public virtual void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
 		public virtual void SetImageResource (int resId) { Drawable = Resources.GetDrawable (resId); }
-		public void SetScaleType (ScaleType scaleType) { }
-
-		public sealed partial class ScaleType : Java.Lang.Object
-		{
-			public static readonly ScaleType Center = new ScaleType ();
-			public static readonly ScaleType CenterCrop = new ScaleType ();
-			public static readonly ScaleType CenterInside = new ScaleType ();
-			public static readonly ScaleType FitCenter = new ScaleType ();
-			public static readonly ScaleType FitXy = new ScaleType ();
-		}
 	}
 
 	public partial class ImageButton : ImageView
@@ -278,16 +231,6 @@ namespace Android.Widget
 		}
 	}
 
-	public abstract partial class BaseAdapter<T> : BaseAdapter
-	{
-		public abstract T this [int position] { get; }
-
-		public override Java.Lang.Object GetItem (int position)
-		{
-			return this [position] as Java.Lang.Object;
-		}
-	}
-
 	public partial class AdapterView
 	{
 		IListAdapter adapter;
@@ -307,7 +250,6 @@ namespace Android.Widget
 		public IOnItemClickListener OnItemClickListener { get; set; }
 
 		public virtual void SetSelection (int position) { SelectedItemPosition = position; }
-		public Java.Lang.Object GetItemAtPosition (int position) { return adapter?.GetItem (position); }
 
 		public bool PerformItemClick (View view, int position, long id)
 		{
@@ -339,7 +281,6 @@ namespace Android.Widget
 	public partial class AbsListView
 	{
 		public void SmoothScrollToPosition (int position) { SetSelection (position); }
-		public void SetOnScrollListener (IOnScrollListener l) { }
 	}
 
 	public partial class ListView : AbsListView
@@ -350,7 +291,6 @@ namespace Android.Widget
 		protected ListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int DividerHeight { get; set; }
-		public Drawable Divider { get; set; }
 		public void SetSelectionFromTop (int position, int y) { SetSelection (position); }
 	}
 
@@ -393,15 +333,6 @@ namespace Android.Widget
 			}
 		}
 
-		// A drag by the user: start tracking, move to progress, stop tracking.
-		public void Track (int progress)
-		{
-			StartTrackingTouch?.Invoke (this, new StartTrackingTouchEventArgs (this));
-			base.Progress = progress;
-			ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (this, progress, true));
-			StopTrackingTouch?.Invoke (this, new StopTrackingTouchEventArgs (this));
-		}
-
 		public partial class StartTrackingTouchEventArgs : EventArgs
 		{
 			public StartTrackingTouchEventArgs (SeekBar seekBar) { SeekBar = seekBar; }
@@ -436,8 +367,6 @@ namespace Android.Widget
 			remove { ListView.ItemClick -= value; }
 		}
 
-		public event EventHandler DismissEvent;
-
 		public View AnchorView { get; set; }
 		public int Width { get; set; }
 		public int Height { get; set; }
@@ -449,11 +378,7 @@ namespace Android.Widget
 		public void SetBackgroundDrawable (Drawable d) { }
 		public void Show () { IsShowing = true; }
 
-		public void Dismiss ()
-		{
-			IsShowing = false;
-			DismissEvent?.Invoke (this, EventArgs.Empty);
-		}
+		public void Dismiss () { IsShowing = false; }
 	}
 
 	// A video view that plays nothing; it keeps the path and the playing state.
@@ -462,8 +387,6 @@ namespace Android.Widget
 		public VideoView (Context context) : base (context) { }
 		public VideoView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public event EventHandler Completion;
-
 		public string VideoPath { get; private set; }
 		public bool IsPlaying { get; private set; }
 
@@ -471,8 +394,6 @@ namespace Android.Widget
 		public void SetMediaController (MediaController controller) { controller?.SetAnchorView (this); }
 		public void Start () { IsPlaying = true; }
 		public void Pause () { IsPlaying = false; }
-		public void StopPlayback () { IsPlaying = false; }
-		public void SeekTo (int msec) { }
 	}
 
 	public partial class MediaController : FrameLayout

@@ -20,13 +20,11 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Webkit;
 using Android.Widget;
-using Cirrious.MvvmCross.Binding.Attributes;
-using Com.Refractored.Fab;
+using com.refractored.fab;
 using Vallevia.Prisavio.Core.ViewModels;
 using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Droid.Extensions;
 using Vallevia.Prisavio.Droid.Views.Adapters;
-using Vallevia.Prisavio.Droid.Views.Bindings;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Java.Lang;
 using Debug = System.Diagnostics.Debug;
@@ -364,14 +362,14 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         {
             CloseDrawerIfOpen();
 
-            ViewModel.LoginCommand.Execute();
+            ViewModel.LoginCommand.Execute(null);
         }
 
         private void MenuLogoutButtonOnClick(object sender, EventArgs eventArgs)
         {
             CloseDrawerIfOpen();
 
-            ViewModel.LogoutCommand.Execute();
+            ViewModel.LogoutCommand.Execute(null);
         }
 
         /// <summary>
@@ -396,7 +394,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             // Back first clears a selected book and leaves the screen only when none is selected.
             if (ViewModel.CurrentlySelectedBookExists)
             {
-                ViewModel.UnselectCurrentlySelectedBookCommand.Execute();
+                ViewModel.UnselectCurrentlySelectedBookCommand.Execute(null);
             }
             else
             {
@@ -477,7 +475,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
                     ToggleDrawer();
                     break;
                 case Resource.Id.action_bookshelf_sync:
-                    ViewModel.SyncCommand.Execute();
+                    ViewModel.SyncCommand.Execute(null);
                     break;
             }
             // The base handler still runs for both handled items.

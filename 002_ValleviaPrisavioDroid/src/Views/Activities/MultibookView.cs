@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Graphics;
@@ -60,8 +61,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             // lists keep their layout visibility.
             Level1ButtonOnClick(this, null);
 
-            _level1Entries.Adapter = new IndexSectionAdapter(this, BindingContext, ViewModel.Level1Entries, Resource.Layout.Partials_MultibookIndexCell);
-            _level2Entries.Adapter = new MultiBooksLevel2SectionAdapter(this, BindingContext, ViewModel.Level2Entries);
+            _level1Entries.Adapter = new IndexSectionAdapter(this, (Cirrious.MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)BindingContext, ViewModel.Level1Entries, Resource.Layout.Partials_MultibookIndexCell);
+            _level2Entries.Adapter = new MultiBooksLevel2SectionAdapter(this, (Cirrious.MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)BindingContext, ViewModel.Level2Entries);
 
             _level1Entries.ItemClick += Level1EntriesOnItemClick;
             _level2Entries.ItemClick += Level2EntriesOnItemClick;

@@ -10,7 +10,6 @@ using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Models.Workbook;
 using Vallevia.Prisavio.Core.ViewModels.Full;
-using Vallevia.Prisavio.Droid.Converters;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Android.Views;
 using Android.Views.InputMethods;

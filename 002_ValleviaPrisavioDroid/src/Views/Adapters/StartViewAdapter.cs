@@ -5,7 +5,6 @@ using Android.OS;
 using Cirrious.MvvmCross.Localization;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Binding.BindingContext;
-using Android.Support.V4.Content;
 using Android.Content.PM;
 using Cirrious.CrossCore.Droid;
 using Cirrious.CrossCore;
