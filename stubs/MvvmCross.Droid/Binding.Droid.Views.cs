@@ -201,6 +201,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         public MvxListView(Context context, IAttributeSet attrs, IMvxAdapter adapter)
             : base(context, attrs)
         {
+            adapter.ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(attrs);
             Adapter = adapter;
             base.ItemClick += (sender, args) => MvxItemCommands.Execute(ItemClick, Adapter, args.Position);
             base.ItemLongClick += (sender, args) => args.Handled = MvxItemCommands.Execute(ItemLongClick, Adapter, args.Position);
@@ -240,6 +241,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         public MvxGridView(Context context, IAttributeSet attrs, IMvxAdapter adapter)
             : base(context, attrs)
         {
+            adapter.ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(attrs);
             Adapter = adapter;
             base.ItemClick += (sender, args) => MvxItemCommands.Execute(ItemClick, Adapter, args.Position);
             base.ItemLongClick += (sender, args) => args.Handled = MvxItemCommands.Execute(ItemLongClick, Adapter, args.Position);
@@ -266,6 +268,15 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         public new ICommand ItemClick { get; set; }
 
         public new ICommand ItemLongClick { get; set; }
+    }
+
+    /// <summary>The item template a layout names: local:MvxItemTemplate="@layout/name".</summary>
+    internal static class MvxAttributeHelpers
+    {
+        public static int ReadListItemTemplateId(IAttributeSet attrs)
+        {
+            return attrs == null ? 0 : attrs.GetAttributeResourceValue("http://schemas.android.com/apk/res-auto", "MvxItemTemplate", 0);
+        }
     }
 
     internal static class MvxItemCommands
@@ -301,6 +312,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         public MvxLinearLayout(Context context, IAttributeSet attrs, MvxAdapterWithChangedEvent adapter)
             : base(context, attrs)
         {
+            adapter.ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(attrs);
             Adapter = adapter;
         }
 

@@ -1,6 +1,5 @@
 // Stand-in for Mono.Android (Xamarin.Android), Android.App: activities run their lifecycle inline; the application's data folder; dialogs that draw nothing.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Android.Content;
 using Android.Content.Res;
@@ -54,7 +53,6 @@ namespace Android.App
 
 	public partial class Activity
 	{
-		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
 		bool created;
 		Window window;
 
@@ -64,7 +62,6 @@ namespace Android.App
 		public string Title { get; set; }
 		public View CurrentFocus { get; internal set; }
 		public Window Window { get { return window ?? (window = new Window (this)); } }
-		public int ContentLayoutId { get; private set; }
 		public View ContentView { get; private set; }
 		public Application Application { get { return (Application) Application.Context; } }
 		public LayoutInflater LayoutInflater { get { return LayoutInflater.From (this); } }
@@ -107,14 +104,15 @@ namespace Android.App
 			OnDestroy ();
 		}
 
+		// The layout file's views replace the window's content.
 		public virtual void SetContentView (int layoutResID)
 		{
-			ContentLayoutId = layoutResID;
+			ContentView = Window.SetContent (layoutResID);
 		}
 
 		public virtual void SetContentView (View view)
 		{
-			ContentView = view;
+			ContentView = Window.SetContent (view);
 		}
 
 		public View FindViewById (int id)
@@ -122,11 +120,10 @@ namespace Android.App
 			return FindViewById<View> (id);
 		}
 
-		// Hands back a plain view per id (the same one for the same id); no layout is read.
+		// The view of that id in the window (null when its layout holds none).
 		public T FindViewById<T> (int id) where T : View
 		{
-			var inContent = ContentView?.FindChild (id) as T;
-			return inContent ?? View.Plain<T> (views, id, this);
+			return (T) Window.DecorView.FindChild (id);
 		}
 
 		public void RunOnUiThread (Action action)
@@ -166,7 +163,6 @@ namespace Android.App
 	// A dialog of the stand-in: keeps its content and state, shows nothing.
 	public partial class Dialog : Java.Lang.Object, IDialogInterface
 	{
-		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
 		IDialogInterfaceOnKeyListener keyListener;
 
 		public Dialog (Context context) : this (context, 0) { }
@@ -188,8 +184,8 @@ namespace Android.App
 		public event EventHandler DismissEvent;
 		public event EventHandler CancelEvent;
 
-		public virtual void SetContentView (View view) { ContentView = view; }
-		public virtual void SetContentView (int layoutResID) { }
+		public virtual void SetContentView (View view) { ContentView = Window.SetContent (view); }
+		public virtual void SetContentView (int layoutResID) { ContentView = Window.SetContent (layoutResID); }
 		public void SetCancelable (bool flag) { Cancelable = flag; }
 		public void SetCanceledOnTouchOutside (bool cancel) { }
 		public void SetOnKeyListener (IDialogInterfaceOnKeyListener onKeyListener) { keyListener = onKeyListener; }
@@ -201,7 +197,7 @@ namespace Android.App
 
 		public T FindViewById<T> (int id) where T : View
 		{
-			return ContentView?.FindChild (id) as T ?? View.Plain<T> (views, id, Context);
+			return (T) Window.DecorView.FindChild (id);
 		}
 
 		public virtual void Show ()

@@ -3,6 +3,12 @@ using System;
 
 namespace Android.Util
 {
+	public partial interface IAttributeSet
+	{
+		string GetAttributeValue (string namespaceURI, string name);
+		int GetAttributeResourceValue (string namespaceURI, string attribute, int defaultValue);
+	}
+
 	public partial class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; } = 1080;

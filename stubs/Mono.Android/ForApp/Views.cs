@@ -24,7 +24,6 @@ namespace Android.Views
 
 	public partial class View
 	{
-		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
 		IOnClickListener clickListener;
 		IOnLongClickListener longClickListener;
 		ViewPropertyAnimator animator;
@@ -69,25 +68,6 @@ namespace Android.Views
 		public IBinder WindowToken { get; } = new Binder ();
 		public Resources Resources { get { return Context?.Resources ?? Android.Content.Res.Resources.System; } }
 
-		// A plain view of type T for an id, kept so the same id gives the same view; no layout is read.
-		internal static T Plain<T> (Dictionary<int, View> cache, int id, Context context) where T : View
-		{
-			if (cache.TryGetValue (id, out var known) && known is T same)
-				return same;
-			var type = typeof (T);
-			if (type.IsAbstract)
-				type = typeof (T).IsAssignableFrom (typeof (Android.Widget.FrameLayout)) ? typeof (Android.Widget.FrameLayout) : typeof (Android.Widget.ListView);
-			if (!typeof (T).IsAssignableFrom (type))
-				return null;
-			var withAttrs = type.GetConstructor (new[] { typeof (Context), typeof (Android.Util.IAttributeSet) });
-			var view = (T) (type.GetConstructor (new[] { typeof (Context) }) == null && withAttrs != null
-				? withAttrs.Invoke (new object[] { context, null })
-				: Activator.CreateInstance (type, context));
-			view.Id = id;
-			cache [id] = view;
-			return view;
-		}
-
 		internal virtual View FindChild (int id)
 		{
 			return Id == id ? this : null;
@@ -98,9 +78,10 @@ namespace Android.Views
 			return FindViewById<View> (id);
 		}
 
+		// The view of that id in this view's tree (null when absent).
 		public T FindViewById<T> (int id) where T : View
 		{
-			return FindChild (id) as T ?? Plain<T> (views, id, Context);
+			return (T) FindChild (id);
 		}
 
 		public float GetX () { return Left + TranslationX; }
@@ -280,8 +261,7 @@ namespace Android.Views
 		{
 			if (child.Parent != null)
 				throw new Java.Lang.IllegalStateException ("The specified child already has a parent. You must call removeView() on the child's parent first.");
-			if (@params != null)
-				child.LayoutParameters = @params;
+			child.LayoutParameters = @params ?? child.LayoutParameters ?? GenerateDefaultLayoutParams ();
 			children.Insert (index < 0 || index > children.Count ? children.Count : index, child);
 			child.Parent = this;
 			ChildViewAdded?.Invoke (this, new ChildViewAddedEventArgs (this, child));
@@ -299,6 +279,14 @@ namespace Android.Views
 			while (children.Count > 0)
 				RemoveView (children [children.Count - 1]);
 		}
+
+		// The parameters a child gets when added without its own.
+		protected virtual LayoutParams GenerateDefaultLayoutParams ()
+		{
+			return new LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
+		}
+
+		internal LayoutParams DefaultLayoutParams () { return GenerateDefaultLayoutParams (); }
 
 		internal override View FindChild (int id)
 		{
@@ -352,7 +340,7 @@ namespace Android.Views
 		}
 	}
 
-	// Inflating gives a plain, empty FrameLayout: no layout resources are read.
+	// Inflating reads the layout file the id names (see LayoutFiles).
 	public partial class LayoutInflater : Java.Lang.Object
 	{
 		readonly Context context;
@@ -373,7 +361,7 @@ namespace Android.Views
 
 		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
 		{
-			var view = new Android.Widget.FrameLayout (root?.Context ?? context) { LayoutId = resource };
+			var view = LayoutFiles.Build (root?.Context ?? context, resource, root);
 			if (root == null || !attachToRoot)
 				return view;
 			root.AddView (view);
@@ -383,12 +371,32 @@ namespace Android.Views
 
 	public partial class Window : Java.Lang.Object
 	{
+		readonly ViewGroup content;
+
 		internal Window (Context context)
 		{
-			DecorView = new Android.Widget.FrameLayout (context);
+			content = new Android.Widget.FrameLayout (context) { Id = Android.Resource.Id.Content };
+			var decor = new Android.Widget.FrameLayout (context);
+			decor.AddView (content);
+			DecorView = decor;
 		}
 
 		public View DecorView { get; }
+
+		// The content frame (android.R.id.content) holds only the given view.
+		internal View SetContent (View view)
+		{
+			content.RemoveAllViews ();
+			content.AddView (view);
+			return view;
+		}
+
+		internal View SetContent (int layoutResID)
+		{
+			content.RemoveAllViews ();
+			LayoutInflater.From (content.Context).Inflate (layoutResID, content, true);
+			return content.GetChildAt (0);
+		}
 		public WindowManagerFlags Flags { get; private set; }
 		public SoftInput SoftInputMode { get; private set; }
 

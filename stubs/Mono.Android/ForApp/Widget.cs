@@ -15,8 +15,7 @@ namespace Android.Widget
 {
 	public partial class FrameLayout
 	{
-		// The layout resource this view was inflated from (the stand-in reads no layouts).
-		public int LayoutId { get; internal set; }
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () { return new LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent); }
 
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
 		{
@@ -31,6 +30,8 @@ namespace Android.Widget
 		public const int Vertical = 1;
 
 		public Orientation Orientation { get; set; }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () { return new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent); }
 
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
 		{
@@ -49,6 +50,8 @@ namespace Android.Widget
 
 	public partial class RelativeLayout
 	{
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () { return new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent); }
+
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
 		{
 			readonly Dictionary<LayoutRules, int> rules = new Dictionary<LayoutRules, int> ();
@@ -168,6 +171,20 @@ namespace Android.Widget
 		public Button (Context context) : base (context) { }
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public Button (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+	}
+
+	public partial class CompoundButton : Button
+	{
+		public CompoundButton (Context context) : base (context) { }
+		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public bool Checked { get; set; }
+	}
+
+	public partial class CheckBox : CompoundButton
+	{
+		public CheckBox (Context context) : base (context) { }
+		public CheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 
 	public partial class ImageView : View
