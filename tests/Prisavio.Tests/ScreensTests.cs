@@ -79,7 +79,6 @@ namespace Prisavio.Tests
                 parameters[bookParameter] = bookParameter.EndsWith("Isbn") ? book.Isbn : book.Id.ToString();
             }
 
-            AnswerStaticPages(viewModel);
             Show(viewModel, parameters);
             var shown = Top;
             await Settled();
@@ -120,7 +119,6 @@ namespace Prisavio.Tests
         public async Task PageFragmentIsCreatedByItsActivity(Type host, int page, Type fragment)
         {
             AppHarness.Setup();
-            AnswerStaticPages(host);
             Show(host);
 
             await Settled();
@@ -192,18 +190,6 @@ namespace Prisavio.Tests
         private static Task Settled()
         {
             return Task.Delay(300);
-        }
-
-        // The static pages' host answers with a page (a failed download throws in Core's
-        // StaticContentService).
-        private static void AnswerStaticPages(Type viewModel)
-        {
-            if (viewModel == typeof(StaticPagesViewModel))
-            {
-                var http = new FakeHttp();
-                http.Answers[string.Empty] = () => FakeHttp.Result(200, "<html><body>Seite</body></html>");
-                Mvx.RegisterSingleton<IHttpService>(http);
-            }
         }
 
         private static void Show(Type viewModel, IDictionary<string, string> parameters = null)

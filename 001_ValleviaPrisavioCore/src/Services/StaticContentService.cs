@@ -42,11 +42,11 @@ namespace Vallevia.Prisavio.Core.Services
             var parentFolder = await _settings.GetAppDataFolder(AppDataFolders.StaticPageFolder);
             _fileStore.EnsureFolderExists(parentFolder);
 
-            // An empty response returns an empty string instead of a path and writes no file, so
-            // any earlier copy of the page stays on disk.
+            // An empty or failed response (no content) returns an empty string instead of a path
+            // and writes no file, so any earlier copy of the page stays on disk.
             var content = await _httpService.GetString(new Uri(url), CancellationToken.None);
 
-            if (content.Length == 0)
+            if (string.IsNullOrEmpty(content))
             {
                 return string.Empty;
             }

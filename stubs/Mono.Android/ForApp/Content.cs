@@ -484,7 +484,8 @@ namespace Android.Content.Res
 		Square = 3,
 	}
 
-	// Resources of the stand-in: no resource tables exist, so lookups give defaults.
+	// Resources of the stand-in: no resource tables exist, so lookups give defaults; of the
+	// colours only the framework's white and transparent answer their own value.
 	public partial class Resources : Java.Lang.Object
 	{
 		public static Resources System { get; } = new Resources ();
@@ -492,7 +493,11 @@ namespace Android.Content.Res
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
 		public Configuration Configuration { get; } = new Configuration ();
 
-		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.Black; }
+		public Android.Graphics.Color GetColor (int id)
+		{
+			return id == Android.Resource.Color.White ? Android.Graphics.Color.White
+				: id == Android.Resource.Color.Transparent ? Android.Graphics.Color.Transparent : Android.Graphics.Color.Black;
+		}
 		public Android.Graphics.Color GetColor (int id, Theme theme) { return Android.Graphics.Color.Black; }
 		public ColorStateList GetColorStateList (int id) { return new ColorStateList (); }
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable (Android.Graphics.Color.Transparent); }

@@ -141,7 +141,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             _listPoup.SetAdapter(poupAdapter);
             _listPoup.AnchorView = anchorView;
             _listPoup.Show();
-            // The handler is attached after Show, on every header click, to the same reused popup.
+            // The reused popup keeps one handler, however often a header is clicked.
+            _listPoup.ListView.ItemClick -= ListViewOnItemClick;
             _listPoup.ListView.ItemClick += ListViewOnItemClick;
         }
 

@@ -111,7 +111,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
       // measured.
       if (!_initialFocus)
       {
-        TabScrollTo(ViewModel.CurrentPage);
+        TabScrollTo(ViewModel.CurrentPage - 1);
 
         _initialFocus = true;
       }
