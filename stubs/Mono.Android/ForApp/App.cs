@@ -1,5 +1,6 @@
-// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities run their lifecycle inline; the application's data folder; dialogs that draw nothing.
+// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities run their lifecycle inline, the intents started are kept and other apps answer what was queued; the application's data folder; dialogs that draw nothing.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Android.Content;
 using Android.Content.Res;
@@ -68,11 +69,15 @@ namespace Android.App
 		public MenuInflater MenuInflater { get { return new MenuInflater (); } }
 		internal IMenu OptionsMenu { get; private set; }
 
+		// Every intent started, in order: an app's activity once it has run through its start, else at once (it goes to other apps).
+		public static readonly List<Intent> Started = new List<Intent> ();
+
 		// Creates the activity the intent names and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu.
 		internal static void Launch (Intent intent)
 		{
 			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
 				Console.WriteLine ("[Android] no activity handles intent " + intent.Action + " " + intent.Data);
+				Started.Add (intent);
 				return;
 			}
 			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
@@ -84,11 +89,20 @@ namespace Android.App
 			activity.OnResume ();
 			activity.OnPostResume ();
 			activity.InvalidateOptionsMenu ();
+			Started.Add (intent);
 		}
 
+		// What other apps answer to StartActivityForResult, in order: a queued intent comes back Ok, none Canceled.
+		public static readonly Queue<Intent> Results = new Queue<Intent> ();
+
+		// An intent for other apps gets its result after the call returns, as on a device.
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
 			Launch (intent);
+			if (intent.ComponentType == null) {
+				var data = Results.Count > 0 ? Results.Dequeue () : null;
+				System.Threading.Tasks.Task.Run (() => OnActivityResult (requestCode, data == null ? Result.Canceled : Result.Ok, data));
+			}
 		}
 
 		// Ends the activity: OnPause, OnStop, OnDestroy run inline.

@@ -125,6 +125,15 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         }
 
         /// <summary>
+        /// The PDF picked for import (ProductActionsViewModel) comes back here.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            DroidSharingService.OnActivityResult(this, requestCode, resultCode, data);
+            base.OnActivityResult(requestCode, resultCode, data);
+        }
+
+        /// <summary>
         /// Pausing the activity.
         /// </summary>
         protected override void OnPause()

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Chance.MvvmCross.Plugins.UserInteraction.Droid;
+using Cirrious.CrossCore;
+using Cirrious.CrossCore.Droid.Platform;
+using Cirrious.MvvmCross.Droid.Fragging;
+using Cirrious.MvvmCross.Droid.Views;
+using Cirrious.MvvmCross.Plugins.File;
+using Cirrious.MvvmCross.ViewModels;
+using Vallevia.Prisavio.Core.Data.Interfaces;
+using Vallevia.Prisavio.Core.ViewModels.Full;
+using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;
+using Vallevia.Prisavio.Droid.Services;
+using Vallevia.Prisavio.Droid.Views.Activities;
+using Xunit;
+
+namespace Prisavio.Tests
+{
+    /// <summary>Notebooks: create, import (picked or sent to the app), open, rename, share, delete.</summary>
+    public class NotebookJobsTests : IClassFixture<PortalFixture>
+    {
+        private readonly PortalFixture _portal;
+
+        public NotebookJobsTests(PortalFixture portal)
+        {
+            _portal = portal;
+        }
+
+        [Fact]
+        public async Task NotebooksAreCreatedImportedOpenedRenamedSharedAndDeleted()
+        {
+            _portal.StartApp();
+            UserInteractionAnswers.Clear();
+            await _portal.SignIn();
+            Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(StartViewModel), null, null, MvxRequestedBy.Unknown));
+            var start = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
+            var files = Mvx.Resolve<IMvxFileStore>();
+            var folder = Path.Combine("NoteBooks", PortalFixture.Student);
+            var pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+            File.WriteAllBytes(pdf, PortalServer.Portal.Pdf("Arbeitsblatt", 1));
+
+            // Created from the blank PDF and opened in the viewer.
+            UserInteractionAnswers.Enqueue("Vokabelheft");
+            start.ProductActionsViewModel.CreateNotebookCommand.Execute(null);
+            await Until(() => Activity.Started.LastOrDefault()?.Data?.Path?.EndsWith(".pdf") == true);
+            var created = (await Mvx.Resolve<INoteBookRepository>().GetAllNoteBooks()).Single();
+            Assert.Equal(Path.Combine(folder, "NoteBook_" + created.Id + ".pdf"), created.RelativePath);
+            Assert.Equal(files.NativePath(created.RelativePath), Activity.Started.Last().Data.Path);
+            Assert.Equal("Vokabelheft", Activity.Started.Last().GetStringExtra(DroidEvviRaService.TitleExtra));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Assets", "Pdf", "blank.pdf")), File.ReadAllBytes(files.NativePath(created.RelativePath)));
+
+            // Imported: picked in another app, and sent to the app.
+            Activity.Results.Enqueue(new Intent(Intent.ActionView, Android.Net.Uri.FromFile(new Java.IO.File(pdf))));
+            start.ProductActionsViewModel.ImportMaterialCommand.Execute(null);
+            await Until(() => UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert.") == 1);
+            var sent = new Intent(Application.Context, typeof(StartActivity)) { Action = Intent.ActionView };
+            Application.Context.StartActivity(sent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(pdf)), "application/pdf"));
+            await Until(() => UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert.") == 2);
+
+            await start.AllProductsViewModel.Fill();
+            var notebooks = start.AllProductsViewModel.AllProducts.OfType<NotebookProductViewModel>().ToList();
+            Assert.Equal(3, notebooks.Count);
+            foreach (var notebook in notebooks.Where(x => x.Id != created.Id))
+            {
+                Assert.Equal(File.ReadAllBytes(pdf), File.ReadAllBytes(files.NativePath(Path.Combine(folder, "NoteBook_" + notebook.Id + ".pdf"))));
+            }
+
+            // Opened from the shelf, renamed, shared and deleted.
+            var imported = notebooks.Last();
+            var path = files.NativePath(Path.Combine(folder, "NoteBook_" + imported.Id + ".pdf"));
+            imported.OpenCommand.Execute(null);
+            Assert.Equal(path, Activity.Started.Last().Data.Path);
+
+            UserInteractionAnswers.Enqueue(" Arbeitsblatt Zellen ");
+            imported.RenameCommand.Execute(null);
+            await Until(async () => (await Mvx.Resolve<INoteBookRepository>().Get(imported.Id)).Title == "Arbeitsblatt Zellen");
+
+            imported.ShareCommand.Execute(null);
+            var share = (Intent)Activity.Started.Last().GetParcelableExtra(Intent.ExtraIntent);
+            Assert.Equal(Intent.ActionSend, share.Action);
+            Assert.Equal(path, ((Android.Net.Uri)share.GetParcelableExtra(Intent.ExtraStream)).Path);
+
+            UserInteractionAnswers.Enqueue(true);
+            imported.DeleteCommand.Execute(null);
+            await Until(async () => await Mvx.Resolve<INoteBookRepository>().Get(imported.Id) == null);
+            Assert.False(File.Exists(path));
+        }
+
+        private static Activity Top
+        {
+            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
+        }
+
+        private static Task Until(Func<bool> condition)
+        {
+            return Until(() => Task.FromResult(condition()));
+        }
+
+        private static async Task Until(Func<Task<bool>> condition)
+        {
+            for (var i = 0; i < 100 && !await condition(); i++)
+            {
+                await Task.Delay(50);
+            }
+
+            Assert.True(await condition(), string.Join("\n", UserInteractionAnswers.Shown));
+        }
+    }
+}
