@@ -61,8 +61,6 @@ namespace Vallevia.Prisavio.Droid
 			public const int PagesThumbnailsWrapper = 2131231212;
 			public const int PagesViewPager = 2131231213;
 			public const int ProgressIndicator = 2131231214;
-			public const int SideBySideBackThumbnail = 2131231215;
-			public const int SideBySideFrontThumbnail = 2131231216;
 			public const int StaticPageTabsScrollView = 2131231217;
 			public const int StaticPagesTabsLinearlayout = 2131231218;
 			public const int StaticPagesView = 2131231219;

@@ -188,9 +188,13 @@ namespace PortalServer
                 return Results.File(Portal.Png(org ? 300 : 150, org ? 400 : 200, Portal.Colour(isbn + name.Split('-')[0])), "image/png");
             });
 
-            // The PDF edition; the app adds ?date=…&key=… (a download ticket), which is accepted as it comes.
-            app.MapGet("/files/pdf/{name}", (string name) =>
+            // The PDF edition, only with a download ticket ?date=…&key=…, whose key is accepted as it comes.
+            app.MapGet("/files/pdf/{name}", (HttpContext ctx, string name) =>
             {
+                if (string.IsNullOrEmpty(ctx.Request.Query["date"]) || string.IsNullOrEmpty(ctx.Request.Query["key"]))
+                {
+                    return Results.StatusCode(403);
+                }
                 var book = portal.FindProduct(Path.GetFileNameWithoutExtension(name), out var kind);
                 if (book == null || kind != "books")
                 {

@@ -366,8 +366,8 @@ namespace Vallevia.Prisavio.Core.Data
 
 
         /// <summary>
-        /// With offset 2 and 10 pages, pages 0 to 2 show "Buchanfang" and 3 to 9 show 1 to 7;
-        /// nothing exceeds 8, so "Buchende" needs the page number to be above pagesCount.
+        /// With offset 2 and 10 pages, pages 0 to 2 show "Buchanfang", 3 to 8 show 1 to 6 and the
+        /// last page shows "Buchende".
         /// </summary>
         private string GetDisplayPageNumber(int pageNumber, int pageOffset, int pagesCount)
         {
@@ -377,7 +377,7 @@ namespace Vallevia.Prisavio.Core.Data
             {
                 return "Buchanfang";
             }
-            if (displayPageNumber > pagesCount - pageOffset)
+            if (displayPageNumber >= pagesCount - pageOffset - 1)
             {
                 return "Buchende";
             }

@@ -10,7 +10,6 @@ namespace Vallevia.Prisavio.Core.ViewModels
     {
         Portrait,
         Landscape,
-        Both,
-        Single
+        Both
     }
 }

@@ -82,6 +82,7 @@ namespace Android.App
 			}
 			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
 			activity.Intent = intent;
+			LastCreated = activity;
 			activity.OnCreate (null);
 			activity.created = true;
 			activity.OnPostCreate (null);
@@ -103,6 +104,17 @@ namespace Android.App
 				var data = Results.Count > 0 ? Results.Dequeue () : null;
 				System.Threading.Tasks.Task.Run (() => OnActivityResult (requestCode, data == null ? Result.Canceled : Result.Ok, data));
 			}
+		}
+
+		// The activity last created from an intent: what a test or try sees the device show.
+		public static Activity LastCreated { get; private set; }
+
+		// The task goes to the background, as with the Home key: OnPause and OnStop run inline.
+		public bool MoveTaskToBack (bool nonRoot)
+		{
+			OnPause ();
+			OnStop ();
+			return true;
 		}
 
 		// Ends the activity: OnPause, OnStop, OnDestroy run inline.

@@ -1,4 +1,4 @@
-// Stand-in for the Android support library (Xamarin.Android.Support v4/v7): fragments run their lifecycle inline when a transaction commits; nothing is drawn.
+// Stand-in for the Android support library (Xamarin.Android.Support v4/v7): fragments run their lifecycle inline when a transaction commits; a recycler view binds a view for each of its items; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -643,10 +643,28 @@ namespace Android.Support.V7.Widget
 
 		public bool HasFixedSize { get; set; }
 
-		public void SetAdapter (Adapter adapter) { this.adapter = adapter; }
+		public void SetAdapter (Adapter adapter)
+		{
+			this.adapter = adapter;
+			if (adapter != null)
+				adapter.RecyclerView = this;
+			Layout ();
+		}
+
 		public Adapter GetAdapter () { return adapter; }
 		public LayoutManager GetLayoutManager () { return layoutManager; }
 		public void ScrollToPosition (int position) { }
+
+		// Every item is on screen: each gets a view holder of its own, bound and added as a child.
+		internal void Layout ()
+		{
+			RemoveAllViews ();
+			for (var i = 0; adapter != null && layoutManager != null && i < adapter.ItemCount; i++) {
+				var holder = adapter.OnCreateViewHolder (this, 0);
+				adapter.OnBindViewHolder (holder, i);
+				AddView (holder.ItemView);
+			}
+		}
 
 		public void SetLayoutManager (LayoutManager layout)
 		{
@@ -664,7 +682,9 @@ namespace Android.Support.V7.Widget
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public abstract ViewHolder OnCreateViewHolder (ViewGroup parent, int viewType);
 
-			public void NotifyDataSetChanged () { }
+			internal RecyclerView RecyclerView { get; set; }
+
+			public void NotifyDataSetChanged () { RecyclerView?.Layout (); }
 		}
 
 		public abstract partial class LayoutManager : Java.Lang.Object
@@ -673,7 +693,7 @@ namespace Android.Support.V7.Widget
 
 			internal RecyclerView RecyclerView { get; set; }
 
-			public void RemoveAndRecycleAllViews (Recycler recycler) { }
+			public void RemoveAndRecycleAllViews (Recycler recycler) { RecyclerView?.RemoveAllViews (); }
 		}
 
 		public sealed partial class Recycler : Java.Lang.Object

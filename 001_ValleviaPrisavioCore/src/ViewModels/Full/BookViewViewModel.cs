@@ -613,14 +613,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 
 		private void JumpToPageWithLandscapeAndContextSensitivity(int pageNumber)
 		{
-			if (!UseOnePage())
-			{
-				pageNumber = (pageNumber % 2) == 0 ? pageNumber : pageNumber - 1;
-			}
-
-			// Turns a printed page number into a list index by adding the book's offset. In
-			// two-page layout an odd number is rounded down first, so with offset 2 page 5 becomes
-			// 4 and then index 6.
+			// Turns a printed page number into a list index by adding the book's offset; in
+			// two-page layout JumpToPage then shows the spread holding that index, so with offset 1
+			// page 1 is index 2 of the spread 2-3.
 			JumpToPage(pageNumber + GetOffset());
 		}
 

@@ -222,7 +222,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         View relativeLayout = (View)(_thumnailsRecycler.GetChildAt(i) as RelativeLayout);
         // Each thumbnail item can hold two images (front and back of a spread); both are hidden
         // before their bitmaps are handed over.
-        var odd = relativeLayout.FindViewById<ImageView>(Resource.Id.SideBySideFrontThumbnail);
+        var odd = relativeLayout.FindViewById<ImageView>(Resource.Id.image_view_fold_out_view_pager_top_view);
 
         if (odd != null)
         {
@@ -230,7 +230,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
           BitmapRecycler.Collect(odd);
         }
 
-        var even = relativeLayout.FindViewById<ImageView>(Resource.Id.SideBySideBackThumbnail);
+        var even = relativeLayout.FindViewById<ImageView>(Resource.Id.image_view_fold_out_view_pager_top_view_page_2);
 
         if (even != null)
         {

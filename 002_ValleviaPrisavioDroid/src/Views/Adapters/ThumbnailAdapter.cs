@@ -51,7 +51,7 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
             View view;
             // Layout is chosen per created holder, so holders created before an orientation change
             // keep their old layout.
-            if (_viewModel.Orientation == ViewOrientation.Single)
+            if (_viewModel.Orientation == ViewOrientation.Portrait)
             {
                 view = inflater.Inflate(Resource.Layout.ThumbnailSingle, parent, false);
             }
@@ -62,7 +62,7 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
 
             return new ThumbnailViewHolder(view)
             {
-                IsSinglePage = _viewModel.Orientation == ViewOrientation.Single
+                IsSinglePage = _viewModel.Orientation == ViewOrientation.Portrait
             };
         }
 
