@@ -1,6 +1,7 @@
 // Stand-in for MvvmCross 3 Android binding (Cirrious.MvvmCross.Binding.Droid.BindingContext,
 // .Droid.Target): the Android binding context, whose BindingInflate is the layout inflater's
-// Inflate (layout bindings are not read), and the base of custom target bindings.
+// Inflate (layout bindings are not read, but for MvxLinearLayout's ItemsSource), and the base of
+// custom target bindings.
 using System;
 using Android.App;
 using Android.Content;

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built.
+// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built (ids, sizes, visibility).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,6 +58,9 @@ namespace Android.Views
 			var id = element.GetAttribute ("id", AndroidNs);
 			if (id.Length > 0)
 				view.Id = ResourceId (id);
+			var visibility = element.GetAttribute ("visibility", AndroidNs);
+			if (visibility.Length > 0)
+				view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
 			if (parent != null) {
 				var p = parent.DefaultLayoutParams ();
 				p.Width = Size (element.GetAttribute ("layout_width", AndroidNs));

@@ -110,9 +110,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             ViewModel.WebView = _webViewManager.WebView;
             _webViewManager.Client.Changed += ClientOnChanged;
 
-            // The second web view sits in a hidden container and stays Gone. The view model uses
-            // it as PreloadWebView, while only _webViewManager's view is shown and reports load
-            // changes.
+            // The second web view starts Gone in its own container as the view model's
+            // PreloadWebView; the view model swaps the two when the preloaded exercise is the one
+            // wanted. Only _webViewManager's view reports load changes.
             _webViewManager2 = new WebViewManager<WorkBookWebViewClient>();
             _webViewManager2.WebViewHolderResourceId = Resource.Id.webViewContainerHidden;
             _webViewManager2.Init(this);

@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Support.V4.App;
+using Android.Views;
+using Android.Widget;
+using Chance.MvvmCross.Plugins.UserInteraction.Droid;
+using Cirrious.CrossCore;
+using Cirrious.CrossCore.Droid.Platform;
+using Cirrious.CrossCore.Platform;
+using Cirrious.MvvmCross.Droid.Fragging.Fragments;
+using Vallevia.Prisavio.Core.Data.Interfaces;
+using Vallevia.Prisavio.Core.Models.Workbook;
+using Vallevia.Prisavio.Core.Services.Interfaces;
+using Vallevia.Prisavio.Core.ViewModels.Full;
+using Vallevia.Prisavio.Core.ViewModels.Partial.Workbook;
+using Vallevia.Prisavio.Droid;
+using Vallevia.Prisavio.Droid.Views.Activities;
+using Vallevia.Prisavio.Droid.Views.Fragments;
+using Xunit;
+
+namespace Prisavio.Tests
+{
+    /// <summary>
+    /// The interactive workbook (9783000000103), licensed to the student through the portal's
+    /// admin route and opened from the shelf. The stand-in web view runs no script: every question
+    /// to the exercise page is answered "null".
+    /// </summary>
+    public class WorkbookJobsTests : IClassFixture<PortalFixture>
+    {
+        private const string Isbn = "9783000000103";
+        private readonly PortalFixture _portal;
+
+        public WorkbookJobsTests(PortalFixture portal)
+        {
+            _portal = portal;
+        }
+
+        [Fact]
+        public void OpenedWorkbookShowsItsFirstExerciseFromThePatchedPage() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook()).ViewModel;
+
+            var url = workbook.WebView.CurrentUrl();
+            Assert.Matches(@"/text1/index\.mobile\.\d+\.v5\.html\?a5_start_task=0$", url);
+            var page = File.ReadAllText(new Uri(url).LocalPath);
+            Assert.Contains(Mvx.Resolve<IMvxResourceLoader>().GetTextResource("Pages/cinderella_script.js"), page);
+            Assert.Contains("A5.LMS_APIS = 'LocalStorage';", page);
+        });
+
+        [Fact]
+        public void FullDownloadFetchesTheContentOfEveryText() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook(fullDownload: true)).ViewModel;
+
+            var folder = Path.GetDirectoryName(Path.GetDirectoryName(new Uri(workbook.WebView.CurrentUrl()).LocalPath));
+            await Until(() => File.Exists(Path.Combine(folder, "text2.zip")) ? folder : null);
+        });
+
+        [Fact]
+        public void NextAndPreviousGoFromTextToTextOnScreen() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook()).ViewModel;
+
+            workbook.NextActivityCommand.Execute(null);
+            var next = await Until(() => Shown(workbook, "/text2/"));
+            workbook.PreviousActivityCommand.Execute(null);
+            var back = await Until(() => Shown(workbook, "/text1/"));
+            // The next text was preloaded meanwhile: its web view is swapped in.
+            workbook.NextActivityCommand.Execute(null);
+            var again = await Until(() => Shown(workbook, "/text2/"));
+
+            Assert.EndsWith("?a5_start_task=0", next);
+            Assert.EndsWith("?a5_start_task=1", back);
+            Assert.Equal(next, again);
+            Assert.Equal(3, (await Db(workbook)).ProgressIndex);
+        });
+
+        [Fact]
+        public void IndexAndSearchOpenTheChosenExercise() => OnMainThread(async () =>
+        {
+            var view = await OpenWorkbook();
+            var workbook = view.ViewModel;
+
+            workbook.OpenIndexCommand.Execute(null);
+            var index = await Part<WorkBookIndexFragment, WorkBookIndexViewModel>(view);
+            await Until(() => index.Section2Items.FirstOrDefault());
+            index.SetSelection0(1);
+            index.SetSelection1(0);
+            await Until(() => index.Section2Items.FirstOrDefault());
+            index.SetSelection2(0);
+            var chosen = await Until(() => Shown(workbook, "/text2/"));
+
+            workbook.OpenSearchCommand.Execute(null);
+            var search = await Part<WorkBookSearchFragment, WorkBookSearchViewModel>(view);
+            await Until(() => search.WorkBook);
+            Fragment<WorkBookSearchFragment>(view).View.FindViewById<EditText>(Resource.Id.search_input).Text = " lehre ";
+            var found = await Until(() => search.SearchResults.SingleOrDefault());
+            search.SelectResultCommand.Execute(found);
+            var selected = await Until(() => Shown(workbook, "/text1/"));
+            await Until(async () => (await Db(workbook)).SearchHistory);
+            workbook.OpenSearchCommand.Execute(null);
+            var again = await Part<WorkBookSearchFragment, WorkBookSearchViewModel>(view);
+            await Until(() => again.SearchHistory.FirstOrDefault());
+
+            Assert.EndsWith("?a5_start_task=0", chosen);
+            Assert.Equal(new[] { 2, 1 }, new[] { found.Index, found.TextIndex });
+            Assert.EndsWith("?a5_start_task=1", selected);
+            Assert.Equal(new[] { "lehre" }, again.SearchHistory);
+        });
+
+        [Fact]
+        public void HomeworkIsAddedFromTheExerciseAndTheIndexAndRemovedFromTheList() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook()).ViewModel;
+
+            workbook.AddHomeworkCommand.Execute(null);
+            await Until(() => workbook.IsCurrentExerciseHomework ? "added" : null);
+            workbook.OpenHomeworkCommand.Execute(null);
+            var view = await Until(() => Top as WorkBookHomeworkView);
+            var homework = view.ViewModel;
+            await Until(() => homework.HomeworkItems.FirstOrDefault());
+            homework.AddHomeworkCommand.Execute(0);
+            var index = await Part<WorkBookIndexFragment, WorkBookIndexViewModel>(view);
+            await Until(() => index.Section2Items.FirstOrDefault());
+            index.SetSelection0(1);
+            index.SetSelection1(0);
+            await Until(() => index.Section2Items.FirstOrDefault());
+            index.SetSelection2(0);
+            await Until(() => homework.HomeworkItems.Count == 2 ? "two" : null);
+            homework.StartEditModeCommand.Execute(null);
+            homework.HomeworkItems.First(x => x.Index == "1").IsSelected = true;
+            homework.DeleteSelectedItemCommand.Execute(null);
+            await Until(async () => (await Db(workbook)).Homework == "3" && homework.HomeworkItems.Count == 1 ? "removed" : null);
+
+            Assert.Equal(WorkbookAlertMessageType.HomeworkAdded, workbook.WorkbookAlertMessageType);
+            Assert.Equal("3", homework.HomeworkItems.Single().Index);
+        });
+
+        [Fact]
+        public void NoteIsAddedEditedListedAndDeleted() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook()).ViewModel;
+            var notes = Mvx.Resolve<IWorkBookRepository>();
+
+            workbook.AddNoteCommand.Execute(null);
+            workbook.NoteEdit.CurrentNote.Text = "Fuchs und Rabe";
+            workbook.SaveNoteAndCloseCommand.Execute(null);
+            var note = await Until(() => workbook.NoteEdit.IsVisible ? null : workbook.NoteEdit.Notes.SingleOrDefault(x => !x.IsNew));
+            workbook.ShowNoteCommand.Execute(null);
+            workbook.NoteEdit.CurrentNote.Text = "Fuchs, Rabe und Käse";
+            workbook.UpdateNoteCommand.Execute(null);
+            await Until(async () => (await notes.GetNotes(workbook.WorkBook.Id)).SingleOrDefault(x => x.Text.EndsWith("Käse")));
+            workbook.NoteEdit.CloseCommand.Execute(null);
+            workbook.OpenNotesCommand.Execute(null);
+            var list = await Until(() => Top as WorkBookNotesView);
+            var listed = await Until(() => list.ViewModel.CurrentNotes.SingleOrDefault());
+            list.ViewModel.ShowNoteCommand.Execute(listed.Item);
+            await Until(() => Top is WorkBookView && workbook.NoteEdit.CurrentNote?.Id == note.Id ? "shown" : null);
+            UserInteractionAnswers.Enqueue(true);
+            workbook.DeleteNoteCommand.Execute(null);
+            await Until(async () => (await notes.GetNotes(workbook.WorkBook.Id)).Any() || workbook.NoteEdit.IsVisible ? null : "deleted");
+
+            Assert.Equal("Fuchs, Rabe und Käse", listed.Preview);
+            Assert.Equal("Seite 12", listed.Page);
+        });
+
+        [Fact]
+        public void ShareWithoutResultsFromThePageShowsTheError() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook()).ViewModel;
+            UserInteractionAnswers.Clear();
+
+            workbook.ShareCommand.Execute(null);
+            await Until(() => UserInteractionAnswers.Shown.FirstOrDefault());
+
+            Assert.Equal(new[] { "No results" }, UserInteractionAnswers.Shown);
+        });
+
+        // Signs the student in with a licence for the workbook, syncs the catalogue and opens the
+        // workbook from the shelf; the onboarding tour was switched off before. The full download
+        // is declined unless asked for.
+        private async Task<WorkBookView> OpenWorkbook(bool fullDownload = false)
+        {
+            _portal.StartApp();
+            UserInteractionAnswers.Clear();
+            await _portal.GiveLicence(Isbn);
+            await _portal.SignIn();
+            await Mvx.Resolve<IBooksService>().ForceSync();
+            Mvx.Resolve<ISettings>().DontShowWorkbookOnboarding = true;
+            var book = await Mvx.Resolve<IBookRepository>().GetByIsbn(Isbn);
+            UserInteractionAnswers.Enqueue(fullDownload);
+
+            Mvx.Resolve<IBookOpenService>().OpenProduct(book, null);
+
+            var view = await Until(() => Top as WorkBookView);
+            await Until(() => Shown(view.ViewModel, "/text1/"));
+            return view;
+        }
+
+        // Runs a test's steps on one thread that takes posted work in turn, as the device's main
+        // thread does: what the app's code awaits there goes on there once the running step is
+        // done. Work posted after the test goes where it would have gone without this.
+        private static void OnMainThread(Func<Task> steps)
+        {
+            var main = new MainThread(SynchronizationContext.Current);
+            SynchronizationContext.SetSynchronizationContext(main);
+            try
+            {
+                var done = steps();
+                done.ContinueWith(_ => main.Complete(), TaskScheduler.Default);
+                foreach (var work in main.Queue.GetConsumingEnumerable())
+                {
+                    work();
+                }
+                done.GetAwaiter().GetResult();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(main.Outer);
+            }
+        }
+
+        private sealed class MainThread : SynchronizationContext
+        {
+            public readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+            public readonly SynchronizationContext Outer;
+
+            public MainThread(SynchronizationContext outer)
+            {
+                Outer = outer;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                lock (Queue)
+                {
+                    if (!Queue.IsAddingCompleted)
+                    {
+                        Queue.Add(() => d(state));
+                        return;
+                    }
+                }
+                if (Outer != null)
+                {
+                    Outer.Post(d, state);
+                }
+                else
+                {
+                    base.Post(d, state);
+                }
+            }
+
+            public void Complete()
+            {
+                lock (Queue)
+                {
+                    Queue.CompleteAdding();
+                }
+            }
+        }
+
+        private static Activity Top
+        {
+            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
+        }
+
+        private static Task<DbWorkBook> Db(WorkBookViewModel workbook)
+        {
+            return Mvx.Resolve<IWorkBookRepository>().GetWorkBookFromDb(workbook.WorkBook.Id);
+        }
+
+        // The exercise page the user sees (its web view and every container visible), once it is
+        // the one in that text's folder.
+        private static string Shown(WorkBookViewModel workbook, string folder)
+        {
+            var url = workbook.WebView?.CurrentUrl();
+            for (var v = workbook.WebView as View; v != null; v = v.Parent as View)
+            {
+                if (v.Visibility != ViewStates.Visible)
+                {
+                    return null;
+                }
+            }
+            return url != null && url.Contains(folder) ? url : null;
+        }
+
+        private static TFragment Fragment<TFragment>(Activity activity) where TFragment : Fragment
+        {
+            return ((FragmentActivity)activity).SupportFragmentManager.Fragments.OfType<TFragment>().LastOrDefault();
+        }
+
+        private static async Task<TViewModel> Part<TFragment, TViewModel>(Activity activity) where TFragment : MvxFragment where TViewModel : class
+        {
+            return (TViewModel)await Until(() => Fragment<TFragment>(activity)?.ViewModel);
+        }
+
+        private static Task<T> Until<T>(Func<T> value) where T : class
+        {
+            return Until(() => Task.FromResult(value()));
+        }
+
+        // Polls for a value for up to 5 s; the dialogs shown so far tell what went wrong.
+        private static async Task<T> Until<T>(Func<Task<T>> value) where T : class
+        {
+            for (var i = 0; i < 100; i++)
+            {
+                var v = await value();
+                if (v != null)
+                {
+                    return v;
+                }
+                await Task.Delay(50);
+            }
+            throw new TimeoutException(string.Join("\n", UserInteractionAnswers.Shown));
+        }
+    }
+}
