@@ -59,6 +59,11 @@ namespace Prisavio.Tests
             return _admin.GetStringAsync(BaseUrl + path);
         }
 
+        public async Task AdminDelete(string path)
+        {
+            (await _admin.DeleteAsync(BaseUrl + path)).EnsureSuccessStatusCode();
+        }
+
         public void Dispose()
         {
             _server.StopAsync().GetAwaiter().GetResult();

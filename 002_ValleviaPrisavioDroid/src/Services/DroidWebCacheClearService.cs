@@ -39,6 +39,7 @@ namespace Vallevia.Prisavio.Droid.Services
 
             var path = await _settings.GetAppDataFolder(AppDataFolders.WorkBooksFolder);
             _pathToHtml = path + "/mock.html";
+            _fileStore.EnsureFolderExists(path);
 
             if (!_fileStore.Exists(_pathToHtml))
             {

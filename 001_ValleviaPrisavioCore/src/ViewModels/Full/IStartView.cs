@@ -4,6 +4,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
     {
         void ShowLatestProducts();
         void ShowAllProducts();
+        void ShowProductActions();
         /// <summary>
         /// Closes the drawer on the start view.
         /// </summary>

@@ -50,6 +50,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 
         public ICommand ShowLatestProductsCommand => new MvxCommand(() => { StartView?.ShowLatestProducts(); });
         public ICommand ShowAllProductsCommand => new MvxCommand(() => { StartView?.ShowAllProducts(); });
+        public ICommand ShowProductActionsCommand => new MvxCommand(() => { StartView?.ShowProductActions(); });
 
         public StartViewModel(IMvxMessenger messenger,
                               IUserInteraction userInteraction, INetworkService networkService,

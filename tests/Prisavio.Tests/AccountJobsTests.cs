@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Support.V4.App;
+using Chance.MvvmCross.Plugins.UserInteraction.Droid;
+using Cirrious.CrossCore;
+using Cirrious.CrossCore.Droid.Platform;
+using Cirrious.MvvmCross.Droid.Fragging;
+using Cirrious.MvvmCross.Droid.Views;
+using Cirrious.MvvmCross.ViewModels;
+using Vallevia.Prisavio.Core.Data.Interfaces;
+using Vallevia.Prisavio.Core.Services;
+using Vallevia.Prisavio.Core.Services.Interfaces;
+using Vallevia.Prisavio.Core.ViewModels.Full;
+using Vallevia.Prisavio.Droid.Views.Dialogs;
+using Vallevia.Prisavio.Droid.Views.Fragments;
+using Xunit;
+
+namespace Prisavio.Tests
+{
+    /// <summary>What a user sees of the screens: the top activity, its view model and fragments.</summary>
+    public static class Screen
+    {
+        public static MvxActionBarActivity Top => (MvxActionBarActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+
+        public static void Show(Type viewModel, IDictionary<string, string> parameters = null)
+        {
+            var bundle = new MvxBundle(parameters ?? new Dictionary<string, string>());
+            Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(viewModel, bundle, null, MvxRequestedBy.Unknown));
+        }
+
+        /// <summary>The start screen, its first-use hints already seen.</summary>
+        public static StartViewModel Start()
+        {
+            UserInteractionAnswers.Clear();
+            Mvx.Resolve<ISettings>().LatestProductsMessageSeen = true;
+            Mvx.Resolve<ISettings>().AllProductsMessageSeen = true;
+            Show(typeof(StartViewModel));
+            return (StartViewModel)Top.ViewModel;
+        }
+
+        public static T Fragment<T>() where T : Fragment
+        {
+            return ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>Waits for the first catalogue sync of this data folder to be done.</summary>
+        public static Task Synced()
+        {
+            return Until(() => Mvx.Resolve<ISettings>().LastSyncDate > DateTime.MinValue);
+        }
+
+        public static Task<T> Until<T>(Func<T> found, int seconds = 10)
+        {
+            return Until(() => Task.FromResult(found()), seconds);
+        }
+
+        public static async Task<T> Until<T>(Func<Task<T>> found, int seconds = 10)
+        {
+            for (var waited = 0; waited < seconds * 1000; waited += 50)
+            {
+                var value = await found();
+                if (!Equals(value, default(T)))
+                {
+                    return value;
+                }
+                await Task.Delay(50);
+            }
+            throw new TimeoutException("the screen did not get there");
+        }
+    }
+
+    /// <summary>Signing in and out, the start-up re-login, the tutorial, support and feedback.</summary>
+    public class AccountJobsTests : IClassFixture<PortalFixture>
+    {
+        private readonly PortalFixture _portal;
+
+        public AccountJobsTests(PortalFixture portal)
+        {
+            _portal = portal;
+            portal.StartApp();
+        }
+
+        [Fact]
+        public async Task SignInThroughTheLoginDialog()
+        {
+            await _portal.GiveLicence("9783000000011");
+            var start = Screen.Start();
+            start.Menu.LoginCommand.Execute(null);
+            var login = (await Screen.Until(Screen.Fragment<LoginDialog>)).ViewModel.LoginComponent;
+
+            login.Email = PortalFixture.Student;
+            login.Password = "falsch";
+            login.LoginCommand.Execute(null);
+            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Fehler: Die Anmeldung ist fehlgeschlagen."));
+            Assert.False(start.LoggedIn);
+
+            login.Password = PortalFixture.StudentPassword;
+            login.LoginCommand.Execute(null);
+            await Screen.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null);
+            Assert.Equal(PortalFixture.Student, start.CurrentAccountName);
+            await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+        }
+
+        [Fact]
+        public async Task SignOutRemovesTheUsersBooksAndNotes()
+        {
+            await _portal.SignIn();
+            await _portal.GiveLicence("9783000000011");
+            var start = Screen.Start();
+            await start.SyncEverything(false);
+            var books = Mvx.Resolve<IBookRepository>();
+            var book = await books.GetByIsbn("9783000000011");
+            await Mvx.Resolve<IBookUsageRepository>().AddBookUsage(book.Id);
+            await Mvx.Resolve<IWorkBookRepository>().AddNote(book.Id, 1, 1, 1, "Vokabeln lernen");
+            Assert.True(book.IsMyBook);
+
+            UserInteractionAnswers.Enqueue(true);
+            start.LogoutCommand.Execute(null);
+
+            await Screen.Until(async () => !(await books.GetByIsbn(book.Isbn)).IsMyBook
+                && !(await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any()
+                && !(await Mvx.Resolve<IWorkBookRepository>().GetNotes(book.Id)).Any());
+            Assert.Contains("Abmelden: Möchten Sie sich wirklich abmelden?", UserInteractionAnswers.Shown);
+            Assert.False(start.LoggedIn);
+        }
+
+        [Fact]
+        public async Task StartSignsInAgainWhenTheServerEndedTheSession()
+        {
+            await _portal.SignIn();
+            var settings = Mvx.Resolve<ISettings>();
+            var ended = settings.SessionCookie;
+            await _portal.AdminDelete("/admin/sessions");
+            Mvx.Resolve<IVolatileSettingsService>().HasReauthenticated = false;   // a new process
+
+            await Screen.Start().ReauthenticateIfRequired();
+
+            Assert.NotEqual(ended, settings.SessionCookie);
+            await Screen.Synced();
+            var user = await Mvx.Resolve<IHttpService>().Get(new Uri(settings.FullApiUrl + "user"));
+            Assert.Equal(200, user.StatusCode);
+            Assert.DoesNotContain(UserInteractionAnswers.Shown, text => text.Contains("erneute Anmeldung"));
+        }
+
+        [Fact]
+        public async Task TutorialFromTheMenuSignsInAndStaysDismissed()
+        {
+            await _portal.GiveLicence("9783000000011");
+            var start = Screen.Start();
+            start.Menu.OpenTutorialCommand.Execute(null);
+            var tutorial = (await Screen.Until(Screen.Fragment<FirstStartTutorialFragment>)).ViewModel;
+
+            tutorial.LoginCommand.Execute(null);
+            Assert.True(tutorial.LoginFormVisible);
+            tutorial.LoginComponent.Email = PortalFixture.Student;
+            tutorial.LoginComponent.Password = PortalFixture.StudentPassword;
+            tutorial.LoginComponent.LoginCommand.Execute(null);
+
+            await Screen.Until(() => Screen.Fragment<FirstStartTutorialFragment>() == null);
+            Assert.True(Mvx.Resolve<ISettings>().FirstStartTutorialDismissed);
+            await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+        }
+
+        [Fact]
+        public async Task SupportFormSendsOnlyAValidMessage()
+        {
+            Screen.Start();
+            Screen.Show(typeof(SupportViewModel));
+            var support = (SupportViewModel)Screen.Top.ViewModel;
+            support.SupportModel.Message = "Seite 12 lädt nicht.";
+
+            support.SupportModel.Email = "eltern.schule.example";
+            support.SendCommand.Execute(null);
+            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Eingabe unvollständig. Bitte prüfen Sie: die E-Mail-Adresse."));
+            support.SupportModel.Email = "eltern@schule.example";
+            support.SendCommand.Execute(null);
+            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Vielen Dank für Ihre Nachricht!"));
+
+            var sent = (await Inbox()).Where(m => m["message"] == "Seite 12 lädt nicht.");
+            Assert.Equal("eltern@schule.example", Assert.Single(sent)["email"]);
+        }
+
+        [Fact]
+        public async Task StarFeedbackReachesThePortal()
+        {
+            var start = Screen.Start();
+            start.Menu.OpenFeedbackDialogCommand.Execute(null);
+            var feedback = (await Screen.Until(Screen.Fragment<FeedbackDialog>)).ViewModel;
+
+            feedback.Set4StarCommand.Execute(null);
+            feedback.GoToStep2Command.Execute(null);
+            feedback.GoToStep3Command.Execute(null);
+            feedback.Step3Input = "Mehr Hörtexte, bitte.";
+            feedback.GoToStep4WithInputCommand.Execute(null);
+            feedback.FinishFeedbackCommand.Execute(null);
+
+            var rating = await Screen.Until(async () => (await Inbox()).FirstOrDefault(m => m["message"].StartsWith("Abgegebene App-Bewertung")));
+            Assert.Equal("Abgegebene App-Bewertung: 4 von 5\n\n Zusätzliche Nachricht: \n\n Mehr Hörtexte, bitte.", rating["message"]);
+            Assert.Equal("Anonymes App-Feedback", rating["email"]);
+            Assert.True(Mvx.Resolve<ISettings>().FeedbackReceived);
+            Assert.Null(Screen.Fragment<FeedbackDialog>());
+        }
+
+        private async Task<List<Dictionary<string, string>>> Inbox()
+        {
+            return System.Text.Json.JsonSerializer.Deserialize<List<Dictionary<string, string>>>(await _portal.Admin("/admin/support"));
+        }
+    }
+}
