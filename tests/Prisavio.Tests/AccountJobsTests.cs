@@ -16,6 +16,7 @@ using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Droid.Views.Dialogs;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 
 namespace Prisavio.Tests
 {
@@ -50,25 +51,6 @@ namespace Prisavio.Tests
         {
             return Until(() => Mvx.Resolve<ISettings>().LastSyncDate > DateTime.MinValue);
         }
-
-        public static Task<T> Until<T>(Func<T> found, int seconds = 10)
-        {
-            return Until(() => Task.FromResult(found()), seconds);
-        }
-
-        public static async Task<T> Until<T>(Func<Task<T>> found, int seconds = 10)
-        {
-            for (var waited = 0; waited < seconds * 1000; waited += 50)
-            {
-                var value = await found();
-                if (!Equals(value, default(T)))
-                {
-                    return value;
-                }
-                await Task.Delay(50);
-            }
-            throw new TimeoutException("the screen did not get there");
-        }
     }
 
     /// <summary>Signing in and out, the start-up re-login, the tutorial, support and feedback.</summary>
@@ -88,19 +70,19 @@ namespace Prisavio.Tests
             await _portal.GiveLicence("9783000000011");
             var start = Screen.Start();
             start.Menu.LoginCommand.Execute(null);
-            var login = (await Screen.Until(Screen.Fragment<LoginDialog>)).ViewModel.LoginComponent;
+            var login = (await AppHarness.Until(Screen.Fragment<LoginDialog>)).ViewModel.LoginComponent;
 
             login.Email = PortalFixture.Student;
             login.Password = "falsch";
             login.LoginCommand.Execute(null);
-            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Fehler: Die Anmeldung ist fehlgeschlagen."));
+            await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Fehler: Die Anmeldung ist fehlgeschlagen."));
             Assert.False(start.LoggedIn);
 
             login.Password = PortalFixture.StudentPassword;
             login.LoginCommand.Execute(null);
-            await Screen.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null);
+            await AppHarness.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null);
             Assert.Equal(PortalFixture.Student, start.CurrentAccountName);
-            await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+            await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
         }
 
         [Fact]
@@ -119,7 +101,7 @@ namespace Prisavio.Tests
             UserInteractionAnswers.Enqueue(true);
             start.LogoutCommand.Execute(null);
 
-            await Screen.Until(async () => !(await books.GetByIsbn(book.Isbn)).IsMyBook
+            await AppHarness.Until(async () => !(await books.GetByIsbn(book.Isbn)).IsMyBook
                 && !(await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any()
                 && !(await Mvx.Resolve<IWorkBookRepository>().GetNotes(book.Id)).Any());
             Assert.Contains("Abmelden: Möchten Sie sich wirklich abmelden?", UserInteractionAnswers.Shown);
@@ -150,7 +132,7 @@ namespace Prisavio.Tests
             await _portal.GiveLicence("9783000000011");
             var start = Screen.Start();
             start.Menu.OpenTutorialCommand.Execute(null);
-            var tutorial = (await Screen.Until(Screen.Fragment<FirstStartTutorialFragment>)).ViewModel;
+            var tutorial = (await AppHarness.Until(Screen.Fragment<FirstStartTutorialFragment>)).ViewModel;
 
             tutorial.LoginCommand.Execute(null);
             Assert.True(tutorial.LoginFormVisible);
@@ -158,9 +140,9 @@ namespace Prisavio.Tests
             tutorial.LoginComponent.Password = PortalFixture.StudentPassword;
             tutorial.LoginComponent.LoginCommand.Execute(null);
 
-            await Screen.Until(() => Screen.Fragment<FirstStartTutorialFragment>() == null);
+            await AppHarness.Until(() => Screen.Fragment<FirstStartTutorialFragment>() == null);
             Assert.True(Mvx.Resolve<ISettings>().FirstStartTutorialDismissed);
-            await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+            await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
         }
 
         [Fact]
@@ -173,10 +155,10 @@ namespace Prisavio.Tests
 
             support.SupportModel.Email = "eltern.schule.example";
             support.SendCommand.Execute(null);
-            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Eingabe unvollständig. Bitte prüfen Sie: die E-Mail-Adresse."));
+            await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Eingabe unvollständig. Bitte prüfen Sie: die E-Mail-Adresse."));
             support.SupportModel.Email = "eltern@schule.example";
             support.SendCommand.Execute(null);
-            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Vielen Dank für Ihre Nachricht!"));
+            await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Vielen Dank für Ihre Nachricht!"));
 
             var sent = (await Inbox()).Where(m => m["message"] == "Seite 12 lädt nicht.");
             Assert.Equal("eltern@schule.example", Assert.Single(sent)["email"]);
@@ -187,7 +169,7 @@ namespace Prisavio.Tests
         {
             var start = Screen.Start();
             start.Menu.OpenFeedbackDialogCommand.Execute(null);
-            var feedback = (await Screen.Until(Screen.Fragment<FeedbackDialog>)).ViewModel;
+            var feedback = (await AppHarness.Until(Screen.Fragment<FeedbackDialog>)).ViewModel;
 
             feedback.Set4StarCommand.Execute(null);
             feedback.GoToStep2Command.Execute(null);
@@ -196,7 +178,7 @@ namespace Prisavio.Tests
             feedback.GoToStep4WithInputCommand.Execute(null);
             feedback.FinishFeedbackCommand.Execute(null);
 
-            var rating = await Screen.Until(async () => (await Inbox()).FirstOrDefault(m => m["message"].StartsWith("Abgegebene App-Bewertung")));
+            var rating = await AppHarness.Until(async () => (await Inbox()).FirstOrDefault(m => m["message"].StartsWith("Abgegebene App-Bewertung")));
             Assert.Equal("Abgegebene App-Bewertung: 4 von 5\n\n Zusätzliche Nachricht: \n\n Mehr Hörtexte, bitte.", rating["message"]);
             Assert.Equal("Anonymes App-Feedback", rating["email"]);
             Assert.True(Mvx.Resolve<ISettings>().FeedbackReceived);

@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Android.App;
 using Android.Content.Res;
+using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
+using Cirrious.CrossCore.Droid.Platform;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Vallevia.Prisavio.Droid;
@@ -31,6 +34,38 @@ namespace Prisavio.Tests
             }
 
             Mvx.Resolve<IVolatileSettingsService>().DidCheckForDeactivatedApp = checkedDeactivation;
+        }
+
+        /// <summary>The activity on top, as MvvmCross tracks it.</summary>
+        public static Activity Top => Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+
+        public static Task<T> Until<T>(Func<T> found)
+        {
+            return Until(() => Task.FromResult(found()));
+        }
+
+        /// <summary>
+        /// Polls for up to 15 s while the app works on its own tasks, until the value is set (or
+        /// true); a poll that throws counts as not yet. On time-out the dialogs shown tell why.
+        /// </summary>
+        public static async Task<T> Until<T>(Func<Task<T>> found)
+        {
+            for (var end = DateTime.Now.AddSeconds(15); DateTime.Now < end; await Task.Delay(50))
+            {
+                try
+                {
+                    var value = await found();
+                    if (!Equals(value, default(T)))
+                    {
+                        return value;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            throw new TimeoutException(string.Join("\n", UserInteractionAnswers.Shown));
         }
     }
 }

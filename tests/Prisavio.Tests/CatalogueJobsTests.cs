@@ -76,7 +76,7 @@ namespace Prisavio.Tests
             Mvx.Resolve<ISettings>().LatestProductsMessageSeen = false;
 
             var sync = start.SyncEverything(false);
-            var hint = await Screen.Until(() => Screen.Fragment<MvxDialogFragment>()?.DataContext as StartViewLatestAlert);
+            var hint = await AppHarness.Until(() => Screen.Fragment<MvxDialogFragment>()?.DataContext as StartViewLatestAlert);
             hint.OkButtonClickedCommand.Execute(null);
             await sync;
 
@@ -106,13 +106,13 @@ namespace Prisavio.Tests
 
             start.AllProductsViewModel.AllProducts.Single().OptionsCommand.Execute(null);
             start.OptionsProduct.ExcludeCommand.Execute(null);
-            await Screen.Until(() => !start.LatestProductsViewModel.LatestUsedProducts.Any() && !start.OptionsProductExists);
+            await AppHarness.Until(() => !start.LatestProductsViewModel.LatestUsedProducts.Any() && !start.OptionsProductExists);
             Assert.True((await Books.Get(id)).IsExcluded);
 
             start.AllProductsViewModel.AllProducts.Single().OptionsCommand.Execute(null);
             Assert.True(start.OptionsProduct.IsExcluded);
             start.OptionsProduct.IncludeCommand.Execute(null);
-            await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+            await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
             Assert.False((await Books.Get(id)).IsExcluded);
         }
 
@@ -129,7 +129,7 @@ namespace Prisavio.Tests
             {
                 search.SearchTerm = term;
                 search.ExecuteSearch(true);
-                await Screen.Until(() => search.SearchResults.Any());
+                await AppHarness.Until(() => search.SearchResults.Any());
                 search.SaveCurrentSearchTerm();
             }
 
@@ -153,7 +153,7 @@ namespace Prisavio.Tests
             unlock.ShowScanControllerCommand.Execute(null);
             unlock.ScanPart.BookCode = "ABCD-1234-EFGH";
             unlock.ScanPart.SearchCommand.Execute(null);
-            await Screen.Until(() => UserInteractionAnswers.Shown.Contains("Zu diesem Code wurde kein Buch gefunden."));
+            await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Zu diesem Code wurde kein Buch gefunden."));
             Assert.Equal(6, (await ((BookRepository)Books).GetAllBooksUnfiltered()).Count);
         }
 
@@ -166,26 +166,26 @@ namespace Prisavio.Tests
             var open = Mvx.Resolve<IBookOpenService>();
             open.OpenProduct(await Books.GetByIsbn("9783000000011"), null);
 
-            var login = (await Screen.Until(Screen.Fragment<LoginDialog>)).ViewModel;
+            var login = (await AppHarness.Until(Screen.Fragment<LoginDialog>)).ViewModel;
             Assert.Equal("Melden Sie sich an, um das Produkt freizuschalten.", login.LoginMessage);
             login.LoginComponent.Email = PortalFixture.Student;
             login.LoginComponent.Password = PortalFixture.StudentPassword;
             login.LoginComponent.LoginCommand.Execute(null);
 
-            var unlock = (await Screen.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
-            await Screen.Until(() => unlock.Title);
+            var unlock = (await AppHarness.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
+            await AppHarness.Until(() => unlock.Title);
             unlock.UnlockCode = "ABCD-1234-EFGH";
             unlock.TermsAndLicenseConditionsAccepted = true;
             unlock.UnlockWithCodeCommand.Execute(null);
-            await Screen.Until(() => unlock.Error == "Der Lizenzcode ist ungültig.");
+            await AppHarness.Until(() => unlock.Error == "Der Lizenzcode ist ungültig.");
             unlock.CloseDialog.Execute(null);
 
             open.OpenProduct(await Books.GetByIsbn("9783000000202"), null);
-            unlock = (await Screen.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
-            await Screen.Until(() => unlock.AllowUnlockingWithoutCode);
+            unlock = (await AppHarness.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
+            await AppHarness.Until(() => unlock.AllowUnlockingWithoutCode);
             unlock.UnlockWithoutCodeCommand.Execute(null);
-            await Screen.Until(() => unlock.Error == "Für dieses Produkt liegt keine Lizenz vor.");
-            var shelf = await Screen.Until(() => start.LatestProductsViewModel.LatestUsedProducts.SingleOrDefault());
+            await AppHarness.Until(() => unlock.Error == "Für dieses Produkt liegt keine Lizenz vor.");
+            var shelf = await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.SingleOrDefault());
             Assert.Equal("Englisch", shelf.Line1);   // signed in, only the licensed product is the user's
         }
 
@@ -196,7 +196,7 @@ namespace Prisavio.Tests
             await start.SyncEverything(false);
             var book = await Books.GetByIsbn("9783000000011");
             var purchase = Load<UnlockIAPBookViewModel>(new Dictionary<string, string> { [UnlockBookViewModel.IdKey] = book.Id.ToString() });
-            Assert.Equal("Mathematik kaufen", await Screen.Until(() => purchase.Title));
+            Assert.Equal("Mathematik kaufen", await AppHarness.Until(() => purchase.Title));
 
             purchase.PrivacyAccepted = true;
             purchase.TermsAndLicenseConditionsAccepted = true;
@@ -218,18 +218,18 @@ namespace Prisavio.Tests
             var open = Mvx.Resolve<IBookOpenService>();
 
             open.OpenProduct(await Books.GetByIsbn("9783000000011"), null);
-            await Screen.Until(() => Screen.Top.ViewModel is BookViewViewModel);
+            await AppHarness.Until(() => Screen.Top.ViewModel is BookViewViewModel);
             open.OpenProduct(await Books.GetByIsbn("9783000000103"), null);
-            await Screen.Until(() => Screen.Top.ViewModel is WorkBookViewModel);
+            await AppHarness.Until(() => Screen.Top.ViewModel is WorkBookViewModel);
             UserInteractionAnswers.Enqueue(true);   // load the media first
             open.OpenProduct(await Books.GetByIsbn("9783000000202"), null);
-            await Screen.Until(async () => (await Books.GetByIsbn("9783000000202")).IsDownloaded);
+            await AppHarness.Until(async () => (await Books.GetByIsbn("9783000000202")).IsDownloaded);
             open.OpenProduct(await Books.GetByIsbn("9783000000202"), null);
-            await Screen.Until(() => Screen.Top.ViewModel is MultibookViewModel);
+            await AppHarness.Until(() => Screen.Top.ViewModel is MultibookViewModel);
 
             UserDialogsAnswers.Enqueue("Ausblenden");
             open.OpenProduct(await Books.GetByIsbn("9783000000028"), null);
-            await Screen.Until(async () => (await Books.GetByIsbn("9783000000028")).IsExcluded);
+            await AppHarness.Until(async () => (await Books.GetByIsbn("9783000000028")).IsExcluded);
             Assert.Contains("Lizenz abgelaufen\nDie Lizenz für dieses Produkt ist abgelaufen und kann nicht verlängert werden.: Ausblenden | Shop öffnen", UserDialogsAnswers.Shown);
         }
     }

@@ -17,6 +17,7 @@ using Vallevia.Prisavio.Core.ViewModels.Items;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Start;
 using Vallevia.Prisavio.Droid.Views.Activities;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 
 namespace Prisavio.Tests
 {
@@ -116,21 +117,6 @@ namespace Prisavio.Tests
 
             await Until(() => (Top as MvxActionBarActivity)?.ViewModel is MultibookViewModel m && m.Level2Entries.Count > 0);
             Assert.DoesNotContain(UserInteractionAnswers.Shown, x => x.StartsWith("Herunterladen"));
-        }
-
-        private static Activity Top
-        {
-            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
-        }
-
-        private static async Task Until(Func<bool> condition)
-        {
-            for (var i = 0; i < 100 && !condition(); i++)
-            {
-                await Task.Delay(50);
-            }
-
-            Assert.True(condition(), string.Join("\n", UserInteractionAnswers.Shown));
         }
     }
 }

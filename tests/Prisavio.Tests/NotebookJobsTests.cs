@@ -17,6 +17,7 @@ using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;
 using Vallevia.Prisavio.Droid.Services;
 using Vallevia.Prisavio.Droid.Views.Activities;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 
 namespace Prisavio.Tests
 {
@@ -88,26 +89,6 @@ namespace Prisavio.Tests
             imported.DeleteCommand.Execute(null);
             await Until(async () => await Mvx.Resolve<INoteBookRepository>().Get(imported.Id) == null);
             Assert.False(File.Exists(path));
-        }
-
-        private static Activity Top
-        {
-            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
-        }
-
-        private static Task Until(Func<bool> condition)
-        {
-            return Until(() => Task.FromResult(condition()));
-        }
-
-        private static async Task Until(Func<Task<bool>> condition)
-        {
-            for (var i = 0; i < 100 && !await condition(); i++)
-            {
-                await Task.Delay(50);
-            }
-
-            Assert.True(await condition(), string.Join("\n", UserInteractionAnswers.Shown));
         }
     }
 }

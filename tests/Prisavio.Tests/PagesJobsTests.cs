@@ -19,6 +19,7 @@ using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Droid;
 using Vallevia.Prisavio.Droid.Views.Activities;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 
 namespace Prisavio.Tests
 {
@@ -203,15 +204,6 @@ namespace Prisavio.Tests
                 Console.SetOut(console);
             }
             return log.ToString();
-        }
-
-        private static async Task Until(Func<Task<bool>> done)
-        {
-            for (var i = 0; i < 100 && !await done(); i++)
-            {
-                await Task.Delay(50);
-            }
-            Assert.True(await done());
         }
     }
 }

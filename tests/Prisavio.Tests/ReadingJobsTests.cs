@@ -33,6 +33,7 @@ using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;
 using Vallevia.Prisavio.Droid;
 using Vallevia.Prisavio.Droid.Views.Activities;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 using Activity = Android.App.Activity;
 using Orientation = Android.Content.Res.Orientation;
 using Resource = Vallevia.Prisavio.Droid.Resource;
@@ -209,12 +210,6 @@ namespace Prisavio.Tests
             Assert.Equal(Tile(start, Englisch).Id, reader.BookId);
             Assert.Equal(2, reader.CurrentPageNumber);
         }
-
-        private static Activity Top
-        {
-            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
-        }
-
         // The student holds a licence for the book; the synced start screen shows its tile.
         private async Task<StartViewModel> Shelf(string isbn)
         {
@@ -271,31 +266,6 @@ namespace Prisavio.Tests
             await Until(() => (dialog = ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<MvxDialogFragment>()
                 .Select(f => f.DataContext).OfType<T>().LastOrDefault()) != null);
             return dialog;
-        }
-
-        private static Task Until(Func<bool> condition)
-        {
-            return Until(() => Task.FromResult(condition()));
-        }
-
-        // Polls while the app works on its own tasks; a condition that throws is read as not yet.
-        private static async Task Until(Func<Task<bool>> condition)
-        {
-            for (var end = DateTime.Now.AddSeconds(15); DateTime.Now < end; await Task.Delay(50))
-            {
-                try
-                {
-                    if (await condition())
-                    {
-                        return;
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }
-
-            Assert.True(await condition(), "not reached in time");
         }
     }
 }

@@ -22,6 +22,7 @@ using Vallevia.Prisavio.Droid;
 using Vallevia.Prisavio.Droid.Views.Activities;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 
 namespace Prisavio.Tests
 {
@@ -263,12 +264,6 @@ namespace Prisavio.Tests
                 }
             }
         }
-
-        private static Activity Top
-        {
-            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
-        }
-
         private static Task<DbWorkBook> Db(WorkBookViewModel workbook)
         {
             return Mvx.Resolve<IWorkBookRepository>().GetWorkBookFromDb(workbook.WorkBook.Id);
@@ -297,26 +292,6 @@ namespace Prisavio.Tests
         private static async Task<TViewModel> Part<TFragment, TViewModel>(Activity activity) where TFragment : MvxFragment where TViewModel : class
         {
             return (TViewModel)await Until(() => Fragment<TFragment>(activity)?.ViewModel);
-        }
-
-        private static Task<T> Until<T>(Func<T> value) where T : class
-        {
-            return Until(() => Task.FromResult(value()));
-        }
-
-        // Polls for a value for up to 5 s; the dialogs shown so far tell what went wrong.
-        private static async Task<T> Until<T>(Func<Task<T>> value) where T : class
-        {
-            for (var i = 0; i < 100; i++)
-            {
-                var v = await value();
-                if (v != null)
-                {
-                    return v;
-                }
-                await Task.Delay(50);
-            }
-            throw new TimeoutException(string.Join("\n", UserInteractionAnswers.Shown));
         }
     }
 }
