@@ -52,22 +52,6 @@ namespace Cirrious.MvvmCross.Binding.Bindings.Target.Construction
             _factories[Tuple.Create(typeof(TTarget), customName)] = target => creator((TTarget)target);
         }
 
-        /// <summary>The factory registered under name for the target's type or one of its base types.</summary>
-        public bool TryCreateBinding(object target, string name, out IMvxTargetBinding binding)
-        {
-            for (var type = target.GetType(); type != null; type = type.BaseType)
-            {
-                Func<object, IMvxTargetBinding> factory;
-                if (_factories.TryGetValue(Tuple.Create(type, name), out factory))
-                {
-                    binding = factory(target);
-                    return true;
-                }
-            }
-
-            binding = null;
-            return false;
-        }
     }
 }
 

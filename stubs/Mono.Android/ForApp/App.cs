@@ -152,11 +152,6 @@ namespace Android.App
 			return (T) Window.DecorView.FindChild (id);
 		}
 
-		public void RunOnUiThread (Action action)
-		{
-			action ();
-		}
-
 		public virtual void InvalidateOptionsMenu ()
 		{
 			OptionsMenu = new Menu ();

@@ -60,11 +60,6 @@ namespace Android.Content
 			get { return DataDir ("external/cache"); }
 		}
 
-		public virtual Java.IO.File GetExternalFilesDir (string type)
-		{
-			return DataDir (type == null ? "external/files" : "external/files/" + type);
-		}
-
 		static Java.IO.File DataDir (string name)
 		{
 			var dir = new Java.IO.File (Path.Combine (Application.DataFolder, name));
@@ -199,10 +194,6 @@ namespace Android.Content
 			get { return categories.Count == 0 ? null : categories; }
 		}
 
-		public Bundle Extras {
-			get { return extras == null ? null : new Bundle (extras); }
-		}
-
 		Bundle Values {
 			get { return extras ?? (extras = new Bundle ()); }
 		}
@@ -213,13 +204,6 @@ namespace Android.Content
 			chooser.PutExtra (ExtraIntent, target);
 			chooser.PutExtra (ExtraTitle, title);
 			return chooser;
-		}
-
-		public Intent SetData (Android.Net.Uri data)
-		{
-			Data = data;
-			Type = null;
-			return this;
 		}
 
 		public Intent SetType (string type)
@@ -262,9 +246,6 @@ namespace Android.Content
 		public Intent PutExtra (string name, IParcelable value) { Values.PutParcelable (name, value); return this; }
 
 		public string GetStringExtra (string name) { return extras?.GetString (name); }
-		public bool GetBooleanExtra (string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean (name, defaultValue); }
-		public int GetIntExtra (string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt (name, defaultValue); }
-		public long GetLongExtra (string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong (name, defaultValue); }
 		public IParcelable GetParcelableExtra (string name) { return extras?.GetParcelable (name); }
 	}
 
@@ -462,7 +443,6 @@ namespace Android.Content.PM
 	{
 		public string PackageName { get; set; }
 		public string VersionName { get; set; } = "1.0";
-		public int VersionCode { get; set; } = 1;
 	}
 
 	[Flags]
@@ -522,7 +502,6 @@ namespace Android.Content.Res
 	{
 		public Orientation Orientation { get; set; } = Orientation.Portrait;
 		public int ScreenWidthDp { get; set; } = 360;
-		public int ScreenHeightDp { get; set; } = 640;
 		public int SmallestScreenWidthDp { get; set; } = 360;
 	}
 

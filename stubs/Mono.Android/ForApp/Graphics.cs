@@ -38,8 +38,6 @@ namespace Android.Graphics
 			return new Color (unchecked ((int) value));
 		}
 
-		public int ToArgb () { return argb; }
-
 		public static implicit operator int (Color color) { return color.argb; }
 		public static implicit operator Color (int argb) { return new Color (argb); }
 
@@ -216,7 +214,6 @@ namespace Android.Graphics
 		public Style CurrentStyle { get; private set; } = Style.Fill;
 
 		public void SetStyle (Style style) { CurrentStyle = style; }
-		public Typeface SetTypeface (Typeface typeface) { Typeface = typeface; return typeface; }
 		public float MeasureText (string text) { return (text ?? string.Empty).Length * TextSize / 2; }
 		public float Ascent () { return -0.8f * TextSize; }
 		public float Descent () { return 0.2f * TextSize; }

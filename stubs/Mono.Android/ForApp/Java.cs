@@ -109,10 +109,8 @@ namespace Java.IO
 
 		public string Path { get; }
 		public string AbsolutePath { get { return System.IO.Path.GetFullPath (Path); } }
-		public string CanonicalPath { get { return AbsolutePath; } }
 		public string Name { get { return System.IO.Path.GetFileName (Path.TrimEnd ('/')); } }
 		public string Parent { get { return System.IO.Path.GetDirectoryName (AbsolutePath.TrimEnd ('/')); } }
-		public File ParentFile { get { return Parent == null ? null : new File (Parent); } }
 		public bool IsDirectory { get { return Directory.Exists (Path); } }
 		public bool IsFile { get { return System.IO.File.Exists (Path); } }
 

@@ -27,15 +27,7 @@ namespace Android.Net
 
 		public string Host { get { return Parts?.Host; } }
 		public string Path { get { return Parts == null ? text : System.Uri.UnescapeDataString (Parts.AbsolutePath); } }
-		public string EncodedPath { get { return Parts?.AbsolutePath ?? text; } }
 		public string Query { get { var q = Parts?.Query; return string.IsNullOrEmpty (q) ? null : System.Uri.UnescapeDataString (q.Substring (1)); } }
-
-		public string LastPathSegment {
-			get {
-				var path = Path?.TrimEnd ('/');
-				return string.IsNullOrEmpty (path) ? null : path.Substring (path.LastIndexOf ('/') + 1);
-			}
-		}
 
 		public override string ToString () { return text; }
 

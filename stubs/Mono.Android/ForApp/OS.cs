@@ -44,7 +44,6 @@ namespace Android.OS
 		public float GetFloat (string key, float defaultValue) { return Get (key, defaultValue); }
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
-		public Bundle GetBundle (string key) { return Get<Bundle> (key, null); }
 		public IParcelable GetParcelable (string key) { return Get<IParcelable> (key, null); }
 	}
 

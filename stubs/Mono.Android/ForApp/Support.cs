@@ -209,8 +209,6 @@ namespace Android.Support.V4.App
 		public Fragment FindFragmentByTag (string tag) { return added.FindLast (f => f.Tag == tag && tag != null); }
 		public Fragment FindFragmentById (int id) { return added.FindLast (f => f.Id == id); }
 
-		public void PopBackStack () { PopBackStackImmediate (); }
-
 		public bool PopBackStackImmediate ()
 		{
 			if (backStack.Count == 0)
@@ -365,7 +363,6 @@ namespace Android.Support.V4.View
 		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object objectValue) { }
 		public virtual int GetItemPosition (Java.Lang.Object objectValue) { return PositionUnchanged; }
 		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) { return null; }
-		public string GetPageTitle (int position) { return GetPageTitleFormatted (position)?.ToString (); }
 		public virtual float GetPageWidth (int position) { return 1; }
 
 		public virtual void NotifyDataSetChanged ()
@@ -652,7 +649,6 @@ namespace Android.Support.V7.Widget
 		}
 
 		public Adapter GetAdapter () { return adapter; }
-		public LayoutManager GetLayoutManager () { return layoutManager; }
 		public void ScrollToPosition (int position) { }
 
 		// Every item is on screen: each gets a view holder of its own, bound and added as a child.

@@ -12,12 +12,8 @@ namespace Android.Util
 	public partial class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; } = 1080;
-		public int HeightPixels { get; set; } = 1920;
 		public float Density { get; set; } = 3;
-		public int DensityDpi { get; set; } = 480;
 		public float ScaledDensity { get; set; } = 3;
-		public float Xdpi { get; set; } = 480;
-		public float Ydpi { get; set; } = 480;
 	}
 
 	public enum ComplexUnitType

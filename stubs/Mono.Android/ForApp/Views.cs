@@ -40,7 +40,6 @@ namespace Android.Views
 		public virtual bool Selected { get; set; }
 		public bool Focusable { get; set; }
 		public bool FocusableInTouchMode { get; set; }
-		public bool Clickable { get; set; }
 		public bool IsFocused { get; private set; }
 		public float Alpha { get; set; } = 1;
 		public float Rotation { get; set; }
@@ -90,20 +89,6 @@ namespace Android.Views
 		public void SetOnClickListener (IOnClickListener l) { clickListener = l; }
 		public void SetOnLongClickListener (IOnLongClickListener l) { longClickListener = l; }
 
-		public virtual bool PerformClick ()
-		{
-			clickListener?.OnClick (this);
-			Click?.Invoke (this, EventArgs.Empty);
-			return clickListener != null || Click != null;
-		}
-
-		public virtual bool PerformLongClick ()
-		{
-			var args = new LongClickEventArgs (true);
-			LongClick?.Invoke (this, args);
-			return (longClickListener != null && longClickListener.OnLongClick (this)) || (LongClick != null && args.Handled);
-		}
-
 		public bool RequestFocus ()
 		{
 			if (!IsFocused) {
@@ -114,14 +99,6 @@ namespace Android.Views
 		}
 
 		public bool RequestFocusFromTouch () { return RequestFocus (); }
-
-		public void ClearFocus ()
-		{
-			if (IsFocused) {
-				IsFocused = false;
-				FocusChange?.Invoke (this, new FocusChangeEventArgs (false));
-			}
-		}
 
 		public void SetPadding (int left, int top, int right, int bottom)
 		{
@@ -197,7 +174,6 @@ namespace Android.Views
 		{
 			public static MeasureSpecMode GetMode (int measureSpec) { return (MeasureSpecMode) (measureSpec & unchecked ((int) 0xC0000000)); }
 			public static int GetSize (int measureSpec) { return measureSpec & 0x3FFFFFFF; }
-			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) { return (size & 0x3FFFFFFF) | (int) mode; }
 		}
 	}
 
@@ -224,7 +200,6 @@ namespace Android.Views
 		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
 		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
 		public ViewPropertyAnimator SetDuration (long duration) { return this; }
-		public ViewPropertyAnimator SetStartDelay (long delay) { return this; }
 		public ViewPropertyAnimator SetInterpolator (ITimeInterpolator value) { return this; }
 		public ViewPropertyAnimator WithLayer () { return this; }
 		public ViewPropertyAnimator WithEndAction (Action action) { endAction = action; return this; }
@@ -323,13 +298,6 @@ namespace Android.Views
 			public int RightMargin { get; set; }
 			public int BottomMargin { get; set; }
 
-			public void SetMargins (int left, int top, int right, int bottom)
-			{
-				LeftMargin = left;
-				TopMargin = top;
-				RightMargin = right;
-				BottomMargin = bottom;
-			}
 		}
 
 		public partial class ChildViewAddedEventArgs : EventArgs
@@ -582,11 +550,8 @@ namespace Android.Views.Animations
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
 		public long Duration { get; set; }
-		public long StartOffset { get; set; }
 		public bool FillAfter { get; set; }
 		public bool FillEnabled { get; set; }
-		public bool FillBefore { get; set; }
-		public int RepeatCount { get; set; }
 		public IInterpolator Interpolator { get; set; }
 
 		internal void Run ()
@@ -659,7 +624,6 @@ namespace Android.Views.InputMethods
 
 		public bool HideSoftInputFromWindow (IBinder windowToken, HideSoftInputFlags flags) { return true; }
 		public bool ShowSoftInput (View view, ShowFlags flags) { return true; }
-		public void ToggleSoftInput (ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
 		public bool IsActive { get { return false; } }
 	}
 }

@@ -69,8 +69,6 @@ namespace Android.Webkit
 			return new WebBackForwardList ();
 		}
 
-		public virtual void Reload () { if (Url != null) LoadUrl (Url); }
-		public virtual void ClearCache (bool includeDiskFiles) { }
 		public virtual void Destroy () { }
 	}
 

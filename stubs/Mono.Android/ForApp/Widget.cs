@@ -61,7 +61,6 @@ namespace Android.Widget
 
 			public void AddRule (LayoutRules verb) { rules [verb] = -1; }
 			public void AddRule (LayoutRules verb, int subject) { rules [verb] = subject; }
-			public void RemoveRule (LayoutRules verb) { rules.Remove (verb); }
 		}
 	}
 
@@ -143,12 +142,6 @@ namespace Android.Widget
 		public void SetImeActionLabel (string label, ImeAction actionId) { }
 
 		// The editor action as the keyboard's action key delivers it; true when a handler took it.
-		public bool OnEditorAction (ImeAction actionCode)
-		{
-			var args = new EditorActionEventArgs (true, actionCode, null);
-			EditorAction?.Invoke (this, args);
-			return EditorAction != null && args.Handled;
-		}
 
 		public enum BufferType
 		{
@@ -232,20 +225,13 @@ namespace Android.Widget
 		public abstract Java.Lang.Object GetItem (int position);
 		public abstract long GetItemId (int position);
 		public abstract View GetView (int position, View convertView, ViewGroup parent);
-		public virtual bool HasStableIds { get { return false; } }
 		public virtual bool IsEmpty { get { return Count == 0; } }
-		public virtual int ViewTypeCount { get { return 1; } }
-		public virtual int GetItemViewType (int position) { return 0; }
 
 		public virtual void NotifyDataSetChanged ()
 		{
 			DataSetChanged?.Invoke (this, EventArgs.Empty);
 		}
 
-		public virtual void NotifyDataSetInvalidated ()
-		{
-			DataSetChanged?.Invoke (this, EventArgs.Empty);
-		}
 	}
 
 	public partial class AdapterView
@@ -262,7 +248,6 @@ namespace Android.Widget
 
 		public int SelectedItemPosition { get; private set; } = -1;
 		public int FirstVisiblePosition { get { return 0; } }
-		public int LastVisiblePosition { get { return (adapter?.Count ?? 0) - 1; } }
 		public int Count { get { return adapter?.Count ?? 0; } }
 		public IOnItemClickListener OnItemClickListener { get; set; }
 
@@ -319,7 +304,6 @@ namespace Android.Widget
 		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int NumColumns { get; set; } = 1;
-		public void SetColumnWidth (int columnWidth) { }
 	}
 
 	public partial class ProgressBar : View
@@ -330,7 +314,6 @@ namespace Android.Widget
 
 		public virtual int Progress { get; set; }
 		public int Max { get; set; } = 100;
-		public bool Indeterminate { get; set; }
 	}
 
 	public partial class SeekBar : ProgressBar

@@ -16,7 +16,6 @@ namespace Java.Lang
 		public Class (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		// The managed type behind the class; there is no Java class object here.
-		public static Class FromType (Type type) { return new Class (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { ManagedType = type }; }
 		public Type ManagedType { get; private set; }
 	}
 

@@ -64,7 +64,6 @@ namespace Android.Runtime
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { }
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return IntPtr.Zero; }
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return 0; }
-		public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) { return 0; }
 		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return false; }
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return IntPtr.Zero; }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return 0; }
