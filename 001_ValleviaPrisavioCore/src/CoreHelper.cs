@@ -18,7 +18,7 @@ namespace Vallevia.Prisavio.Core
         /// </summary>
         public static readonly IList<string> DebugAccounts = new List<string>();
 
-        public const string TestAccountEmail = "testaccount@portal.example";
+        public const string TestAccountEmail = "<test-account-email>";
 
         /// <summary>
         /// The date as PHP's date("Y-m-d H:i:s") writes it; the server checks download tickets

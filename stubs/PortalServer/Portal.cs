@@ -81,7 +81,7 @@ namespace PortalServer
             return token;
         }
 
-        /// <summary>The session token from the Cookie header; the app sends back the whole Set-Cookie text.</summary>
+        /// <summary>The session token from the Cookie header's name=value pairs.</summary>
         public static string SessionToken(string cookieHeader)
         {
             return (cookieHeader ?? "").Split(';').Select(p => p.Trim())

@@ -188,10 +188,13 @@ namespace PortalServer
                 return Results.File(Portal.Png(org ? 300 : 150, org ? 400 : 200, Portal.Colour(isbn + name.Split('-')[0])), "image/png");
             });
 
-            // The PDF edition, only with a download ticket ?date=…&key=…, whose key is accepted as it comes.
+            // The PDF edition, only to a session holding a valid licence and with a download ticket
+            // ?date=…&key=…, whose key is accepted as it comes.
             app.MapGet("/files/pdf/{name}", (HttpContext ctx, string name) =>
             {
-                if (string.IsNullOrEmpty(ctx.Request.Query["date"]) || string.IsNullOrEmpty(ctx.Request.Query["key"]))
+                var validTo = portal.LicenceOf(portal.SessionUser(ctx.Request.Headers.Cookie), Path.GetFileNameWithoutExtension(name));
+                if (string.IsNullOrEmpty(ctx.Request.Query["date"]) || string.IsNullOrEmpty(ctx.Request.Query["key"])
+                    || validTo == null || validTo < DateTime.Now)
                 {
                     return Results.StatusCode(403);
                 }

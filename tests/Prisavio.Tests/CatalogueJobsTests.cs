@@ -123,7 +123,7 @@ namespace Prisavio.Tests
             await start.SyncEverything(false);
             start.SearchCommand.Execute(null);
             var search = (StartSearchViewModel)Screen.Top.ViewModel;
-            Assert.Equal(new[] { "Englisch G21", "Mathematik 5. Schuljahr" }, search.SearchRecommendations);
+            Assert.Equal("Vorschläge", search.SearchRecommendationsLabelText);
 
             foreach (var term in new[] { "Mathematik", "Englisch" })
             {

@@ -31,7 +31,7 @@ namespace Prisavio.Tests
         private MultiBook Multibook(string contentFolder)
         {
             Directory.CreateDirectory(contentFolder);
-            var db = new DbMultiBook { Isbn = "978-3-06-000031-1", LocalContentBasePath = contentFolder };
+            var db = new DbMultiBook { Isbn = "9783000000931", LocalContentBasePath = contentFolder };
             return new MultiBook(1, new MultiBookApi(), db, new List<DbMultibookChapterDownloadStatus>());
         }
 

@@ -152,10 +152,11 @@ namespace Prisavio.Tests
             await books.Update(book);
 
             // An earlier download broke off after 1000 bytes, its part kept under the address
-            // without the ticket (the server gives the file only with a ticket).
+            // without the ticket (the server gives the file only with a ticket, to the licensed user).
             byte[] pdf;
             using (var http = new HttpClient())
             {
+                http.DefaultRequestHeaders.Add("Cookie", Mvx.Resolve<ISettings>().SessionCookie);
                 pdf = await http.GetByteArrayAsync(book.DownloadUrl + "?date=d&key=k");
             }
             var parts = Directory.CreateDirectory(await Mvx.Resolve<ISettings>().GetAppDataFolder("partial-downloads")).FullName;
@@ -208,7 +209,7 @@ namespace Prisavio.Tests
 
             reader = await Reader(4);
             Assert.Equal(Tile(start, Englisch).Id, reader.BookId);
-            Assert.Equal(2, reader.CurrentPageNumber);
+            await Until(() => reader.CurrentPageNumber == 2);
         }
         // The student holds a licence for the book; the synced start screen shows its tile.
         private async Task<StartViewModel> Shelf(string isbn)

@@ -22,13 +22,13 @@ namespace Prisavio.Tests
         public async Task BookIsInsertedUpdatedAndFoundByIsbn()
         {
             var books = new BookRepository(_settings, new TestUsageService(), _dataManager);
-            var book = await books.Post(new Book { Isbn = "978-3-06-000001-1", SeriesTitle = "Englisch G21" });
+            var book = await books.Post(new Book { Isbn = "9783000000901", SeriesTitle = "Englisch" });
             Assert.NotEqual(0, book.Id);
 
             book.IsExcluded = true;
             await books.Update(book);
 
-            var found = await books.GetByIsbn("978-3-06-000001-1");
+            var found = await books.GetByIsbn("9783000000901");
             Assert.Equal(book.Id, found.Id);
             Assert.True(found.IsExcluded);
             Assert.Null(await books.GetByIsbn("0"));

@@ -30,6 +30,7 @@ using Vallevia.Prisavio.Droid.Views.Fragments;
 using Vallevia.Prisavio.Droid.Views.Fragments.StartPageFragments;
 using Vallevia.Prisavio.Droid.Views.Fragments.StaticPageFragments;
 using Xunit;
+using static Prisavio.Tests.AppHarness;
 using Activity = Android.App.Activity;
 
 namespace Prisavio.Tests
@@ -48,11 +49,6 @@ namespace Prisavio.Tests
             [typeof(BooksheldView)] = (a, i) => a.FindViewById<ViewPager>(Resource.Id.venga_viewpager_books).CurrentItem = i,
             [typeof(StaticPagesView)] = (a, i) => a.FindViewById<ViewPager>(Resource.Id.StaticPagesView).CurrentItem = i,
         };
-
-        private static Activity Top
-        {
-            get { return Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity; }
-        }
 
         [Theory]
         [InlineData(typeof(StartViewModel), null, typeof(StartActivity))]
@@ -202,12 +198,12 @@ namespace Prisavio.Tests
             + "\"texts\":[{\"text_index\":1,\"topic_index\":1,\"text_title\":\"Text A\",\"learning_object_url\":\"https://cdn.example/wb/text1.zip\"}],"
             + "\"activities\":[{\"activity_index\":1,\"topic_index\":1,\"text_index\":1,\"activity_title\":\"Aufgabe 1\",\"print_page\":12}]}";
 
-        // A signed-in teacher's workbook whose product (one topic, text and exercise) is stored.
+        // A signed-in user's workbook whose product (one topic, text and exercise) is stored.
         private static async Task<Book> ShelveWorkbook()
         {
-            Mvx.Resolve<ISettings>().CurrentUser = new User { Email = "lehrer@schule.example", Role = "lehrer", IsAuthenticated = true };
+            Mvx.Resolve<ISettings>().CurrentUser = new User { Email = "schueler@schule.example", Role = "schueler" };
             var url = "https://cdn.example/workbook.json";
-            var book = await ((BookRepository)Mvx.Resolve<IBookRepository>()).Post(new Book { Isbn = "978-3-06-000001-1", SeriesTitle = "Englisch G21", Type = Book.BookType.Workbook, DownloadUrl = url });
+            var book = await ((BookRepository)Mvx.Resolve<IBookRepository>()).Post(new Book { Isbn = "9783000000901", SeriesTitle = "Englisch", Type = Book.BookType.Workbook, DownloadUrl = url });
             await Mvx.Resolve<IWorkBookRepository>().SaveWorkBookDb(new DbWorkBook { Id = book.Id, ProductJsonUrl = url, ProductJsonContent = Product });
             return book;
         }

@@ -26,13 +26,13 @@ namespace Prisavio.Tests
             var books = new BookRepository(_settings, new TestUsageService(), _dataManager);
             var tracking = new FakeTracking();
             var service = new BooksService(books, null, _settings, null, null, null, null, null, null, null, null, null, tracking, null, null);
-            var book = await books.Post(new Book { Isbn = "978-3-06-000021-1", Type = Book.BookType.Multibook });
+            var book = await books.Post(new Book { Isbn = "9783000000921", Type = Book.BookType.Multibook });
 
             await service.SetIsExcludedStatus(book.Id, false);
             Assert.Empty(tracking.PageViews);
 
             await service.SetIsExcludedStatus(book.Id, true);
-            Assert.Equal(new[] { "prisavio/mah/978-3-06-000021-1/ausblenden" }, tracking.PageViews);
+            Assert.Equal(new[] { "prisavio/mah/9783000000921/ausblenden" }, tracking.PageViews);
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace Prisavio.Tests
 
         private async Task<Book> StoredMultibook()
         {
-            return await _books.Post(new Book { Isbn = "978-3-06-000011-1", Type = Book.BookType.Multibook });
+            return await _books.Post(new Book { Isbn = "9783000000911", Type = Book.BookType.Multibook });
         }
 
         [Fact]
@@ -85,7 +85,7 @@ namespace Prisavio.Tests
         public async Task LoggedOutCatalogueShowsOnlyMultibooks()
         {
             _settings.SessionCookie = string.Empty; // as SessionService.Logout leaves it
-            await _books.Post(new Book { Isbn = "978-3-06-000012-1", Type = Book.BookType.Book });
+            await _books.Post(new Book { Isbn = "9783000000912", Type = Book.BookType.Book });
             var multibook = await StoredMultibook();
 
             Assert.Equal(new[] { multibook.Id }, (await _books.GetAllBooksFromDatabase()).Select(x => x.Id));

@@ -179,7 +179,7 @@ namespace Prisavio.Tests
             workbook.ShareCommand.Execute(null);
             await Until(() => UserInteractionAnswers.Shown.FirstOrDefault());
 
-            Assert.Equal(new[] { "No results" }, UserInteractionAnswers.Shown);
+            Assert.Equal(new[] { "Fehler beim Teilen: Es ist ein unerwarteter Fehler beim Teilen aufgetreten." }, UserInteractionAnswers.Shown);
         });
 
         // Signs the student in with a licence for the workbook, syncs the catalogue and opens the

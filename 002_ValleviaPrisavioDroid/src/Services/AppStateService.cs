@@ -55,15 +55,7 @@ namespace Vallevia.Prisavio.Droid.Services
                 return null;
             }
 
-            try
-            {
-                return _serializationService.DeSerializeString<AppState>(json);
-            }
-            catch (Exception ex)
-            {
-                Mvx.Warning("AppStateService: saved state unreadable - {0}", ex.Message);
-                return null;
-            }
+            return _serializationService.DeSerializeString<AppState>(json);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Vallevia.Prisavio.Droid.Services
 
         /// <summary>
         /// Copies the PDF the intent names (content or file URI) and returns the copy's path, or
-        /// null when it cannot be read.
+        /// null when the intent names none.
         /// </summary>
         public string ImportFromContent(Activity activity, Intent intent)
         {
@@ -32,23 +32,15 @@ namespace Vallevia.Prisavio.Droid.Services
                 return null;
             }
 
-            try
+            var folder = Path.Combine(activity.CacheDir.AbsolutePath, "import");
+            Directory.CreateDirectory(folder);
+            var target = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".pdf");
+            using (var input = uri.Scheme == "file" ? File.OpenRead(uri.Path) : activity.ContentResolver.OpenInputStream(uri))
+            using (var output = File.Create(target))
             {
-                var folder = Path.Combine(activity.CacheDir.AbsolutePath, "import");
-                Directory.CreateDirectory(folder);
-                var target = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".pdf");
-                using (var input = uri.Scheme == "file" ? File.OpenRead(uri.Path) : activity.ContentResolver.OpenInputStream(uri))
-                using (var output = File.Create(target))
-                {
-                    input.CopyTo(output);
-                }
-                return target;
+                input.CopyTo(output);
             }
-            catch (Exception ex)
-            {
-                Mvx.Error("DroidSharingService: import of {0} failed - {1}", uri, ex.Message);
-                return null;
-            }
+            return target;
         }
 
         /// <summary>

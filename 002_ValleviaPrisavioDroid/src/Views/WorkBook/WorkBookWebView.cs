@@ -87,14 +87,13 @@ namespace Vallevia.Prisavio.Droid.Views.WorkBook
         }
 
         /// <summary>
-        /// GetResults() returns a JSON string, which comes back quoted once more.
+        /// GetResults() returns a JSON string, which comes back quoted once more; no answer gives
+        /// null.
         /// </summary>
         public async Task<ExerciseResult> GetResults()
         {
             var json = Parse<string>(await ExecuteJavaScript(WorkBookWebViewCommands.GetResults));
-            return json == null
-                ? new ExerciseResult { HasError = true, Error = "No results" }
-                : JsonConvert.DeserializeObject<ExerciseResult>(json);
+            return json == null ? null : JsonConvert.DeserializeObject<ExerciseResult>(json);
         }
 
         public Task<string> ExecuteJavaScript(string javaScript)
@@ -114,14 +113,7 @@ namespace Vallevia.Prisavio.Droid.Views.WorkBook
         /// </summary>
         private static T Parse<T>(string json)
         {
-            try
-            {
-                return string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
-            }
-            catch (JsonException)
-            {
-                return default(T);
-            }
+            return string.IsNullOrEmpty(json) || json == "null" ? default(T) : JsonConvert.DeserializeObject<T>(json);
         }
 
         private class ValueCallback : Java.Lang.Object, IValueCallback

@@ -1,3 +1,4 @@
+using Vallevia.Prisavio.Core.Interfaces.Services;
 using Cirrious.MvvmCross.Plugins.Messenger;
 using Cirrious.CrossCore.Platform;
 
