@@ -1,4 +1,4 @@
-// Stands in for the publisher's portal server: the app's API under /blueprint/servlet/scookapi/{version}/{client}/, the files it links to and admin routes for tests and tries.
+// Stands in for the publisher's portal server: the app's API under /blueprint/servlet/scookapi/{version}/{client}/, the PDF-edition list, the files it links to and admin routes for tests and tries.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -187,6 +187,11 @@ namespace PortalServer
                 var org = name.Contains("-org");
                 return Results.File(Portal.Png(org ? 300 : 150, org ? 400 : 200, Portal.Colour(isbn + name.Split('-')[0])), "image/png");
             });
+
+            // The list of PDF editions: the books with a PDF file, as the app reads it (id, isbn, url).
+            app.MapGet("/api/v1/pdf-data", (HttpContext ctx) => Json(ctx, ((JsonArray)portal.Catalogue["books"]).OfType<JsonObject>()
+                .Where(b => (string)b["downloadUrl"] != null)
+                .Select((b, i) => new { id = i + 1, isbn = (string)b["sku"], url = (string)b["downloadUrl"] })));
 
             // The PDF edition, only to a session holding a valid licence and with a download ticket
             // ?date=…&key=…, whose key is accepted as it comes.

@@ -218,6 +218,8 @@ namespace Prisavio.Tests
             var open = Mvx.Resolve<IBookOpenService>();
 
             open.OpenProduct(await Books.GetByIsbn("9783000000011"), null);
+            // Its PDF edition is offered first; "not now" opens its pages.
+            (await AppHarness.Until(() => Screen.Fragment<MvxDialogFragment>()?.DataContext as BetaViewerAdviceAlert)).CloseDialog.Execute(null);
             await AppHarness.Until(() => Screen.Top.ViewModel is BookViewViewModel);
             open.OpenProduct(await Books.GetByIsbn("9783000000103"), null);
             await AppHarness.Until(() => Screen.Top.ViewModel is WorkBookViewModel);

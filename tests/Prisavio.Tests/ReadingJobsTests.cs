@@ -140,16 +140,14 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public async Task PdfEditionIsActivatedResumedWithItsTicketOpenedAndDeleted()
+        public async Task PdfEditionIsOfferedAfterASyncResumedWithItsTicketOpenedAtTheLastPageAndDeleted()
         {
-            await Shelf(Mathematik);
-            // After a sync the PDF editions come from a fixed host that is not reached here, so the
-            // edition is entered on the stored book through the app's repository.
+            // The sync marks the book from the portal's PDF-edition list, without an alert.
+            var start = await Shelf(Mathematik);
+            Assert.True(Tile(start, Mathematik).HasPdfVariant);
+            Assert.Empty(UserInteractionAnswers.Shown);
             var books = Mvx.Resolve<IBookRepository>();
             var book = await books.GetByIsbn(Mathematik);
-            book.HasPdfVariant = true;
-            book.DownloadUrl = _portal.BaseUrl + "/files/pdf/" + Mathematik + ".pdf";
-            await books.Update(book);
 
             // An earlier download broke off after 1000 bytes, its part kept under the address
             // without the ticket (the server gives the file only with a ticket, to the licensed user).
@@ -168,7 +166,7 @@ namespace Prisavio.Tests
             // Opening the book offers the PDF edition; taking it and agreeing to continue the
             // earlier download resumes it.
             UserInteractionAnswers.Enqueue(true);
-            Mvx.Resolve<IProductService>().CreateBookProductViewModel(book).OpenCommand.Execute(null);
+            Tile(start, Mathematik).OpenCommand.Execute(null);
             (await Dialog<BetaViewerAdviceAlert>()).ConfirmPdfVariantCommand.Execute(null);
             var download = await Dialog<BetaViewerBookDownloadAlert>();
             await Until(() => download.CanOpenBook);
@@ -178,9 +176,18 @@ namespace Prisavio.Tests
             Assert.Equal(pdf.Length, progress.First().TotalBytes);
 
             download.OpenPdfBookInBetaViewer.Execute(null);
-            await Until(() => Activity.LastCreated is PdfBetaViewerView);
-            Assert.Equal(file, Activity.LastCreated.Intent.Data.Path);
-            Assert.Equal("Mathematik", Activity.LastCreated.Title);
+            var viewer = await Until(() => Activity.LastCreated as PdfBetaViewerView);
+            Assert.Equal(file, viewer.Intent.Data.Path);
+            Assert.Equal("Mathematik", viewer.Title);
+
+            // The reader turns to the fourth page; opened again, the viewer shows it once the SDK
+            // reports its document loaded.
+            viewer.Page = 3;
+            await Until(async () => (await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any(u => u.BookId == book.Id && u.LastOpenedPage == 3));
+            Tile(start, Mathematik).OpenCommand.Execute(null);
+            viewer = await Until(() => Activity.LastCreated != viewer ? Activity.LastCreated as PdfBetaViewerView : null);
+            viewer.OnDocumentLoaded(null);
+            await Until(() => viewer.Page == 3);
 
             UserInteractionAnswers.Enqueue(true);
             var pdfTile = Mvx.Resolve<IProductService>().CreateBookProductViewModel(await books.GetByIsbn(Mathematik));

@@ -43,7 +43,7 @@ namespace Vallevia.Prisavio.Core.Services
 
         public IMvxLanguageBinder TextSource => new MvxLanguageBinder(null, null);
 
-        public string PdfVariantsApiUrl => "https://app-api.example/api/v1/pdf-data";
+        public string PdfVariantsApiUrl => (_settings.BaseUrl == AbstractSettings.DefaultBaseUrl ? "https://app-api.example" : _settings.BaseUrl) + "/api/v1/pdf-data";
 
 
         public string GetProductsApiUrl()

@@ -32,6 +32,29 @@ namespace EvviRa.UI
 			JNIEnv.FinishCreateInstance (Handle, "()V");
 		}
 
+		int page;
+
+		// The page shown. Without the Java side the stand-in keeps the number and reports each page set
+		// to the page-change listener, as the viewer reports a page turn.
+		public int Page {
+			[Register ("getPage", "()I", "")]
+			get { return page; }
+			[Register ("setPage", "(I)V", "")]
+			set { page = value; OnPageChanged (null, value); }
+		}
+
+		// The SDK calls it once the document is loaded; the stand-in loads nothing and never calls it.
+		[Register ("onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
+		public virtual void OnDocumentLoaded (global::EvviRa.Document.IXNOZODocument p0)
+		{
+		}
+
+		// The page-change listener, called with the document and the page turned to.
+		[Register ("onPageChanged", "(Lcom/evvira/document/IXNOZODocument;I)V", "")]
+		public virtual void OnPageChanged (global::EvviRa.Document.IXNOZODocument p0, int p1)
+		{
+		}
+
 		[Register ("showDocument", "(Landroid/content/Context;Landroid/net/Uri;Lcom/evvira/configuration/activity/IXNOZOActivityConfiguration;)V", "")]
 		public static unsafe void ShowDocument (global::Android.Content.Context p0, global::Android.Net.Uri p1, global::EvviRa.Configuration.Activity.IXNOZOActivityConfiguration p2)
 		{
