@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Support.V4.App;
+using Android.Widget;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Droid.Platform;
@@ -13,6 +14,7 @@ using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Full;
+using Vallevia.Prisavio.Droid;
 using Vallevia.Prisavio.Droid.Views.Dialogs;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Xunit;
@@ -83,6 +85,22 @@ namespace Prisavio.Tests
             await AppHarness.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null);
             Assert.Equal(PortalFixture.Student, start.CurrentAccountName);
             await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
+        }
+
+        [Fact]
+        public async Task LoginFieldsShowWhatTheFormHolds()
+        {
+            Screen.Start().Menu.LoginCommand.Execute(null);
+            var dialog = await AppHarness.Until(Screen.Fragment<LoginDialog>);
+            var email = dialog.Dialog.FindViewById<EditText>(Resource.Id.email_input);
+            var password = dialog.Dialog.FindViewById<EditText>(Resource.Id.password_input);
+
+            email.Text = PortalFixture.Student;
+            password.Text = PortalFixture.StudentPassword;
+            email.Text = "";   // a cleared address drops the password from the form
+
+            Assert.Equal("", password.Text);
+            Assert.Empty(dialog.ViewModel.LoginComponent.Password ?? "");
         }
 
         [Fact]

@@ -69,5 +69,17 @@ namespace Prisavio.Tests
             var top = (MvxActionBarActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
             Assert.IsType<AppDeactivatedViewModel>(top.ViewModel);
         }
+
+        [Fact]
+        public async Task StartScreenComingUpLaterInTheRunEndsOnTheNoticeToo()
+        {
+            AppHarness.Setup(checkedDeactivation: false);
+            await Mvx.IocConstruct<StartViewModel>().ManualStart();
+            var notice = AppHarness.Top;
+
+            Screen.Show(typeof(StartViewModel));   // as a PDF sent to the app starts it
+
+            await AppHarness.Until(() => AppHarness.Top != notice && ((MvxActionBarActivity)AppHarness.Top).ViewModel is AppDeactivatedViewModel);
+        }
     }
 }

@@ -70,6 +70,29 @@ namespace Prisavio.Tests
         }
 
         [Fact]
+        public async Task SyncKeepsEveryStoredProductsIdAndStateThroughSignOutAndIn()
+        {
+            var start = await SignedInStart("9783000000011");
+            await start.SyncEverything(false);
+            var hidden = await Books.GetByIsbn("9783000000028");
+            hidden.IsExcluded = true;
+            await Books.Update(hidden);
+            var ids = (await ((BookRepository)Books).GetAllBooksUnfiltered()).ToDictionary(x => x.Isbn, x => x.Id);
+
+            await start.SyncEverything(false);   // the student's sync, with a teacher's edition stored
+            UserInteractionAnswers.Enqueue(true);
+            start.LogoutCommand.Execute(null);
+            await AppHarness.Until(() => !start.LoggedIn);
+            await start.SyncEverything(false);   // a refresh while signed out
+            await _portal.SignIn();
+            await start.SyncEverything(false);
+
+            var rows = await ((BookRepository)Books).GetAllBooksUnfiltered();
+            Assert.Equal(ids, rows.ToDictionary(x => x.Isbn, x => x.Id));
+            Assert.True(rows.Single(x => x.Isbn == hidden.Isbn).IsExcluded);
+        }
+
+        [Fact]
         public async Task StartShelvesShowTheLicensedProductsAndTheirOptions()
         {
             var start = await SignedInStart("9783000000011", "9783000000103");

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Acr.UserDialogs;
 using Android.App;
 using Android.Content;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
@@ -11,6 +12,8 @@ using Cirrious.MvvmCross.Droid.Fragging;
 using Cirrious.MvvmCross.Plugins.WebBrowser;
 using Vallevia.Prisavio.Core.Data.Interfaces;
 using Vallevia.Prisavio.Core.Services.Interfaces;
+using Vallevia.Prisavio.Core.Services.Multibook;
+using Vallevia.Prisavio.Core.Services.Uma;
 using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Core.ViewModels.Full.PdfBeta;
 using Vallevia.Prisavio.Core.ViewModels.Items;
@@ -36,11 +39,7 @@ namespace Prisavio.Tests
         [InlineData("9783000000301")]
         public async Task LicensedMediaBookIsDownloadedAndEveryAssetOpens(string isbn)
         {
-            _portal.StartApp();
-            UserInteractionAnswers.Clear();
-            await _portal.SignIn();
-            await _portal.GiveLicence(isbn);
-            await Mvx.Resolve<IBooksService>().ForceSync();
+            await Licensed(isbn);
 
             // Tapped on the shelf: the download is offered and accepted, then tapped again to open.
             var book = await Mvx.Resolve<IBookRepository>().GetByIsbn(isbn);
@@ -103,11 +102,7 @@ namespace Prisavio.Tests
         [Fact]
         public async Task MediaBookWithExercisesOnlyOpensWithoutDownload()
         {
-            _portal.StartApp();
-            UserInteractionAnswers.Clear();
-            await _portal.SignIn();
-            await _portal.GiveLicence("9783000000202");
-            await Mvx.Resolve<IBooksService>().ForceSync();
+            await Licensed("9783000000202");
             var books = Mvx.Resolve<IBookRepository>();
             var book = await books.GetByIsbn("9783000000202");
             book.HasAssets = false;
@@ -117,6 +112,35 @@ namespace Prisavio.Tests
 
             await Until(() => (Top as MvxActionBarActivity)?.ViewModel is MultibookViewModel m && m.Level2Entries.Count > 0);
             Assert.DoesNotContain(UserInteractionAnswers.Shown, x => x.StartsWith("Herunterladen"));
+        }
+
+        [Fact]
+        public async Task DownloadingAllChaptersGoesOnPastAChapterWithoutItsOwnBundle()
+        {
+            await Licensed("9783000000202");
+            var books = Mvx.Resolve<IBookRepository>();
+            UserInteractionAnswers.Enqueue(true);
+            Mvx.Resolve<IBookOpenService>().OpenProduct(await books.GetByIsbn("9783000000202"), null);
+            await Until(async () => (await books.GetByIsbn("9783000000202")).IsDownloaded);
+
+            // The second chapter has a bundle of its own, the first has none.
+            var multibook = await Mvx.Resolve<IMultiBookService>().GetMultiBook("9783000000202");
+            multibook.GetChapters()[1].AssetBundleUrl = _portal.BaseUrl + "/files/zips/9783000000202.zip";
+            UserDialogsAnswers.Enqueue("Alle Abschnitte herunterladen");
+            await Mvx.Resolve<IMultibookUmaHandleService>().TryShowExercises(multibook, "2");
+
+            Assert.Contains("Download fehlgeschlagen: Bitte überprüfe Deine Internetverbindung und versuche es erneut.", UserInteractionAnswers.Shown);
+            Assert.True((await Mvx.Resolve<IMultibookChapterStatusRepository>().Get("9783000000202", "2")).IsDownloaded);
+        }
+
+        // The student signed in, holding a licence for the media book, after a sync.
+        private async Task Licensed(string isbn)
+        {
+            _portal.StartApp();
+            UserInteractionAnswers.Clear();
+            await _portal.SignIn();
+            await _portal.GiveLicence(isbn);
+            await Mvx.Resolve<IBooksService>().ForceSync();
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
@@ -48,6 +49,7 @@ namespace Prisavio.Tests
     {
         private const string Mathematik = "9783000000011";   // 6 pages, page offset 2, PDF edition
         private const string Englisch = "9783000000028";     // 4 pages, page offset 1
+        private const string Lehrerband = "9783000000035";   // 3 pages, teacher's edition
 
         private readonly PortalFixture _portal;
 
@@ -105,6 +107,25 @@ namespace Prisavio.Tests
                 reader.JumpToPageCommandLandscapeAndOffsetSensitive.Execute(1);
                 Assert.Equal(2, reader.CurrentPageNumber);
                 Assert.Equal(2, Thumbnails(Top).Count);
+            }
+            finally
+            {
+                Resources.System.Configuration.Orientation = Orientation.Portrait;
+            }
+        }
+
+        [Fact]
+        public async Task LandscapeThumbnailStripHasAnItemForEachSpreadOfAnOddPageCount()
+        {
+            var start = await Shelf(Lehrerband, PortalFixture.Teacher, PortalFixture.TeacherPassword);
+            Resources.System.Configuration.Orientation = Orientation.Landscape;
+            try
+            {
+                Tile(start, Lehrerband).OpenCommand.Execute(null);
+                await Reader(3);
+                var view = (BookViewView)Top;
+                await Until(() => Thumbnails(view).Count == 2 && Thumbnails(view).All(b => b != null));
+                Assert.Equal(2, view.PagesViewPager.Adapter.Count);
             }
             finally
             {
@@ -206,24 +227,27 @@ namespace Prisavio.Tests
             reader.JumpToPageCommandLandscapeAndOffsetSensitive.Execute(1);
 
             // The user leaves the app and Android ends its process; the next start runs in the
-            // same data folder, behind the kill-switch check. Its start screen restores nothing
-            // there (StartViewModel.ManualStart runs only before that check), the bookshelf does.
+            // same data folder, behind the kill-switch check, so its start screen runs the
+            // restore step that ManualStart runs after that check itself.
             Top.MoveTaskToBack(true);
             UserDialogs.Init(new Activity());
             new Setup(Application.Context).Initialize();
             Mvx.Resolve<IVolatileSettingsService>().DidCheckForDeactivatedApp = true;
-            Show(typeof(BookshelfViewModel));
+            Show(typeof(StartViewModel));
+            var restart = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
+            typeof(StartViewModel).GetMethod("TryLoadLastSavedBookPosition", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(restart, null);
 
             reader = await Reader(4);
             Assert.Equal(Tile(start, Englisch).Id, reader.BookId);
             await Until(() => reader.CurrentPageNumber == 2);
         }
-        // The student holds a licence for the book; the synced start screen shows its tile.
-        private async Task<StartViewModel> Shelf(string isbn)
+        // The student (or the user given) holds a licence for the book; the synced start screen
+        // shows its tile.
+        private async Task<StartViewModel> Shelf(string isbn, string email = PortalFixture.Student, string password = PortalFixture.StudentPassword)
         {
             _portal.StartApp();
-            await _portal.SignIn();
-            await _portal.GiveLicence(isbn);
+            await _portal.SignIn(email, password);
+            await _portal.GiveLicence(isbn, email);
             Show(typeof(StartViewModel));
             var start = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
             start.SyncCommand.Execute(null);

@@ -171,6 +171,21 @@ namespace Prisavio.Tests
         });
 
         [Fact]
+        public void TourEndPageAsksOnceAndNeinHidesTheTourForGood() => OnMainThread(async () =>
+        {
+            var workbook = (await OpenWorkbook(tour: true)).ViewModel;
+            UserInteractionAnswers.Enqueue(false);
+
+            // The tour's last page links to its end page.
+            ((Android.Webkit.WebView)workbook.WebView).LoadUrl("file:///android_asset/" + WorkBookViewModel.SpecialWebviewPage.EndHtml);
+            await Until(() => Shown(workbook, "/text1/"));
+
+            Assert.Equal(new[] { "Einführung beenden: Möchten Sie die Einführung beim nächsten Öffnen wieder sehen?" },
+                UserInteractionAnswers.Shown.Where(x => x.StartsWith("Einführung")));
+            Assert.True(Mvx.Resolve<ISettings>().DontShowWorkbookOnboarding);
+        });
+
+        [Fact]
         public void ShareWithoutResultsFromThePageShowsTheError() => OnMainThread(async () =>
         {
             var workbook = (await OpenWorkbook()).ViewModel;
@@ -183,23 +198,23 @@ namespace Prisavio.Tests
         });
 
         // Signs the student in with a licence for the workbook, syncs the catalogue and opens the
-        // workbook from the shelf; the onboarding tour was switched off before. The full download
-        // is declined unless asked for.
-        private async Task<WorkBookView> OpenWorkbook(bool fullDownload = false)
+        // workbook from the shelf; the onboarding tour was switched off before unless asked for,
+        // then the tour's first page is shown. The full download is declined unless asked for.
+        private async Task<WorkBookView> OpenWorkbook(bool fullDownload = false, bool tour = false)
         {
             _portal.StartApp();
             UserInteractionAnswers.Clear();
             await _portal.GiveLicence(Isbn);
             await _portal.SignIn();
             await Mvx.Resolve<IBooksService>().ForceSync();
-            Mvx.Resolve<ISettings>().DontShowWorkbookOnboarding = true;
+            Mvx.Resolve<ISettings>().DontShowWorkbookOnboarding = !tour;
             var book = await Mvx.Resolve<IBookRepository>().GetByIsbn(Isbn);
             UserInteractionAnswers.Enqueue(fullDownload);
 
             Mvx.Resolve<IBookOpenService>().OpenProduct(book, null);
 
             var view = await Until(() => Top as WorkBookView);
-            await Until(() => Shown(view.ViewModel, "/text1/"));
+            await Until(() => Shown(view.ViewModel, tour ? "Workbook_Onboarding/01" : "/text1/"));
             return view;
         }
 

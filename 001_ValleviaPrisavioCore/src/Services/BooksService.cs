@@ -561,7 +561,8 @@ namespace Vallevia.Prisavio.Core.Services
 
         private async Task<IList<Book>> GetCleanedBooksFromDatabase()
         {
-            var booksInDatabase = await _bookRepository.GetAllBooksFromDatabase();
+            // Every stored row, not the shelf's filtered list, so each one is matched by ISBN.
+            var booksInDatabase = await _bookRepository.GetAllBooksUnfiltered();
 
             // Duplicates are pruned only while a session cookie exists. Without one, the rows come
             // back unchanged.
@@ -590,7 +591,7 @@ namespace Vallevia.Prisavio.Core.Services
                 }
 
                 // Reloaded so that callers never see rows that were just deleted.
-                return await _bookRepository.GetAllBooksFromDatabase();
+                return await _bookRepository.GetAllBooksUnfiltered();
             }
 
             return booksInDatabase;

@@ -161,13 +161,15 @@ namespace Vallevia.Prisavio.Droid.Adapters
 			if (HasOurPositionChanged(positionReference))
 				return;
 
-			// If either page is missing, neither image is set and only the failure marker shows.
-			if (page1 == null || page2 == null)
+			// If a page of the book is missing, neither image is set and only the failure marker
+			// shows; the last slot of an odd page count has its first page only.
+			if (page1 == null || (page2 == null && positionReference * 2 + 1 < ThumbnailViewHolder.ViewModel.TotalPagesNumber))
 				ShowLoadingFailed();
 			else
 			{
 				await SetImageAsync(_imageView1, page1.Z50Image, positionReference);
-				await SetImageAsync(_imageView2, page2.Z50Image, positionReference);
+				if (page2 != null)
+					await SetImageAsync(_imageView2, page2.Z50Image, positionReference);
 			}
 		}
 	}

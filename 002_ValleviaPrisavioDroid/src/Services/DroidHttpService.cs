@@ -38,9 +38,9 @@ namespace Vallevia.Prisavio.Droid.Services
         public async Task<AdvancedHttpServiceResult> DownloadToLocalPath(string url, string targetFile, Action<string, long, long> progressAction, CancellationToken token)
         {
             var result = new AdvancedHttpServiceResult { Url = url, LocalFilePath = targetFile, ResultType = AdvancedHttpServiceResult.ServiceResultType.Failed };
-            var partialFile = await GetPartialPath(url);
             try
             {
+                var partialFile = await GetPartialPath(url);
                 var existing = File.Exists(partialFile) ? new FileInfo(partialFile).Length : 0;
                 var request = new HttpRequestMessage(HttpMethod.Get, url);
                 if (!string.IsNullOrWhiteSpace(Settings.SessionCookie))

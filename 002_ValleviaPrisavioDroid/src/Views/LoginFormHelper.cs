@@ -7,7 +7,8 @@ namespace Vallevia.Prisavio.Droid.Views
 {
     /// <summary>
     /// Wires the login form (email, password, login button) to a LoginComponent between Start
-    /// and Pause; the keyboard's enter action on the password logs in too.
+    /// and Pause, the fields following the component's values both ways; the keyboard's enter
+    /// action on the password logs in too.
     /// </summary>
     public class LoginFormHelper
     {
@@ -26,8 +27,8 @@ namespace Vallevia.Prisavio.Droid.Views
 
         public void Start()
         {
-            _email.Text = _login.Email;
-            _password.Text = _login.Password;
+            LoginChanged(null, null);
+            _login.PropertyChanged += LoginChanged;
             _email.TextChanged += EmailChanged;
             _password.TextChanged += PasswordChanged;
             _password.EditorAction += PasswordEditorAction;
@@ -36,10 +37,19 @@ namespace Vallevia.Prisavio.Droid.Views
 
         public void Pause()
         {
+            _login.PropertyChanged -= LoginChanged;
             _email.TextChanged -= EmailChanged;
             _password.TextChanged -= PasswordChanged;
             _password.EditorAction -= PasswordEditorAction;
             _loginButton.Click -= LoginClicked;
+        }
+
+        private void LoginChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (_email.Text != (_login.Email ?? string.Empty))
+                _email.Text = _login.Email;
+            if (_password.Text != (_login.Password ?? string.Empty))
+                _password.Text = _login.Password;
         }
 
         private void EmailChanged(object sender, EventArgs e)

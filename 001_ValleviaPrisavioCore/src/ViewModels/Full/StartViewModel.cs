@@ -280,10 +280,16 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
         /// <summary>
         /// Runs only once per app run, because DidCheckForDeactivatedApp is a volatile flag. A
         /// deactivated app stops here and shows only the notice, with no sync, re-login or state
-        /// restore.
+        /// restore; a start screen that comes up later in the same run ends on the notice too.
         /// </summary>
         public async Task ManualStart()
         {
+            if (_volatileSettingsService.DidCheckForDeactivatedApp && Settings.IsAppDeactivated)
+            {
+                ShowViewModel<AppDeactivatedViewModel>();
+                return;
+            }
+
             if (!_volatileSettingsService.DidCheckForDeactivatedApp)
             {
                 await _staticContentService.PrepareIsAppAliveCheck();

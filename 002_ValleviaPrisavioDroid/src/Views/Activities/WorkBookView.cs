@@ -665,7 +665,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
 
         private async void ClientOnChanged(object sender, StateChangedEventArgs eventArgs)
         {
-            ViewModel.WebviewLoadedPage(_webViewManager.WebView.Url);
+            // Once per load: the end of the tour is handled when its page has finished loading.
+            if (eventArgs.State == StateChangedEventArgs.WebViewState.Finished)
+                ViewModel.WebviewLoadedPage(_webViewManager.WebView.Url);
 
             // In fullscreen mode the loader is hidden on any state change. Otherwise it is hidden,
             // and the web view shown, only when loading finishes.

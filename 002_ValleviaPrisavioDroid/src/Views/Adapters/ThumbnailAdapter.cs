@@ -89,14 +89,14 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
         }
 
         /// <summary>
-        /// Portrait shows one item per page; otherwise two pages per item. 7 pages in landscape
-        /// give 3 items, so an odd last page has no item.
+        /// Portrait shows one item per page; otherwise two pages per item, as the pages pager
+        /// shows them: 7 pages in landscape give 4 items, the last with one page.
         /// </summary>
         private void SetCount()
         {
             var newCount = _context.Resources.Configuration.Orientation == Android.Content.Res.Orientation.Portrait
                 ? _viewModel.TotalPagesNumber
-                : _viewModel.TotalPagesNumber / 2;
+                : (_viewModel.TotalPagesNumber + 1) / 2;
 
             // Only a changed count notifies.
             if (_count != newCount)
