@@ -33,12 +33,14 @@ namespace Example
             Application.Context.StartActivity(new Intent(Application.Context, typeof(SplashScreen)));
 
             // The start runs on its own tasks; it has settled when the top activity stays the same
-            // for a few seconds.
+            // for a few seconds. Each second this thread takes the main thread's turn and creates
+            // the activities started meanwhile.
             object top = null;
             var quiet = 0;
             for (var waited = 0; waited < 60 && quiet < 3; waited++)
             {
                 Thread.Sleep(1000);
+                Activity.RunQueued();
                 IMvxAndroidCurrentTopActivity current;
                 var now = Mvx.TryResolve(out current) ? current.Activity : null;
                 quiet = now != null && now == top ? quiet + 1 : 0;

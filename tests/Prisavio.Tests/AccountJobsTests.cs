@@ -34,13 +34,13 @@ namespace Prisavio.Tests
         }
 
         /// <summary>The start screen, its first-use hints already seen.</summary>
-        public static StartViewModel Start()
+        public static Task<StartViewModel> Start()
         {
             UserInteractionAnswers.Clear();
             Mvx.Resolve<ISettings>().LatestProductsMessageSeen = true;
             Mvx.Resolve<ISettings>().AllProductsMessageSeen = true;
             Show(typeof(StartViewModel));
-            return (StartViewModel)Top.ViewModel;
+            return Until(() => Top.ViewModel as StartViewModel);
         }
 
         public static T Fragment<T>() where T : Fragment
@@ -70,7 +70,7 @@ namespace Prisavio.Tests
         public async Task SignInThroughTheLoginDialog()
         {
             await _portal.GiveLicence("9783000000011");
-            var start = Screen.Start();
+            var start = await Screen.Start();
             start.Menu.LoginCommand.Execute(null);
             var login = (await AppHarness.Until(Screen.Fragment<LoginDialog>)).ViewModel.LoginComponent;
 
@@ -90,7 +90,7 @@ namespace Prisavio.Tests
         [Fact]
         public async Task LoginFieldsShowWhatTheFormHolds()
         {
-            Screen.Start().Menu.LoginCommand.Execute(null);
+            (await Screen.Start()).Menu.LoginCommand.Execute(null);
             var dialog = await AppHarness.Until(Screen.Fragment<LoginDialog>);
             var email = dialog.Dialog.FindViewById<EditText>(Resource.Id.email_input);
             var password = dialog.Dialog.FindViewById<EditText>(Resource.Id.password_input);
@@ -108,7 +108,7 @@ namespace Prisavio.Tests
         {
             await _portal.SignIn();
             await _portal.GiveLicence("9783000000011");
-            var start = Screen.Start();
+            var start = await Screen.Start();
             await start.SyncEverything(false);
             var books = Mvx.Resolve<IBookRepository>();
             var book = await books.GetByIsbn("9783000000011");
@@ -135,7 +135,7 @@ namespace Prisavio.Tests
             await _portal.AdminDelete("/admin/sessions");
             Mvx.Resolve<IVolatileSettingsService>().HasReauthenticated = false;   // a new process
 
-            await Screen.Start().ReauthenticateIfRequired();
+            await (await Screen.Start()).ReauthenticateIfRequired();
 
             Assert.NotEqual(ended, settings.SessionCookie);
             await Screen.Synced();
@@ -148,7 +148,7 @@ namespace Prisavio.Tests
         public async Task TutorialFromTheMenuSignsInAndStaysDismissed()
         {
             await _portal.GiveLicence("9783000000011");
-            var start = Screen.Start();
+            var start = await Screen.Start();
             start.Menu.OpenTutorialCommand.Execute(null);
             var tutorial = (await AppHarness.Until(Screen.Fragment<FirstStartTutorialFragment>)).ViewModel;
 
@@ -166,9 +166,9 @@ namespace Prisavio.Tests
         [Fact]
         public async Task SupportFormSendsOnlyAValidMessage()
         {
-            Screen.Start();
+            await Screen.Start();
             Screen.Show(typeof(SupportViewModel));
-            var support = (SupportViewModel)Screen.Top.ViewModel;
+            var support = await AppHarness.Until(() => Screen.Top.ViewModel as SupportViewModel);
             support.SupportModel.Message = "Seite 12 lädt nicht.";
 
             support.SupportModel.Email = "eltern.schule.example";
@@ -185,7 +185,7 @@ namespace Prisavio.Tests
         [Fact]
         public async Task StarFeedbackReachesThePortal()
         {
-            var start = Screen.Start();
+            var start = await Screen.Start();
             start.Menu.OpenFeedbackDialogCommand.Execute(null);
             var feedback = (await AppHarness.Until(Screen.Fragment<FeedbackDialog>)).ViewModel;
 

@@ -46,12 +46,15 @@ namespace Prisavio.Tests
 
         /// <summary>
         /// Polls for up to 15 s while the app works on its own tasks, until the value is set (or
-        /// true); a poll that throws counts as not yet. On time-out the dialogs shown tell why.
+        /// true); a poll that throws counts as not yet. Before each poll the main thread takes its
+        /// turn: the activities started meanwhile are created (what they throw fails the test). On
+        /// time-out the dialogs shown tell why.
         /// </summary>
         public static async Task<T> Until<T>(Func<Task<T>> found)
         {
             for (var end = DateTime.Now.AddSeconds(15); DateTime.Now < end; await Task.Delay(50))
             {
+                Activity.RunQueued();
                 try
                 {
                     var value = await found();

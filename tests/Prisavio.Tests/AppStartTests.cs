@@ -66,7 +66,7 @@ namespace Prisavio.Tests
             await start.ManualStart();
 
             Assert.True(Mvx.Resolve<ISettings>().IsAppDeactivated);
-            var top = (MvxActionBarActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+            var top = await AppHarness.Until(() => AppHarness.Top as MvxActionBarActivity);
             Assert.IsType<AppDeactivatedViewModel>(top.ViewModel);
         }
 

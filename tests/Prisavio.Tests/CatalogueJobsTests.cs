@@ -43,7 +43,7 @@ namespace Prisavio.Tests
                 await _portal.GiveLicence(isbn);
             }
             await _portal.SignIn();
-            return Screen.Start();
+            return await Screen.Start();
         }
 
         private static T Load<T>(IDictionary<string, string> parameters) where T : IMvxViewModel
@@ -145,7 +145,7 @@ namespace Prisavio.Tests
             var start = await SignedInStart();
             await start.SyncEverything(false);
             start.SearchCommand.Execute(null);
-            var search = (StartSearchViewModel)Screen.Top.ViewModel;
+            var search = await AppHarness.Until(() => Screen.Top.ViewModel as StartSearchViewModel);
             Assert.Equal("Vorschläge", search.SearchRecommendationsLabelText);
 
             foreach (var term in new[] { "Mathematik", "Englisch" })
@@ -184,7 +184,7 @@ namespace Prisavio.Tests
         public async Task OpeningWithoutLicenceAsksToSignInThenShowsTheServersRefusals()
         {
             await _portal.GiveLicence("9783000000028");
-            var start = Screen.Start();
+            var start = await Screen.Start();
             await start.SyncEverything(false);
             var open = Mvx.Resolve<IBookOpenService>();
             open.OpenProduct(await Books.GetByIsbn("9783000000011"), null);

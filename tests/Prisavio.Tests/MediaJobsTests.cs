@@ -65,7 +65,9 @@ namespace Prisavio.Tests
                 {
                     var started = Activity.Started.Count;
                     asset.NavigateToCommand.Execute(asset);
-                    var intent = Activity.Started.Skip(started).LastOrDefault();
+                    // Audio plays in the screen and web pages open in the browser: they start nothing.
+                    var intent = asset.AssetType == MultiBookAssetType.Audio || asset.AssetType == MultiBookAssetType.External
+                        ? null : await Until(() => Activity.Started.Skip(started).LastOrDefault());
                     switch (asset.AssetType)
                     {
                         case MultiBookAssetType.Pdf:

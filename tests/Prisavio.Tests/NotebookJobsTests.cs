@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -38,7 +39,7 @@ namespace Prisavio.Tests
             UserInteractionAnswers.Clear();
             await _portal.SignIn();
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(StartViewModel), null, null, MvxRequestedBy.Unknown));
-            var start = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
+            var start = await Until(() => ((MvxActionBarActivity)Top).ViewModel as StartViewModel);
             var files = Mvx.Resolve<IMvxFileStore>();
             var folder = Path.Combine("NoteBooks", PortalFixture.Student);
             var pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
@@ -70,11 +71,20 @@ namespace Prisavio.Tests
                 Assert.Equal(File.ReadAllBytes(pdf), File.ReadAllBytes(files.NativePath(Path.Combine(folder, "NoteBook_" + notebook.Id + ".pdf"))));
             }
 
-            // Opened from the shelf, renamed, shared and deleted.
+            // Opened from the shelf in turn, each in a viewer with its own view model; then renamed,
+            // shared and deleted.
             var imported = notebooks.Last();
             var path = files.NativePath(Path.Combine(folder, "NoteBook_" + imported.Id + ".pdf"));
-            imported.OpenCommand.Execute(null);
-            Assert.Equal(path, Activity.Started.Last().Data.Path);
+            var other = notebooks.First(x => x.Line1 != imported.Line1);
+            var viewers = new List<NoteBookDetailView>();
+            foreach (var notebook in new[] { other, imported })
+            {
+                var started = Activity.Started.Count;
+                notebook.OpenCommand.Execute(null);
+                viewers.Add(await Until(() => Activity.Started.Count > started ? Activity.LastCreated as NoteBookDetailView : null));
+            }
+            Assert.Equal(path, viewers[1].Intent.Data.Path);
+            Assert.Equal(new[] { other.Line1, imported.Line1 }, viewers.Select(v => v.ViewModel.Title));
 
             UserInteractionAnswers.Enqueue(" Arbeitsblatt Zellen ");
             imported.RenameCommand.Execute(null);

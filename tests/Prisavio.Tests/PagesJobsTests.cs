@@ -58,7 +58,7 @@ namespace Prisavio.Tests
             Mvx.RegisterSingleton<IHttpService>(http);
 
             Menu.OpenPrivacyPageCommand.Execute(null);
-            var page = await ((StaticPagesViewModel)TopViewModel).PrivacyPage.GetStaticPage();
+            var page = await (await Until(() => TopViewModel as StaticPagesViewModel)).PrivacyPage.GetStaticPage();
 
             var stored = File.ReadAllText(page);
             Assert.EndsWith("staticPages/Privacy.html", page);
@@ -74,18 +74,18 @@ namespace Prisavio.Tests
             Assert.True(Mvx.Resolve<INetworkService>().IsConnected);
 
             Menu.OpenPrivacyPageCommand.Execute(null);
-            var page = await ((StaticPagesViewModel)TopViewModel).PrivacyPage.GetStaticPage();
+            var page = await (await Until(() => TopViewModel as StaticPagesViewModel)).PrivacyPage.GetStaticPage();
 
             var bundled = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "Pages", "Privacy.html"));
             Assert.Equal(bundled, File.ReadAllText(page));
         }
 
         [Fact]
-        public void LastLegalPageKeepsItsTabInViewWhenTheWindowGetsFocus()
+        public async Task LastLegalPageKeepsItsTabInViewWhenTheWindowGetsFocus()
         {
             AppHarness.Setup();
             Menu.OpenLicenseConditionsPageCommand.Execute(null);
-            var pages = (StaticPagesView)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+            var pages = await Until(() => Top as StaticPagesView);
             var tabs = pages.FindViewById<HorizontalScrollView>(Vallevia.Prisavio.Droid.Resource.Id.StaticPageTabsScrollView);
             var shown = tabs.ScrollX;
 
@@ -96,11 +96,11 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public void PrivacyChoicesOutlastARestartAndSwitchThePageViewTracking()
+        public async Task PrivacyChoicesOutlastARestartAndSwitchThePageViewTracking()
         {
             AppHarness.Setup();
             Menu.OpenPrivacySettingsPageCommand.Execute(null);
-            var privacy = (PrivacySettingsViewModel)TopViewModel;
+            var privacy = await Until(() => TopViewModel as PrivacySettingsViewModel);
             privacy.AppAnalyticsEnabled = false;
             privacy.CrashAnalyticsEnabled = false;
 
@@ -108,7 +108,7 @@ namespace Prisavio.Tests
             new Setup(Application.Context).Initialize();
             Mvx.Resolve<IVolatileSettingsService>().DidCheckForDeactivatedApp = true;
             Menu.OpenPrivacySettingsPageCommand.Execute(null);
-            privacy = (PrivacySettingsViewModel)TopViewModel;
+            privacy = await Until(() => TopViewModel as PrivacySettingsViewModel);
             Assert.False(privacy.AppAnalyticsEnabled);
             Assert.False(privacy.CrashAnalyticsEnabled);
 
@@ -131,8 +131,8 @@ namespace Prisavio.Tests
 
             // Shown as the start shows it in this state; "don't show again", then dismiss.
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(AppDeactivatedViewModel), null, null, MvxRequestedBy.Unknown));
+            var notice = await Until(() => TopViewModel as AppDeactivatedViewModel);
             var shown = Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
-            var notice = (AppDeactivatedViewModel)TopViewModel;
             notice.DontShowAgain = true;
             notice.DismissCommand.Execute(null);
             Assert.True(settings.DidDismissAppDeactivatedView);
@@ -189,7 +189,7 @@ namespace Prisavio.Tests
             File.WriteAllText(Path.Combine(folder, "AppDeactivated.html"), "<div id=\"page-main\"><h1>" + header + "</h1><p>prisavio</p></div>");
         }
 
-        // What the device log shows while the action runs.
+        // What the device log shows while the action runs and the main thread then takes its turn.
         private static string Logged(Action action)
         {
             var log = new StringWriter();
@@ -198,6 +198,7 @@ namespace Prisavio.Tests
             try
             {
                 action();
+                Activity.RunQueued();
             }
             finally
             {

@@ -14,6 +14,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
+using Android.Views.InputMethods;
 using Android.Widget;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
@@ -81,12 +82,16 @@ namespace Prisavio.Tests
             var thumbnails = Thumbnails(view);
             Assert.Contains("4-z50.png", await PageFiles(Englisch));
 
-            // A page past the end shows the last one. Page 1 of the print is the third image; its
-            // full size comes from the server.
+            // A page past the end shows the last one. Page 1 of the print, entered in the page box,
+            // is the third image; its full size comes from the server.
             reader.JumpToPageCommandLandscapeAndOffsetSensitive.Execute(99);
             Assert.Equal(3, reader.CurrentPageNumber);
-            reader.JumpToPageCommandLandscapeAndOffsetSensitive.Execute(1);
+            reader.ToggleJumpToPageViewCommand.Execute(null);
+            var box = view.FindViewById<EditText>(Resource.Id.PageInput);
+            box.Text = "1";
+            box.OnEditorAction(ImeAction.Go);
             Assert.Equal("Seite 1", reader.CurrentPagesIndicator);
+            Assert.False(reader.JumpToPageViewVisible);
             await Until(async () => (await PageFiles(Englisch)).Contains("3-org.png"));
 
             // Closing releases the thumbnails and remembers the page.
@@ -131,6 +136,21 @@ namespace Prisavio.Tests
             {
                 Resources.System.Configuration.Orientation = Orientation.Portrait;
             }
+        }
+
+        [Fact]
+        public async Task PageSwipedToGetsItsFullSizeImageFromTheServer()
+        {
+            var start = await Shelf(Englisch);
+            Tile(start, Englisch).OpenCommand.Execute(null);
+            await Reader(4);
+
+            var pager = ((BookViewView)Top).PagesViewPager;
+            for (var item = 1; item <= 3; item++)
+            {
+                pager.CurrentItem = item;
+            }
+            await Until(async () => (await PageFiles(Englisch)).Contains("4-org.png"));
         }
 
         [Fact]
@@ -234,7 +254,7 @@ namespace Prisavio.Tests
             new Setup(Application.Context).Initialize();
             Mvx.Resolve<IVolatileSettingsService>().DidCheckForDeactivatedApp = true;
             Show(typeof(StartViewModel));
-            var restart = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
+            var restart = await Until(() => ((MvxActionBarActivity)Top).ViewModel as StartViewModel);
             typeof(StartViewModel).GetMethod("TryLoadLastSavedBookPosition", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(restart, null);
 
             reader = await Reader(4);
@@ -249,7 +269,7 @@ namespace Prisavio.Tests
             await _portal.SignIn(email, password);
             await _portal.GiveLicence(isbn, email);
             Show(typeof(StartViewModel));
-            var start = (StartViewModel)((MvxActionBarActivity)Top).ViewModel;
+            var start = await Until(() => ((MvxActionBarActivity)Top).ViewModel as StartViewModel);
             start.SyncCommand.Execute(null);
             await Until(() => Tile(start, isbn) != null);
             return start;

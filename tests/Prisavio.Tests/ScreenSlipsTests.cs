@@ -36,11 +36,11 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public void OnlyTheShownStartTabIsMarked()
+        public async Task OnlyTheShownStartTabIsMarked()
         {
             AppHarness.Setup();
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(StartViewModel), null, null, MvxRequestedBy.Unknown));
-            var start = (StartActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+            var start = await AppHarness.Until(() => AppHarness.Top as StartActivity);
 
             start.ShowProductActions();
             start.ShowLatestProducts();

@@ -75,8 +75,7 @@ namespace Prisavio.Tests
                 parameters[bookParameter] = bookParameter.EndsWith("Isbn") ? book.Isbn : book.Id.ToString();
             }
 
-            Show(viewModel, parameters);
-            var shown = Top;
+            var shown = await Show(viewModel, parameters);
             await Settled();
 
             // Its view model may close it again once loading fails (no pages, no network).
@@ -96,8 +95,10 @@ namespace Prisavio.Tests
                 intent.PutExtra(extra, "video.mp4");
             }
 
-            // The stand-in runs the activity's creation inside StartActivity; a failure throws here.
+            // The activity is created on the main thread's turn, once StartActivity has returned; a
+            // failure throws there.
             Application.Context.StartActivity(intent);
+            await Until(() => Activity.Started.Contains(intent));
             await Settled();
         }
 
@@ -115,7 +116,7 @@ namespace Prisavio.Tests
         public async Task PageFragmentIsCreatedByItsActivity(Type host, int page, Type fragment)
         {
             AppHarness.Setup();
-            Show(host);
+            await Show(host);
 
             await Settled();
             TurnTo[Top.GetType()](Top, page);
@@ -135,10 +136,10 @@ namespace Prisavio.Tests
         {
             AppHarness.Setup();
             var book = (await ShelveWorkbook()).Id.ToString();
-            Show(host, hostBookParameter == null ? null : new Dictionary<string, string> { [hostBookParameter] = book });
+            await Show(host, hostBookParameter == null ? null : new Dictionary<string, string> { [hostBookParameter] = book });
 
             await Settled();
-            Show(part, partBookParameter == null ? null : new Dictionary<string, string> { [partBookParameter] = book });
+            await Show(part, partBookParameter == null ? null : new Dictionary<string, string> { [partBookParameter] = book });
             await Settled();
 
             AssertShown(fragment);
@@ -154,7 +155,7 @@ namespace Prisavio.Tests
         public async Task AlertDialogIsShownByTheDialogService(Type alert, Type dialog)
         {
             AppHarness.Setup();
-            Show(typeof(SupportViewModel));
+            await Show(typeof(SupportViewModel));
             await Settled();
 
             // The answer waits for the user; only the showing is run here.
@@ -188,10 +189,12 @@ namespace Prisavio.Tests
             return Task.Delay(300);
         }
 
-        private static void Show(Type viewModel, IDictionary<string, string> parameters = null)
+        // The activity on top once the request's activity (if it starts one) is created.
+        private static Task<Activity> Show(Type viewModel, IDictionary<string, string> parameters = null)
         {
             var bundle = new MvxBundle(parameters ?? new Dictionary<string, string>());
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(viewModel, bundle, null, MvxRequestedBy.Unknown));
+            return Until(() => Top);
         }
 
         private const string Product = "{\"topics\":[{\"topic_index\":1,\"topic_title\":\"Unit 1\"}],"

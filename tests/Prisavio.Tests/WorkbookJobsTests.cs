@@ -145,16 +145,20 @@ namespace Prisavio.Tests
         [Fact]
         public void NoteIsAddedEditedListedAndDeleted() => OnMainThread(async () =>
         {
-            var workbook = (await OpenWorkbook()).ViewModel;
+            var view = await OpenWorkbook();
+            var workbook = view.ViewModel;
             var notes = Mvx.Resolve<IWorkBookRepository>();
 
             workbook.AddNoteCommand.Execute(null);
             workbook.NoteEdit.CurrentNote.Text = "Fuchs und Rabe";
             workbook.SaveNoteAndCloseCommand.Execute(null);
             var note = await Until(() => workbook.NoteEdit.IsVisible ? null : workbook.NoteEdit.Notes.SingleOrDefault(x => !x.IsNew));
+            // Edited in the note box, which the text reaches through its binding, then left for the
+            // exercise page: losing the focus stores the note.
             workbook.ShowNoteCommand.Execute(null);
+            view.FindViewById<EditText>(Resource.Id.edit_note_edit_text).RequestFocusFromTouch();
             workbook.NoteEdit.CurrentNote.Text = "Fuchs, Rabe und Käse";
-            workbook.UpdateNoteCommand.Execute(null);
+            ((View)workbook.WebView).RequestFocusFromTouch();
             await Until(async () => (await notes.GetNotes(workbook.WorkBook.Id)).SingleOrDefault(x => x.Text.EndsWith("Käse")));
             workbook.NoteEdit.CloseCommand.Execute(null);
             workbook.OpenNotesCommand.Execute(null);

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities run their lifecycle inline, the intents started are kept and other apps answer what was queued; the application's data folder; dialogs that draw nothing.
+// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities started wait for the main thread's turn (RunQueued), then run their lifecycle, the intents started are kept and other apps answer what was queued; the application's data folder; dialogs that draw nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,7 +61,7 @@ namespace Android.App
 		public bool IsFinishing { get; private set; }
 		public bool IsInMultiWindowMode { get { return false; } }
 		public string Title { get; set; }
-		public View CurrentFocus { get; internal set; }
+		public View CurrentFocus { get { return Window.DecorView.FindFocus (); } }
 		public Window Window { get { return window ?? (window = new Window (this)); } }
 		public View ContentView { get; private set; }
 		public Application Application { get { return (Application) Application.Context; } }
@@ -72,7 +72,9 @@ namespace Android.App
 		// Every intent started, in order: an app's activity once it has run through its start, else at once (it goes to other apps).
 		public static readonly List<Intent> Started = new List<Intent> ();
 
-		// Creates the activity the intent names and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu.
+		static readonly System.Collections.Concurrent.ConcurrentQueue<Intent> queued = new System.Collections.Concurrent.ConcurrentQueue<Intent> ();
+
+		// An app's activity is queued for the main thread, as on a device: it is created after the starting call has returned.
 		internal static void Launch (Intent intent)
 		{
 			if (intent.ComponentType == null || !typeof (Activity).IsAssignableFrom (intent.ComponentType)) {
@@ -80,17 +82,26 @@ namespace Android.App
 				Started.Add (intent);
 				return;
 			}
-			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
-			activity.Intent = intent;
-			LastCreated = activity;
-			activity.OnCreate (null);
-			activity.created = true;
-			activity.OnPostCreate (null);
-			activity.OnStart ();
-			activity.OnResume ();
-			activity.OnPostResume ();
-			activity.InvalidateOptionsMenu ();
-			Started.Add (intent);
+			queued.Enqueue (intent);
+		}
+
+		// The main thread's turn, taken by a test or try while it waits: creates each queued activity in order and takes it
+		// through OnCreate, OnStart, OnResume, OnPostResume, then the options menu. What they throw ends the turn, as a crash would.
+		public static void RunQueued ()
+		{
+			while (queued.TryDequeue (out var intent)) {
+				var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
+				activity.Intent = intent;
+				LastCreated = activity;
+				activity.OnCreate (null);
+				activity.created = true;
+				activity.OnPostCreate (null);
+				activity.OnStart ();
+				activity.OnResume ();
+				activity.OnPostResume ();
+				activity.InvalidateOptionsMenu ();
+				Started.Add (intent);
+			}
 		}
 
 		// What other apps answer to StartActivityForResult, in order: a queued intent comes back Ok, none Canceled.

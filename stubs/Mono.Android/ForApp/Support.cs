@@ -371,7 +371,8 @@ namespace Android.Support.V4.View
 		}
 	}
 
-	// A pager shows its current page: the adapter instantiates that page when the adapter or the page is set.
+	// A pager keeps its current page and one on each side (Android's default offscreen page limit): the adapter
+	// instantiates and destroys pages as the adapter or the current page is set, so the pager's children are those pages.
 	public partial class ViewPager : ViewGroup
 	{
 		public const int ScrollStateIdle = 0;
@@ -441,8 +442,17 @@ namespace Android.Support.V4.View
 
 		void Populate ()
 		{
-			if (adapter != null && adapter.Count > current && !pages.ContainsKey (current))
-				pages [current] = adapter.InstantiateItem (this, current);
+			if (adapter == null)
+				return;
+			foreach (var page in new List<KeyValuePair<int, Java.Lang.Object>> (pages)) {
+				if (Math.Abs (page.Key - current) > 1) {
+					pages.Remove (page.Key);
+					adapter.DestroyItem (this, page.Key, page.Value);
+				}
+			}
+			for (var i = Math.Max (0, current - 1); i <= Math.Min (adapter.Count - 1, current + 1); i++)
+				if (!pages.ContainsKey (i))
+					pages [i] = adapter.InstantiateItem (this, i);
 		}
 
 		public partial class PageSelectedEventArgs : EventArgs

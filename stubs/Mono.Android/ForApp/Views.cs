@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), Android.Views: views keep their state and children; nothing is measured or drawn.
+// Stand-in for Mono.Android (Xamarin.Android), Android.Views: views keep their state and children, and one view of a window has its focus; nothing is measured or drawn.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -89,13 +89,32 @@ namespace Android.Views
 		public void SetOnClickListener (IOnClickListener l) { clickListener = l; }
 		public void SetOnLongClickListener (IOnLongClickListener l) { longClickListener = l; }
 
+		View focus; // on the root of a window's views: the one that has its focus
+
+		View Root { get { return Parent is View parent ? parent.Root : this; } }
+
+		internal View FindFocus () { return Root.focus; }
+
+		// The view takes its window's focus: the one that had it loses it first.
 		public bool RequestFocus ()
 		{
 			if (!IsFocused) {
+				Root.focus?.ClearFocus ();
+				Root.focus = this;
 				IsFocused = true;
 				FocusChange?.Invoke (this, new FocusChangeEventArgs (true));
 			}
 			return true;
+		}
+
+		public void ClearFocus ()
+		{
+			if (IsFocused) {
+				IsFocused = false;
+				if (Root.focus == this)
+					Root.focus = null;
+				FocusChange?.Invoke (this, new FocusChangeEventArgs (false));
+			}
 		}
 
 		public bool RequestFocusFromTouch () { return RequestFocus (); }

@@ -142,6 +142,12 @@ namespace Android.Widget
 		public void SetImeActionLabel (string label, ImeAction actionId) { }
 
 		// The editor action as the keyboard's action key delivers it; true when a handler took it.
+		public bool OnEditorAction (ImeAction actionCode)
+		{
+			var args = new EditorActionEventArgs (true, actionCode, null);
+			EditorAction?.Invoke (this, args);
+			return EditorAction != null && args.Handled;
+		}
 
 		public enum BufferType
 		{
