@@ -221,13 +221,11 @@ namespace Prisavio.Tests
             Assert.Equal(file, viewer.Intent.Data.Path);
             Assert.Equal("Mathematik", viewer.Title);
 
-            // The reader turns to the fourth page; opened again, the viewer shows it once the SDK
-            // reports its document loaded.
+            // The reader turns to the fourth page; opened again, the viewer shows it.
             viewer.Page = 3;
             await Until(async () => (await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any(u => u.BookId == book.Id && u.LastOpenedPage == 3));
             Tile(start, Mathematik).OpenCommand.Execute(null);
             viewer = await Until(() => Activity.LastCreated != viewer ? Activity.LastCreated as PdfBetaViewerView : null);
-            viewer.OnDocumentLoaded(null);
             await Until(() => viewer.Page == 3);
 
             UserInteractionAnswers.Enqueue(true);

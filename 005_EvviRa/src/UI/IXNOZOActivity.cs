@@ -43,7 +43,14 @@ namespace EvviRa.UI
 			set { page = value; OnPageChanged (null, value); }
 		}
 
-		// The SDK calls it once the document is loaded; the stand-in loads nothing and never calls it.
+		// The SDK calls it once the document is loaded; without the Java side nothing is read, and the
+		// document counts as loaded once the activity has started.
+		protected override void OnStart ()
+		{
+			base.OnStart ();
+			OnDocumentLoaded (null);
+		}
+
 		[Register ("onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
 		public virtual void OnDocumentLoaded (global::EvviRa.Document.IXNOZODocument p0)
 		{
