@@ -1,7 +1,6 @@
 // Stand-in for MvvmCross 3 (Cirrious.MvvmCross.Binding.Droid.Views): adapters whose rows are
-// MvxListItemViews bound to the items, list and grid views with item click commands, and the
-// linear layout that holds one row per item (its layout's ItemsSource binding read once against
-// the inflating view's data context). Nothing draws.
+// MvxListItemViews whose templates are bound to the items, list and grid views with item click
+// commands, and the linear layout that holds one row per item. Nothing draws.
 using System;
 using System.Collections;
 using System.Collections.Specialized;
@@ -31,7 +30,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         {
             TemplateId = templateId;
             BindingContext = new MvxAndroidBindingContext(context, dataContext);
-            layoutInflater.Inflate(templateId, this);
+            this.BindingInflate(templateId, this);
         }
 
         public int TemplateId { get; private set; }
@@ -315,16 +314,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         {
             adapter.ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(attrs);
             Adapter = adapter;
-            var bind = attrs == null ? null : attrs.GetAttributeValue("http://schemas.android.com/apk/res-auto", "MvxBind");
-            var source = (context as IMvxBindingContextOwner)?.BindingContext?.DataContext;
-            if (source != null && bind != null && bind.StartsWith("ItemsSource "))
-            {
-                foreach (var name in bind.Substring(12).Trim().Split('.'))
-                {
-                    source = source?.GetType().GetProperty(name)?.GetValue(source);
-                }
-                ItemsSource = source as IEnumerable;
-            }
         }
 
         protected MvxLinearLayout(IntPtr javaReference, JniHandleOwnership transfer)

@@ -1,15 +1,18 @@
 // Stand-in for MvvmCross 3 binding (Cirrious.MvvmCross.Binding, .BindingContext, .Bindings.Target,
-// .Bindings.Target.Construction, .ExtensionMethods): binding contexts, fluent bindings that copy the
-// view model's value into the target property and follow its PropertyChanged, and the target
-// binding registry (recorded; layouts are not read).
+// .Bindings.Target.Construction, .ExtensionMethods): binding contexts, bindings (fluent, or read from
+// a layout's MvxBind and MvxLang in Binding.Droid.cs) that copy the view model's value, through a
+// converter when one is named, into the target and follow its PropertyChanged, writing an edited
+// target back, and the target binding registry that makes the custom targets by name.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using Cirrious.CrossCore;
+using Cirrious.CrossCore.Converters;
 using Cirrious.CrossCore.Core;
 using Cirrious.MvvmCross.Binding.Bindings.Target;
 
@@ -40,9 +43,10 @@ namespace Cirrious.MvvmCross.Binding.Bindings.Target.Construction
     public interface IMvxTargetBindingFactoryRegistry
     {
         void RegisterCustomBindingFactory<TTarget>(string customName, Func<TTarget, IMvxTargetBinding> creator) where TTarget : class;
+        IMvxTargetBinding CreateBinding(object target, string targetName);
     }
 
-    /// <summary>Keeps the custom factories by target type and name.</summary>
+    /// <summary>Keeps the custom factories by target type and name; the nearest type's is used.</summary>
     public class MvxTargetBindingFactoryRegistry : IMvxTargetBindingFactoryRegistry
     {
         private readonly Dictionary<Tuple<Type, string>, Func<object, IMvxTargetBinding>> _factories = new Dictionary<Tuple<Type, string>, Func<object, IMvxTargetBinding>>();
@@ -52,6 +56,19 @@ namespace Cirrious.MvvmCross.Binding.Bindings.Target.Construction
             _factories[Tuple.Create(typeof(TTarget), customName)] = target => creator((TTarget)target);
         }
 
+        public IMvxTargetBinding CreateBinding(object target, string targetName)
+        {
+            Func<object, IMvxTargetBinding> factory;
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                if (_factories.TryGetValue(Tuple.Create(type, targetName), out factory))
+                {
+                    return factory(target);
+                }
+            }
+
+            return null;
+        }
     }
 }
 
@@ -181,27 +198,94 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
         MvxPropertyBinding IMvxFluentBinding.Create()
         {
             var property = _targetName == null ? null : _target.GetType().GetProperty(_targetName);
-            return property == null || _sourcePath == null ? null : new MvxPropertyBinding(_target, property, _sourcePath);
+            return property == null || _sourcePath == null ? null : new MvxPropertyBinding(new MvxPropertyTargetBinding(_target, property), _targetName, _sourcePath);
+        }
+    }
+
+    /// <summary>A property of the target; a value is converted to its type. ValueChanged tells a user's edit.</summary>
+    internal class MvxPropertyTargetBinding : IMvxTargetBinding
+    {
+        private readonly object _target;
+        private readonly PropertyInfo _property;
+
+        public MvxPropertyTargetBinding(object target, PropertyInfo property)
+        {
+            _target = target;
+            _property = property;
+        }
+
+        public event Action<object> ValueChanged;
+
+        public Type TargetType
+        {
+            get { return _property.PropertyType; }
+        }
+
+        public MvxBindingMode DefaultMode
+        {
+            get { return MvxBindingMode.OneWay; }
+        }
+
+        public void SetValue(object value)
+        {
+            _property.SetValue(_target, Convert(value, _property.PropertyType));
+        }
+
+        protected void OnValueChanged(object value)
+        {
+            ValueChanged?.Invoke(value);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public static object Convert(object value, Type type)
+        {
+            if (value == null || type.IsInstanceOfType(value))
+            {
+                return value == null && type.IsValueType ? Activator.CreateInstance(type) : value;
+            }
+
+            return type == typeof(string) ? value.ToString() : System.Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
         }
     }
 
     /// <summary>
-    /// One-way: the value at the source path goes into the target property, again whenever an
-    /// object along the path raises PropertyChanged for the next name. Failures are traced.
+    /// The value at the source path (empty for the source itself) goes, through the converter if
+    /// any, into the target, again whenever an object along the path raises PropertyChanged for
+    /// the next name; an edited property target writes back to the path. A missing source
+    /// property and any other failure are traced.
     /// </summary>
     internal sealed class MvxPropertyBinding
     {
-        private readonly object _target;
-        private readonly PropertyInfo _targetProperty;
+        private readonly IMvxTargetBinding _target;
+        private readonly string _targetName;
         private readonly string[] _path;
+        private readonly IMvxValueConverter _converter;
+        private readonly object _converterParameter;
         private readonly List<INotifyPropertyChanged> _observed = new List<INotifyPropertyChanged>();
         private object _source;
+        private bool _updating;
 
-        public MvxPropertyBinding(object target, PropertyInfo targetProperty, string[] path)
+        public MvxPropertyBinding(IMvxTargetBinding target, string targetName, string[] path, IMvxValueConverter converter = null, object converterParameter = null)
         {
             _target = target;
-            _targetProperty = targetProperty;
+            _targetName = targetName;
             _path = path;
+            _converter = converter;
+            _converterParameter = converterParameter;
+            var editable = target as MvxPropertyTargetBinding;
+            if (editable != null)
+            {
+                editable.ValueChanged += OnTargetChanged;
+            }
+        }
+
+        /// <summary>The public property of that name, the most derived one where a property is hidden.</summary>
+        public static PropertyInfo Property(Type type, string name)
+        {
+            return type.GetProperties().FirstOrDefault(p => p.Name == name);
         }
 
         public static string[] Path(Expression expression)
@@ -243,39 +327,88 @@ namespace Cirrious.MvvmCross.Binding.BindingContext
                         _observed.Add(notifying);
                     }
 
-                    var property = value.GetType().GetProperty(name);
-                    value = property == null ? null : property.GetValue(value);
+                    var property = Property(value.GetType(), name);
+                    if (property == null)
+                    {
+                        Fail(value.GetType().Name + " has no property " + name);
+                        return;
+                    }
+
+                    value = property.GetValue(value);
                     if (value == null)
                     {
                         break;
                     }
                 }
 
-                _targetProperty.SetValue(_target, Convert(value, _targetProperty.PropertyType));
+                if (_converter != null)
+                {
+                    value = _converter.Convert(value, _target.TargetType, _converterParameter, CultureInfo.CurrentUICulture);
+                }
+
+                _updating = true;
+                _target.SetValue(value);
             }
             catch (Exception exception)
             {
-                var inner = exception is TargetInvocationException && exception.InnerException != null ? exception.InnerException : exception;
-                Mvx.Warning("Binding {0} to {1} failed: {2}", string.Join(".", _path), _targetProperty.Name, inner.Message);
+                Fail(exception);
+            }
+            finally
+            {
+                _updating = false;
             }
         }
 
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs args)
         {
-            if (string.IsNullOrEmpty(args.PropertyName) || _path.Contains(args.PropertyName))
+            if (!_updating && (string.IsNullOrEmpty(args.PropertyName) || _path.Contains(args.PropertyName)))
             {
                 Attach(_source);
             }
         }
 
-        private static object Convert(object value, Type type)
+        /// <summary>The target's new value goes into the last property of the path.</summary>
+        private void OnTargetChanged(object value)
         {
-            if (value == null || type.IsInstanceOfType(value))
+            if (_updating || _source == null || _path.Length == 0)
             {
-                return value == null && type.IsValueType ? Activator.CreateInstance(type) : value;
+                return;
             }
 
-            return type == typeof(string) ? value.ToString() : System.Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
+            try
+            {
+                var owner = _source;
+                for (var i = 0; owner != null && i < _path.Length - 1; i++)
+                {
+                    owner = Property(owner.GetType(), _path[i]).GetValue(owner);
+                }
+
+                var property = owner == null ? null : Property(owner.GetType(), _path[_path.Length - 1]);
+                if (property != null)
+                {
+                    _updating = true;
+                    var converted = _converter == null ? value : _converter.ConvertBack(value, property.PropertyType, _converterParameter, CultureInfo.CurrentUICulture);
+                    property.SetValue(owner, MvxPropertyTargetBinding.Convert(converted, property.PropertyType));
+                }
+            }
+            catch (Exception exception)
+            {
+                Fail(exception);
+            }
+            finally
+            {
+                _updating = false;
+            }
+        }
+
+        private void Fail(Exception exception)
+        {
+            Fail((exception is TargetInvocationException && exception.InnerException != null ? exception.InnerException : exception).Message);
+        }
+
+        private void Fail(string reason)
+        {
+            Mvx.Warning("Binding {0} to {1} failed: {2}", string.Join(".", _path), _targetName, reason);
         }
     }
 }

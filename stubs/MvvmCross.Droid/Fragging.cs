@@ -1,6 +1,6 @@
 // Stand-in for MvvmCross 3 Fragging (Cirrious.MvvmCross.Droid.Fragging, .Fragging.Fragments): the
-// app-compat activity that loads its view model from the intent that started it, and the fragments
-// and dialog fragments with a view model and binding context.
+// app-compat activity that loads its view model from the intent that started it and binds its
+// layout, and the fragments and dialog fragments with a view model and binding context.
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V7.App;
@@ -46,6 +46,12 @@ namespace Cirrious.MvvmCross.Droid.Fragging
 
         protected virtual void OnViewModelSet()
         {
+        }
+
+        /// <summary>The layout is bound to this activity's binding context.</summary>
+        public override void SetContentView(int layoutResID)
+        {
+            SetContentView(this.BindingInflate(layoutResID, null));
         }
 
         protected override void OnCreate(Bundle bundle)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using Android.Content;
 using Android.Content.Res;
+using Android.Views;
 using Chance.MvvmCross.Plugins.UserInteraction;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
@@ -14,6 +15,7 @@ using Cirrious.CrossCore.Droid.Platform;
 using Cirrious.CrossCore.IoC;
 using Cirrious.CrossCore.Platform;
 using Cirrious.MvvmCross.Binding.Bindings.Target.Construction;
+using Cirrious.MvvmCross.Binding.Droid.Target;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.Plugins.File;
 using Cirrious.MvvmCross.Plugins.ResourceLoader;
@@ -27,7 +29,8 @@ namespace Cirrious.MvvmCross.Droid.Platform
     /// services (file store over the files folder, resource loader over the assets, view model
     /// loader, user interaction), every IMvxBootstrapAction of the setup's assembly, the app
     /// (registered as IMvxApplication and initialized), the presenter with the view dispatcher,
-    /// the value converters, the target bindings and the views of AndroidViewAssemblies.
+    /// the value converters, the target bindings (Visible and Click, then the app's) and the views of
+    /// AndroidViewAssemblies.
     /// </summary>
     public abstract class MvxAndroidSetup : IMvxAndroidGlobals
     {
@@ -70,6 +73,8 @@ namespace Cirrious.MvvmCross.Droid.Platform
             FillValueConverters(converters);
             var targetFactories = new MvxTargetBindingFactoryRegistry();
             Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(targetFactories);
+            targetFactories.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewVisibleBinding(view));
+            targetFactories.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
             FillTargetFactories(targetFactories);
             MvxAndroidViewsContainer.AddViews(AndroidViewAssemblies, new[] { _app.GetType().Assembly, GetType().Assembly });
             Instance = this;

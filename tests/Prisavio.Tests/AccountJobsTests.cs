@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Support.V4.App;
+using Android.Views;
 using Android.Widget;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
@@ -15,6 +16,7 @@ using Vallevia.Prisavio.Core.Services;
 using Vallevia.Prisavio.Core.Services.Interfaces;
 using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Droid;
+using Vallevia.Prisavio.Droid.Views.Activities;
 using Vallevia.Prisavio.Droid.Views.Dialogs;
 using Vallevia.Prisavio.Droid.Views.Fragments;
 using Xunit;
@@ -46,6 +48,25 @@ namespace Prisavio.Tests
         public static T Fragment<T>() where T : Fragment
         {
             return ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>A tap on the top screen's view that shows the text.</summary>
+        public static void Tap(string text)
+        {
+            Assert.True(Views().OfType<TextView>().First(v => v.Text == text).PerformClick());
+        }
+
+        /// <summary>Typing into the first input after the label that shows the text.</summary>
+        public static void Type(string label, string text)
+        {
+            Views().SkipWhile(v => (v as TextView)?.Text != label).OfType<EditText>().First().Text = text;
+        }
+
+        private static IEnumerable<View> Views(View view = null)
+        {
+            view = view ?? Top.Window.DecorView;
+            var group = view as ViewGroup;
+            return new[] { view }.Concat(Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Views(group.GetChildAt(i))));
         }
 
         /// <summary>Waits for the first catalogue sync of this data folder to be done.</summary>
@@ -164,18 +185,18 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public async Task SupportFormSendsOnlyAValidMessage()
+        public async Task SupportFormSendsOnlyAValidMessageByTaps()
         {
             await Screen.Start();
-            Screen.Show(typeof(SupportViewModel));
-            var support = await AppHarness.Until(() => Screen.Top.ViewModel as SupportViewModel);
-            support.SupportModel.Message = "Seite 12 lädt nicht.";
+            Screen.Tap("Support");   // the drawer's entry
+            await AppHarness.Until(() => Screen.Top is SupportView);
+            Screen.Type("die Nachricht", "Seite 12 lädt nicht.");
 
-            support.SupportModel.Email = "eltern.schule.example";
-            support.SendCommand.Execute(null);
+            Screen.Type("die E-Mail-Adresse", "eltern.schule.example");
+            Screen.Tap("Senden");
             await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Eingabe unvollständig. Bitte prüfen Sie: die E-Mail-Adresse."));
-            support.SupportModel.Email = "eltern@schule.example";
-            support.SendCommand.Execute(null);
+            Screen.Type("die E-Mail-Adresse", "eltern@schule.example");
+            Screen.Tap("Senden");
             await AppHarness.Until(() => UserInteractionAnswers.Shown.Contains("Vielen Dank für Ihre Nachricht!"));
 
             var sent = (await Inbox()).Where(m => m["message"] == "Seite 12 lädt nicht.");

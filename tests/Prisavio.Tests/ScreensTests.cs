@@ -11,6 +11,7 @@ using Android.Support.V4.App;
 using Android.Support.V4.View;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Droid.Platform;
+using Cirrious.CrossCore.Platform;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Data;
@@ -38,7 +39,8 @@ namespace Prisavio.Tests
     /// <summary>
     /// Each screen is brought up as the app does it: activities through the presenter with their
     /// view model, their layouts read from Resources/; fragments and dialogs by the activity or
-    /// service that shows them. Creation must run through without an exception.
+    /// service that shows them. Creation must run through without an exception, and every binding
+    /// their layouts name (MvxBind, MvxLang) must find its target and its view model's property.
     /// </summary>
     public class ScreensTests
     {
@@ -67,7 +69,7 @@ namespace Prisavio.Tests
         [InlineData(typeof(AppDeactivatedViewModel), null, typeof(AppDeactivatedView))]
         public async Task ActivityIsCreatedWithItsViewModel(Type viewModel, string bookParameter, Type activity)
         {
-            AppHarness.Setup();
+            Setup();
             var parameters = new Dictionary<string, string>();
             if (bookParameter != null)
             {
@@ -88,7 +90,7 @@ namespace Prisavio.Tests
         [InlineData(typeof(VideoActivity), VideoActivity.VideoPathKey)]
         public async Task ActivityIsCreatedFromItsIntent(Type activity, string extra)
         {
-            AppHarness.Setup();
+            Setup();
             var intent = new Intent(Application.Context, activity);
             if (extra != null)
             {
@@ -115,7 +117,7 @@ namespace Prisavio.Tests
         [InlineData(typeof(StaticPagesViewModel), 4, typeof(LicenseConditionsStaticPageFragment))]
         public async Task PageFragmentIsCreatedByItsActivity(Type host, int page, Type fragment)
         {
-            AppHarness.Setup();
+            Setup();
             await Show(host);
 
             await Settled();
@@ -134,7 +136,7 @@ namespace Prisavio.Tests
         [InlineData(typeof(WorkBookViewModel), WorkBookViewModel.IdKey, typeof(WorkBookSearchViewModel), WorkBookSearchViewModel.WorkBookIdKey, typeof(WorkBookSearchFragment))]
         public async Task PartIsShownByThePresenter(Type host, string hostBookParameter, Type part, string partBookParameter, Type fragment)
         {
-            AppHarness.Setup();
+            Setup();
             var book = (await ShelveWorkbook()).Id.ToString();
             await Show(host, hostBookParameter == null ? null : new Dictionary<string, string> { [hostBookParameter] = book });
 
@@ -154,7 +156,7 @@ namespace Prisavio.Tests
         [InlineData(typeof(SeenMaterialsFirstUsageInfoAlert), typeof(SeenMaterialsFirstUsageInfoAlertDialog))]
         public async Task AlertDialogIsShownByTheDialogService(Type alert, Type dialog)
         {
-            AppHarness.Setup();
+            Setup();
             await Show(typeof(SupportViewModel));
             await Settled();
 
@@ -182,11 +184,39 @@ namespace Prisavio.Tests
             Assert.True(files.Count > 40);
         }
 
+        private static FailedBindings _failedBindings;
+
+        private static void Setup()
+        {
+            AppHarness.Setup();
+            Mvx.RegisterSingleton<IMvxTrace>(_failedBindings = new FailedBindings());
+        }
+
         // The screens load their data on their own tasks; a failure there is reported to the test
         // while it waits here.
-        private static Task Settled()
+        private static async Task Settled()
         {
-            return Task.Delay(300);
+            await Task.Delay(300);
+            Assert.True(_failedBindings.Count == 0, string.Join("\n", _failedBindings));
+        }
+
+        /// <summary>The trace's binding failures.</summary>
+        private sealed class FailedBindings : List<string>, IMvxTrace
+        {
+            public void Trace(MvxTraceLevel level, string tag, Func<string> message) => Trace(level, tag, message());
+
+            public void Trace(MvxTraceLevel level, string tag, string message, params object[] args) => Trace(level, tag, string.Format(message, args));
+
+            public void Trace(MvxTraceLevel level, string tag, string message)
+            {
+                if (level == MvxTraceLevel.Warning && message.StartsWith("Binding "))
+                {
+                    lock (this)
+                    {
+                        Add(message);
+                    }
+                }
+            }
         }
 
         // The activity on top once the request's activity (if it starts one) is created.

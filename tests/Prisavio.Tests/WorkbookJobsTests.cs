@@ -153,11 +153,11 @@ namespace Prisavio.Tests
             workbook.NoteEdit.CurrentNote.Text = "Fuchs und Rabe";
             workbook.SaveNoteAndCloseCommand.Execute(null);
             var note = await Until(() => workbook.NoteEdit.IsVisible ? null : workbook.NoteEdit.Notes.SingleOrDefault(x => !x.IsNew));
-            // Edited in the note box, which the text reaches through its binding, then left for the
-            // exercise page: losing the focus stores the note.
+            // Typed into the note box, then left for the exercise page: losing the focus stores the note.
             workbook.ShowNoteCommand.Execute(null);
-            view.FindViewById<EditText>(Resource.Id.edit_note_edit_text).RequestFocusFromTouch();
-            workbook.NoteEdit.CurrentNote.Text = "Fuchs, Rabe und Käse";
+            var box = view.FindViewById<EditText>(Resource.Id.edit_note_edit_text);
+            box.RequestFocusFromTouch();
+            box.Text = "Fuchs, Rabe und Käse";
             ((View)workbook.WebView).RequestFocusFromTouch();
             await Until(async () => (await notes.GetNotes(workbook.WorkBook.Id)).SingleOrDefault(x => x.Text.EndsWith("Käse")));
             workbook.NoteEdit.CloseCommand.Execute(null);

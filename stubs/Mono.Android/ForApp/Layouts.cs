@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built (ids, sizes, visibility).
+// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built (ids, sizes, visibility, text); an inflater's factory is handed each element with its attributes first (MvvmCross reads its MvxBind and MvxLang there).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Xml;
 using Android.Content;
 using Android.Content.Res;
+using Android.Runtime;
 using Android.Util;
 
 namespace Android.Content.Res
@@ -30,6 +31,23 @@ namespace Android.Views
 		public InflateException (string message) : base (message) { }
 	}
 
+	public partial class LayoutInflater
+	{
+		// Asked first for each element of a layout; when it gives no view, the inflater makes it.
+		public IFactory Factory { get; set; }
+
+		public partial interface IFactory : IJavaObject
+		{
+			View OnCreateView (string name, Context context, IAttributeSet attrs);
+		}
+
+		// The view an element names, made with this inflater's context from the element's attributes.
+		public View CreateView (string name, string prefix, IAttributeSet attrs)
+		{
+			return LayoutFiles.Create (context, prefix + name, attrs);
+		}
+	}
+
 	// Element names: Android widgets by simple name, other views by full name (Java-style lower-case namespace allowed), MvvmCross views as Mvx.<name>.
 	static class LayoutFiles
 	{
@@ -38,7 +56,7 @@ namespace Android.Views
 		static Dictionary<string, int> layouts, ids;
 		static Dictionary<string, Type> views;
 
-		internal static View Build (Context context, int resource, ViewGroup root)
+		internal static View Build (Context context, int resource, ViewGroup root, LayoutInflater.IFactory factory)
 		{
 			var name = Names ("Layout").FirstOrDefault (p => p.Value == resource).Key;
 			var path = name == null ? null : Path.Combine (Resources.RootFolder, "layout", name + ".xml");
@@ -46,21 +64,29 @@ namespace Android.Views
 				throw new Resources.NotFoundException ("Resource ID #0x" + resource.ToString ("x") + (name == null ? "" : " (" + path + ")"));
 			var document = new XmlDocument ();
 			document.Load (path);
-			return Build (context, document.DocumentElement, root);
+			return Build (context, document.DocumentElement, root, factory);
 		}
 
-		static View Build (Context context, XmlElement element, ViewGroup parent)
+		internal static View Create (Context context, string name, IAttributeSet attrs)
 		{
-			var type = ViewType (element.Name);
-			var attrs = new XmlAttributeSet (element);
+			var type = ViewType (name);
 			var withAttrs = type.GetConstructor (new[] { typeof (Context), typeof (IAttributeSet) });
-			var view = (View) (withAttrs != null ? withAttrs.Invoke (new object[] { context, attrs }) : Activator.CreateInstance (type, context));
+			return (View) (withAttrs != null ? withAttrs.Invoke (new object[] { context, attrs }) : Activator.CreateInstance (type, context));
+		}
+
+		static View Build (Context context, XmlElement element, ViewGroup parent, LayoutInflater.IFactory factory)
+		{
+			var attrs = new XmlAttributeSet (element);
+			var view = factory?.OnCreateView (element.Name, context, attrs) ?? Create (context, element.Name, attrs);
 			var id = element.GetAttribute ("id", AndroidNs);
 			if (id.Length > 0)
 				view.Id = ResourceId (id);
 			var visibility = element.GetAttribute ("visibility", AndroidNs);
 			if (visibility.Length > 0)
 				view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
+			var text = element.GetAttribute ("text", AndroidNs);
+			if (text.Length > 0 && view is Android.Widget.TextView textView)
+				textView.Text = text;
 			if (parent != null) {
 				var p = parent.DefaultLayoutParams ();
 				p.Width = Size (element.GetAttribute ("layout_width", AndroidNs));
@@ -69,7 +95,7 @@ namespace Android.Views
 			}
 			foreach (var child in element.ChildNodes.OfType<XmlElement> ()) {
 				var group = view as ViewGroup ?? throw new InflateException (element.Name + " cannot hold " + child.Name);
-				group.AddView (Build (context, child, group));
+				group.AddView (Build (context, child, group, factory));
 			}
 			return view;
 		}

@@ -138,6 +138,14 @@ namespace Android.Views
 			return true;
 		}
 
+		// A tap: the click listener and the Click handlers run; true when there was one.
+		public virtual bool PerformClick ()
+		{
+			clickListener?.OnClick (this);
+			Click?.Invoke (this, EventArgs.Empty);
+			return clickListener != null || Click != null;
+		}
+
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
 		{
 			OnMeasure (widthMeasureSpec, heightMeasureSpec);
@@ -348,7 +356,7 @@ namespace Android.Views
 
 		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
 		{
-			var view = LayoutFiles.Build (root?.Context ?? context, resource, root);
+			var view = LayoutFiles.Build (root?.Context ?? context, resource, root, Factory);
 			if (root == null || !attachToRoot)
 				return view;
 			root.AddView (view);

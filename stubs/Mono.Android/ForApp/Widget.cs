@@ -177,7 +177,33 @@ namespace Android.Widget
 		public CompoundButton (Context context) : base (context) { }
 		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public bool Checked { get; set; }
+		bool isChecked;
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		// A change of state is told to the CheckedChange handlers.
+		public bool Checked {
+			get { return isChecked; }
+			set {
+				if (isChecked == value)
+					return;
+				isChecked = value;
+				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
+			}
+		}
+
+		// A tap toggles the state, then the click handlers run.
+		public override bool PerformClick ()
+		{
+			Checked = !Checked;
+			return base.PerformClick ();
+		}
+
+		public partial class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
+			public bool IsChecked { get; }
+		}
 	}
 
 	public partial class CheckBox : CompoundButton

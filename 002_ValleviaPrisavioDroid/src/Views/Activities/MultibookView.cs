@@ -197,7 +197,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             get { return 0.0f; }
             set
             {
-                if (_seekbarLocked)
+                // The first value comes with the view model, before OnCreate has injected the bar.
+                if (_seekbarLocked || _seekbar == null)
                 {
                     return;
                 }
