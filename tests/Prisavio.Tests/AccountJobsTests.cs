@@ -50,10 +50,11 @@ namespace Prisavio.Tests
             return ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<T>().FirstOrDefault();
         }
 
-        /// <summary>A tap on the top screen's view that shows the text.</summary>
+        /// <summary>A tap on the top screen's view that shows the text (a check box toggles).</summary>
         public static void Tap(string text)
         {
-            Assert.True(Views().OfType<TextView>().First(v => v.Text == text).PerformClick());
+            var view = Views().OfType<TextView>().First(v => v.Text == text);
+            Assert.True(view.PerformClick() || view is CompoundButton);
         }
 
         /// <summary>Typing into the first input after the label that shows the text.</summary>
@@ -64,7 +65,8 @@ namespace Prisavio.Tests
 
         private static IEnumerable<View> Views(View view = null)
         {
-            view = view ?? Top.Window.DecorView;
+            // A dialog on show covers its activity.
+            view = view ?? ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<DialogFragment>().LastOrDefault(d => d.Dialog?.IsShowing == true)?.Dialog.Window.DecorView ?? Top.Window.DecorView;
             var group = view as ViewGroup;
             return new[] { view }.Concat(Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Views(group.GetChildAt(i))));
         }

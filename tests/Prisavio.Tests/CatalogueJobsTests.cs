@@ -197,9 +197,11 @@ namespace Prisavio.Tests
 
             var unlock = (await AppHarness.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
             await AppHarness.Until(() => unlock.Title);
-            unlock.UnlockCode = "ABCD-1234-EFGH";
-            unlock.TermsAndLicenseConditionsAccepted = true;
-            unlock.UnlockWithCodeCommand.Execute(null);
+            Screen.Type("Geben Sie den Lizenzcode aus Ihrem Buch ein, um es freizuschalten.", "ABCD-1234-EFGH");
+            Screen.Tap("Freischalten");
+            Assert.Equal("Bitte akzeptieren Sie die Nutzungs- und Lizenzbedingungen.", unlock.Error);
+            Screen.Tap("Ich akzeptiere die Nutzungs- und Lizenzbedingungen.");
+            Screen.Tap("Freischalten");
             await AppHarness.Until(() => unlock.Error == "Der Lizenzcode ist ungültig.");
             unlock.CloseDialog.Execute(null);
 

@@ -139,6 +139,21 @@ namespace Prisavio.Tests
         }
 
         [Fact]
+        public async Task ThumbnailTappedShowsItsPage()
+        {
+            var start = await Shelf(Englisch);
+            Tile(start, Englisch).OpenCommand.Execute(null);
+            var reader = await Reader(4);
+            var view = (BookViewView)Top;
+            await Until(() => Thumbnails(view).Count == 4);
+
+            view.FindViewById<RecyclerView>(Resource.Id.PagesThumbnailsLinearLayout).GetChildAt(2).PerformClick();
+
+            Assert.Equal(2, reader.CurrentPageNumber);
+            Assert.Equal(2, view.PagesViewPager.CurrentItem);
+        }
+
+        [Fact]
         public async Task PageSwipedToGetsItsFullSizeImageFromTheServer()
         {
             var start = await Shelf(Englisch);
@@ -221,7 +236,9 @@ namespace Prisavio.Tests
             Assert.Equal(file, viewer.Intent.Data.Path);
             Assert.Equal("Mathematik", viewer.Title);
 
-            // The reader turns to the fourth page; opened again, the viewer shows it.
+            // Once the viewer shows its document, the reader turns to the fourth page; opened
+            // again, the viewer shows it.
+            await Task.Delay(500);
             viewer.Page = 3;
             await Until(async () => (await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any(u => u.BookId == book.Id && u.LastOpenedPage == 3));
             Tile(start, Mathematik).OpenCommand.Execute(null);

@@ -154,7 +154,7 @@ namespace Prisavio.Tests
             workbook.SaveNoteAndCloseCommand.Execute(null);
             var note = await Until(() => workbook.NoteEdit.IsVisible ? null : workbook.NoteEdit.Notes.SingleOrDefault(x => !x.IsNew));
             // Typed into the note box, then left for the exercise page: losing the focus stores the note.
-            workbook.ShowNoteCommand.Execute(null);
+            view.FindViewById<ViewGroup>(Resource.Id.note_list).GetChildAt(0).PerformClick();
             var box = view.FindViewById<EditText>(Resource.Id.edit_note_edit_text);
             box.RequestFocusFromTouch();
             box.Text = "Fuchs, Rabe und Käse";
@@ -164,10 +164,10 @@ namespace Prisavio.Tests
             workbook.OpenNotesCommand.Execute(null);
             var list = await Until(() => Top as WorkBookNotesView);
             var listed = await Until(() => list.ViewModel.CurrentNotes.SingleOrDefault());
-            list.ViewModel.ShowNoteCommand.Execute(listed.Item);
+            list.FindViewById<ListView>(Resource.Id.listview_notes).PerformItemClick(null, 0, 0);
             await Until(() => Top is WorkBookView && workbook.NoteEdit.CurrentNote?.Id == note.Id ? "shown" : null);
             UserInteractionAnswers.Enqueue(true);
-            workbook.DeleteNoteCommand.Execute(null);
+            Screen.Tap("Löschen");
             await Until(async () => (await notes.GetNotes(workbook.WorkBook.Id)).Any() || workbook.NoteEdit.IsVisible ? null : "deleted");
 
             Assert.Equal("Fuchs, Rabe und Käse", listed.Preview);

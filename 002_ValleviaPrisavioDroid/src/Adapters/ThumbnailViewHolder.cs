@@ -13,6 +13,8 @@ namespace Vallevia.Prisavio.Droid.Adapters
 
         public ThumbnailViewHolder(View itemView) : base(itemView)
         {
+            // A tap shows the thumbnail's page; a landscape item holds a spread of two pages.
+            itemView.Click += (sender, e) => ViewModel.JumpToPageCommand.Execute(IsSinglePage ? AssignedToPosition : AssignedToPosition * 2);
         }
 
         /// <summary>

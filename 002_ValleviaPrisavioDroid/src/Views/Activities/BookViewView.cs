@@ -534,6 +534,10 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         case Resource.Id.Page:
           ViewModel.ToggleJumpToPageViewCommand.Execute(null);
           break;
+
+        case Resource.Id.action_synchronize:
+          ViewModel.SyncCommand.Execute(null);
+          break;
       }
 
       return base.OnOptionsItemSelected(item);
