@@ -225,7 +225,7 @@ namespace Prisavio.Tests
             Tile(start, Mathematik).OpenCommand.Execute(null);
             (await Dialog<BetaViewerAdviceAlert>()).ConfirmPdfVariantCommand.Execute(null);
             var download = await Dialog<BetaViewerBookDownloadAlert>();
-            await Until(() => download.CanOpenBook);
+            await Until(async () => download.DownloadInfoText != null && (await books.GetByIsbn(Mathematik)).PdfIsDownloaded);
             var file = await Mvx.Resolve<IBooksService>().GetLocalPathForPdf(Mathematik);
             Assert.Equal(pdf, File.ReadAllBytes(file));
             Assert.Equal(1000, progress.First().CurrentBytes);
