@@ -2,7 +2,7 @@
 // .Droid.Target): the Android binding context, whose BindingInflate binds each inflated view's
 // MvxBind ("Target Path[, Converter=Name]", several joined by ';') and MvxLang ("Text Key": the
 // view model's TextSource through the Language converter) to its data context; the targets: the
-// registry's custom ones (Visible and Click among them), else the view's property of that name
+// registry's custom ones (Visible, Hidden and Click among them), else the view's property of that name
 // (Text of an EditText and Checked of a compound button written back when the user changes them).
 using System;
 using System.Collections.Generic;
@@ -164,6 +164,25 @@ namespace Cirrious.MvvmCross.Binding.Droid.Target
         protected override void SetValueImpl(object target, object value)
         {
             ((View)target).Visibility = true.Equals(value) ? ViewStates.Visible : ViewStates.Gone;
+        }
+    }
+
+    /// <summary>Hidden: true makes the view gone, else it is shown.</summary>
+    public class MvxViewHiddenBinding : MvxAndroidTargetBinding
+    {
+        public MvxViewHiddenBinding(View view)
+            : base(view)
+        {
+        }
+
+        public override Type TargetType
+        {
+            get { return typeof(bool); }
+        }
+
+        protected override void SetValueImpl(object target, object value)
+        {
+            ((View)target).Visibility = true.Equals(value) ? ViewStates.Gone : ViewStates.Visible;
         }
     }
 

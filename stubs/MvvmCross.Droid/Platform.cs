@@ -29,7 +29,7 @@ namespace Cirrious.MvvmCross.Droid.Platform
     /// services (file store over the files folder, resource loader over the assets, view model
     /// loader, user interaction), every IMvxBootstrapAction of the setup's assembly, the app
     /// (registered as IMvxApplication and initialized), the presenter with the view dispatcher,
-    /// the value converters, the target bindings (Visible and Click, then the app's) and the views of
+    /// the value converters, the target bindings (Visible, Hidden and Click, then the app's) and the views of
     /// AndroidViewAssemblies.
     /// </summary>
     public abstract class MvxAndroidSetup : IMvxAndroidGlobals
@@ -74,6 +74,7 @@ namespace Cirrious.MvvmCross.Droid.Platform
             var targetFactories = new MvxTargetBindingFactoryRegistry();
             Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(targetFactories);
             targetFactories.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewVisibleBinding(view));
+            targetFactories.RegisterCustomBindingFactory<View>("Hidden", view => new MvxViewHiddenBinding(view));
             targetFactories.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
             FillTargetFactories(targetFactories);
             MvxAndroidViewsContainer.AddViews(AndroidViewAssemblies, new[] { _app.GetType().Assembly, GetType().Assembly });

@@ -8,6 +8,7 @@ using Android.Widget;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Droid.Platform;
+using Cirrious.MvvmCross.Binding.Droid.Views;
 using Cirrious.MvvmCross.Droid.Fragging;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
@@ -53,8 +54,34 @@ namespace Prisavio.Tests
         /// <summary>A tap on the top screen's view that shows the text (a check box toggles).</summary>
         public static void Tap(string text)
         {
-            var view = Views().OfType<TextView>().First(v => v.Text == text);
+            var view = Find(text);
             Assert.True(view.PerformClick() || view is CompoundButton);
+        }
+
+        /// <summary>The shown view (of the top screen, or under root) that shows the text, else null.</summary>
+        public static TextView Find(string text, View root = null)
+        {
+            return Views(root).OfType<TextView>().FirstOrDefault(v => v.Text == text);
+        }
+
+        /// <summary>A long press on the item in the top screen's list that shows it.</summary>
+        public static void LongPress(object item)
+        {
+            var list = List(item);
+            var position = ((IMvxAdapter)list.Adapter).GetPosition(item);
+            Assert.True(list.PerformItemLongClick(null, position, position));
+        }
+
+        /// <summary>The row the top screen's list makes for the item.</summary>
+        public static View Row(object item)
+        {
+            var list = List(item);
+            return list.Adapter.GetView(((IMvxAdapter)list.Adapter).GetPosition(item), null, list);
+        }
+
+        private static AdapterView List(object item)
+        {
+            return Views().OfType<AdapterView>().First(l => (l.Adapter as IMvxAdapter)?.GetPosition(item) >= 0);
         }
 
         /// <summary>Typing into the first input after the label that shows the text.</summary>
@@ -68,7 +95,7 @@ namespace Prisavio.Tests
             // A dialog on show covers its activity.
             view = view ?? ((FragmentActivity)Top).SupportFragmentManager.Fragments.OfType<DialogFragment>().LastOrDefault(d => d.Dialog?.IsShowing == true)?.Dialog.Window.DecorView ?? Top.Window.DecorView;
             var group = view as ViewGroup;
-            return new[] { view }.Concat(Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Views(group.GetChildAt(i))));
+            return new[] { view }.Concat(Enumerable.Range(0, group?.ChildCount ?? 0).Select(i => group.GetChildAt(i)).Where(v => v.Visibility == ViewStates.Visible).SelectMany(Views));
         }
 
         /// <summary>Waits for the first catalogue sync of this data folder to be done.</summary>
@@ -94,7 +121,7 @@ namespace Prisavio.Tests
         {
             await _portal.GiveLicence("9783000000011");
             var start = await Screen.Start();
-            start.Menu.LoginCommand.Execute(null);
+            Screen.Tap("Login");   // the drawer's entry, shown while signed out
             var login = (await AppHarness.Until(Screen.Fragment<LoginDialog>)).ViewModel.LoginComponent;
 
             login.Email = PortalFixture.Student;
@@ -105,7 +132,7 @@ namespace Prisavio.Tests
 
             login.Password = PortalFixture.StudentPassword;
             login.LoginCommand.Execute(null);
-            await AppHarness.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null);
+            await AppHarness.Until(() => start.LoggedIn && Screen.Fragment<LoginDialog>() == null && Screen.Find("Login") == null);
             Assert.Equal(PortalFixture.Student, start.CurrentAccountName);
             await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
         }
@@ -172,7 +199,7 @@ namespace Prisavio.Tests
         {
             await _portal.GiveLicence("9783000000011");
             var start = await Screen.Start();
-            start.Menu.OpenTutorialCommand.Execute(null);
+            Screen.Tap("Einführung");
             var tutorial = (await AppHarness.Until(Screen.Fragment<FirstStartTutorialFragment>)).ViewModel;
 
             tutorial.LoginCommand.Execute(null);
@@ -208,8 +235,8 @@ namespace Prisavio.Tests
         [Fact]
         public async Task StarFeedbackReachesThePortal()
         {
-            var start = await Screen.Start();
-            start.Menu.OpenFeedbackDialogCommand.Execute(null);
+            await Screen.Start();
+            Screen.Tap("Feedback");
             var feedback = (await AppHarness.Until(Screen.Fragment<FeedbackDialog>)).ViewModel;
 
             feedback.Set4StarCommand.Execute(null);

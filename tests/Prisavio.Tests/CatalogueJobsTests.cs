@@ -125,16 +125,18 @@ namespace Prisavio.Tests
         {
             var start = await SignedInStart("9783000000011");
             await start.SyncEverything(false);
-            var id = Assert.Single(start.LatestProductsViewModel.LatestUsedProducts).Id;
+            var product = Assert.Single(start.LatestProductsViewModel.LatestUsedProducts);
+            var id = product.Id;
 
-            start.AllProductsViewModel.AllProducts.Single().OptionsCommand.Execute(null);
-            start.OptionsProduct.ExcludeCommand.Execute(null);
+            Screen.LongPress(product);
+            Screen.Tap("Ausblenden");
             await AppHarness.Until(() => !start.LatestProductsViewModel.LatestUsedProducts.Any() && !start.OptionsProductExists);
             Assert.True((await Books.Get(id)).IsExcluded);
 
-            start.AllProductsViewModel.AllProducts.Single().OptionsCommand.Execute(null);
-            Assert.True(start.OptionsProduct.IsExcluded);
-            start.OptionsProduct.IncludeCommand.Execute(null);
+            Screen.Tap("Alle Produkte");
+            Screen.LongPress(start.AllProductsViewModel.AllProducts.Single());
+            Assert.Null(Screen.Find("Ausblenden"));
+            Screen.Tap("Einblenden");
             await AppHarness.Until(() => start.LatestProductsViewModel.LatestUsedProducts.Any());
             Assert.False((await Books.Get(id)).IsExcluded);
         }

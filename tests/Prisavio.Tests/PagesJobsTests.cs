@@ -131,10 +131,10 @@ namespace Prisavio.Tests
 
             // Shown as the start shows it in this state; "don't show again", then dismiss.
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(AppDeactivatedViewModel), null, null, MvxRequestedBy.Unknown));
-            var notice = await Until(() => TopViewModel as AppDeactivatedViewModel);
+            await Until(() => TopViewModel as AppDeactivatedViewModel);
             var shown = Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
-            notice.DontShowAgain = true;
-            notice.DismissCommand.Execute(null);
+            Screen.Find("Nicht mehr anzeigen").PerformClick();   // the check box has no click handler
+            Screen.Tap("Schließen");
             Assert.True(settings.DidDismissAppDeactivatedView);
             Assert.IsType<AppDeactivatedView>(shown);
             Assert.NotSame(shown, Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity);
@@ -142,6 +142,9 @@ namespace Prisavio.Tests
             await StorePortalPage("Wir sind umgezogen");
             await check.CheckIfAppIsStillAlive();
             Assert.True(settings.IsAppDeactivated);
+            Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(AppDeactivatedViewModel), null, null, MvxRequestedBy.Unknown));
+            await Until(() => Top != shown && TopViewModel is AppDeactivatedViewModel);
+            Assert.Null(Screen.Find("Schließen"));   // a moved app's notice can't be dismissed
 
             await StorePortalPage("Wir sind prisavio");
             await check.CheckIfAppIsStillAlive();

@@ -179,18 +179,24 @@ namespace Prisavio.Tests
             messenger.Subscribe<BookDownloadProgressMessage>(progress.Add, MvxReference.Strong);
             messenger.Subscribe<BookDownloadStatusChangedMessage>(m => status.Add(m.Status), MvxReference.Strong);
 
-            tile.DownloadCommand.Execute(null);
+            Screen.Tap("Alle Produkte");
+            var row = Screen.Row(tile);
+            Assert.Null(Screen.Find("Offline verfügbar", row));
+
+            Screen.LongPress(tile);
+            Screen.Tap("Herunterladen");
             await Until(() => status.LastOrDefault() == BookDownloadStatus.Downloaded);
-            Assert.True(tile.IsDownloaded);
+            Assert.NotNull(Screen.Find("Offline verfügbar", row));
             Assert.True((await Mvx.Resolve<IBookRepository>().GetByIsbn(Englisch)).IsDownloaded);
             Assert.Equal(new[] { "1-org.png", "1-z50.png", "2-org.png", "2-z50.png", "3-org.png", "3-z50.png", "4-org.png", "4-z50.png" }, (await PageFiles(Englisch)).OrderBy(f => f));
             Assert.Equal(new[] { 24, 48, 71, 95 }, progress.Where(m => m.IsDownload).Select(m => m.ProgressPercent));
 
             UserInteractionAnswers.Enqueue(true);
-            tile.DeleteCommand.Execute(null);
+            Screen.LongPress(tile);
+            Screen.Tap("Löschen");
             await Until(() => status.LastOrDefault() == BookDownloadStatus.Deleted);
             Assert.Contains("Löschen: Möchten Sie die heruntergeladenen Inhalte löschen?", UserInteractionAnswers.Shown);
-            Assert.False(tile.IsDownloaded);
+            Assert.Null(Screen.Find("Offline verfügbar", row));
             Assert.False((await Mvx.Resolve<IBookRepository>().GetByIsbn(Englisch)).IsDownloaded);
             Assert.Empty(await PageFiles(Englisch));
         }
@@ -283,8 +289,7 @@ namespace Prisavio.Tests
             _portal.StartApp();
             await _portal.SignIn(email, password);
             await _portal.GiveLicence(isbn, email);
-            Show(typeof(StartViewModel));
-            var start = await Until(() => ((MvxActionBarActivity)Top).ViewModel as StartViewModel);
+            var start = await Screen.Start();
             start.SyncCommand.Execute(null);
             await Until(() => Tile(start, isbn) != null);
             return start;

@@ -12,6 +12,7 @@ using Android.Support.V4.View;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Droid.Platform;
 using Cirrious.CrossCore.Platform;
+using Cirrious.MvvmCross.Droid.Fragging;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
 using Vallevia.Prisavio.Core.Data;
@@ -23,6 +24,7 @@ using Vallevia.Prisavio.Core.ViewModels;
 using Vallevia.Prisavio.Core.ViewModels.Dialogs;
 using Vallevia.Prisavio.Core.ViewModels.Full;
 using Vallevia.Prisavio.Core.ViewModels.Partial;
+using Vallevia.Prisavio.Core.ViewModels.Partial.Start.Items;
 using Vallevia.Prisavio.Core.ViewModels.Partial.Workbook;
 using Vallevia.Prisavio.Droid;
 using Vallevia.Prisavio.Droid.Views.Activities;
@@ -83,6 +85,41 @@ namespace Prisavio.Tests
             // Its view model may close it again once loading fails (no pages, no network).
             Assert.IsType(activity, shown);
             Assert.NotNull(shown.ContentView);
+        }
+
+        // The controls a screen shows (|-separated texts) and those it keeps hidden in its first state.
+        [Theory]
+        [InlineData(typeof(StartViewModel), "Login|Support|Registrieren|Einführung|Feedback|Info|Impressum|Nutzungsbedingungen|Datenschutz|Lizenzbedingungen", "Testnutzer|JSON-Url ändern|Öffnen")]
+        [InlineData(typeof(StaticPagesViewModel), "Über die App|Impressum|Datenschutz|Nutzungsbedingungen|Lizenzbedingungen", "Über prisavio|AGB")]
+        [InlineData(typeof(AppDeactivatedViewModel), "Nicht mehr anzeigen|Schließen", "")]
+        public async Task ScreenShowsItsControls(Type viewModel, string shown, string hidden)
+        {
+            Setup();
+            await Show(viewModel);
+            await Settled();
+
+            Assert.All(shown.Split('|'), text => Assert.NotNull(Screen.Find(text)));
+            Assert.All(hidden.Split('|', StringSplitOptions.RemoveEmptyEntries), text => Assert.Null(Screen.Find(text)));
+        }
+
+        // A product in the screen's list: its row shows it is kept offline, a long press shows its options.
+        [Theory]
+        [InlineData(typeof(StartViewModel))]
+        [InlineData(typeof(StartSearchViewModel))]
+        public async Task ProductRowAndOptionsAreBoundToTheProduct(Type viewModel)
+        {
+            Setup();
+            var screen = (MvxActionBarActivity)await Show(viewModel);
+            var product = Mvx.IocConstruct<BookProductViewModel>();
+            product.SetBook(new Book { Isbn = "9783000000011", SeriesTitle = "Mathematik", IsMyBook = true, IsDownloaded = true });
+            (screen.ViewModel is StartViewModel start ? start.LatestProductsViewModel.LatestUsedProducts : ((StartSearchViewModel)screen.ViewModel).SearchResults).Add(product);
+
+            Assert.NotNull(Screen.Find("Offline verfügbar", Screen.Row(product)));
+            Screen.LongPress(product);
+            await Settled();
+
+            Assert.All(new[] { "Öffnen", "Ausblenden", "Löschen" }, text => Assert.NotNull(Screen.Find(text)));
+            Assert.All(new[] { "Einblenden", "Herunterladen", "Freischalten", "Teilen", "Umbenennen", "PDF-Version nutzen" }, text => Assert.Null(Screen.Find(text)));
         }
 
         [Theory]

@@ -292,6 +292,14 @@ namespace Android.Widget
 			return OnItemClickListener != null || ItemClick != null;
 		}
 
+		// For tests and tries: a long press on the item at that position.
+		public bool PerformItemLongClick (View view, int position, long id)
+		{
+			var args = new ItemLongClickEventArgs (false, this, view, position, id);
+			ItemLongClick?.Invoke (this, args);
+			return args.Handled;
+		}
+
 		public partial class ItemClickEventArgs : EventArgs
 		{
 			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
