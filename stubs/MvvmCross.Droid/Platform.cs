@@ -79,6 +79,7 @@ namespace Cirrious.MvvmCross.Droid.Platform
             FillTargetFactories(targetFactories);
             MvxAndroidViewsContainer.AddViews(AndroidViewAssemblies, new[] { _app.GetType().Assembly, GetType().Assembly });
             Instance = this;
+            MvxSimpleIoCContainer.SetupDone();
         }
 
         protected virtual IMvxTrace CreateDebugTrace()

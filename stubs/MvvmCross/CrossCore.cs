@@ -142,11 +142,14 @@ namespace Cirrious.CrossCore.IoC
     /// <summary>
     /// The container behind the Mvx statics. Only registered types resolve; IocConstruct builds
     /// any concrete type through its public constructor with the most parameters that can all be
-    /// resolved (or have defaults). Initialize() starts a fresh, empty container.
+    /// resolved (or have defaults). Initialize() starts a fresh, empty container; until its setup
+    /// is done, a type not yet registered in it is resolved from the one before (whose work, as an
+    /// earlier app's in the tests' process, may still run).
     /// </summary>
     public class MvxSimpleIoCContainer
     {
         private static MvxSimpleIoCContainer _instance = new MvxSimpleIoCContainer();
+        private MvxSimpleIoCContainer _previous;
 
         [ThreadStatic]
         private static HashSet<object> _inProgress;
@@ -160,8 +163,13 @@ namespace Cirrious.CrossCore.IoC
 
         public static MvxSimpleIoCContainer Initialize()
         {
-            _instance = new MvxSimpleIoCContainer();
+            _instance = new MvxSimpleIoCContainer { _previous = _instance };
             return _instance;
+        }
+
+        public static void SetupDone()
+        {
+            _instance._previous = null;
         }
 
         private class Registration
@@ -221,6 +229,11 @@ namespace Cirrious.CrossCore.IoC
             object resolved;
             if (!TryResolve(type, out resolved))
             {
+                if (_previous != null)
+                {
+                    return _previous.Resolve(type);
+                }
+
                 throw new MvxException("Failed to resolve type {0}", type.FullName);
             }
 
@@ -274,7 +287,7 @@ namespace Cirrious.CrossCore.IoC
         private object ResolveParameter(Type owner, ParameterInfo parameter)
         {
             object value;
-            if (TryResolve(parameter.ParameterType, out value))
+            if (TryResolve(parameter.ParameterType, out value) || (_previous != null && _previous.TryResolve(parameter.ParameterType, out value)))
             {
                 return value;
             }
