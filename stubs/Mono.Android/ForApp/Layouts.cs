@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built (ids, sizes, visibility, text); an inflater's factory is handed each element with its attributes first (MvvmCross reads its MvxBind and MvxLang there).
+// Stand-in for Mono.Android (Xamarin.Android), layout resources: a layout id is looked up in the app's Resource.Layout, its file <RootFolder>/layout/<name>.xml is read and its views are built (ids, sizes, visibility, text; an <include> builds the layout it names); an inflater's factory is handed each element with its attributes first (MvvmCross reads its MvxBind and MvxLang there).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,13 +58,19 @@ namespace Android.Views
 
 		internal static View Build (Context context, int resource, ViewGroup root, LayoutInflater.IFactory factory)
 		{
+			return Build (context, Layout (resource), root, factory);
+		}
+
+		// The root element of the layout file with that id.
+		static XmlElement Layout (int resource)
+		{
 			var name = Names ("Layout").FirstOrDefault (p => p.Value == resource).Key;
 			var path = name == null ? null : Path.Combine (Resources.RootFolder, "layout", name + ".xml");
 			if (path == null || !File.Exists (path))
 				throw new Resources.NotFoundException ("Resource ID #0x" + resource.ToString ("x") + (name == null ? "" : " (" + path + ")"));
 			var document = new XmlDocument ();
 			document.Load (path);
-			return Build (context, document.DocumentElement, root, factory);
+			return document.DocumentElement;
 		}
 
 		internal static View Create (Context context, string name, IAttributeSet attrs)
@@ -95,7 +101,7 @@ namespace Android.Views
 			}
 			foreach (var child in element.ChildNodes.OfType<XmlElement> ()) {
 				var group = view as ViewGroup ?? throw new InflateException (element.Name + " cannot hold " + child.Name);
-				group.AddView (Build (context, child, group, factory));
+				group.AddView (Build (context, child.Name == "include" ? Layout (ResourceId (child.GetAttribute ("layout"))) : child, group, factory));
 			}
 			return view;
 		}
