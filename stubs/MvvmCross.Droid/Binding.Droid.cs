@@ -148,12 +148,15 @@ namespace Cirrious.MvvmCross.Binding.Droid.Target
         }
     }
 
-    /// <summary>Visible: true shows the view, else it is gone.</summary>
+    /// <summary>Visible: true shows the view, else it is gone; Hidden the other way round.</summary>
     public class MvxViewVisibleBinding : MvxAndroidTargetBinding
     {
-        public MvxViewVisibleBinding(View view)
+        private readonly bool _hidden;
+
+        public MvxViewVisibleBinding(View view, bool hidden = false)
             : base(view)
         {
+            _hidden = hidden;
         }
 
         public override Type TargetType
@@ -163,26 +166,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Target
 
         protected override void SetValueImpl(object target, object value)
         {
-            ((View)target).Visibility = true.Equals(value) ? ViewStates.Visible : ViewStates.Gone;
-        }
-    }
-
-    /// <summary>Hidden: true makes the view gone, else it is shown.</summary>
-    public class MvxViewHiddenBinding : MvxAndroidTargetBinding
-    {
-        public MvxViewHiddenBinding(View view)
-            : base(view)
-        {
-        }
-
-        public override Type TargetType
-        {
-            get { return typeof(bool); }
-        }
-
-        protected override void SetValueImpl(object target, object value)
-        {
-            ((View)target).Visibility = true.Equals(value) ? ViewStates.Gone : ViewStates.Visible;
+            ((View)target).Visibility = true.Equals(value) != _hidden ? ViewStates.Visible : ViewStates.Gone;
         }
     }
 

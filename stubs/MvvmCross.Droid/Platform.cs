@@ -74,7 +74,7 @@ namespace Cirrious.MvvmCross.Droid.Platform
             var targetFactories = new MvxTargetBindingFactoryRegistry();
             Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(targetFactories);
             targetFactories.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewVisibleBinding(view));
-            targetFactories.RegisterCustomBindingFactory<View>("Hidden", view => new MvxViewHiddenBinding(view));
+            targetFactories.RegisterCustomBindingFactory<View>("Hidden", view => new MvxViewVisibleBinding(view, true));
             targetFactories.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
             FillTargetFactories(targetFactories);
             MvxAndroidViewsContainer.AddViews(AndroidViewAssemblies, new[] { _app.GetType().Assembly, GetType().Assembly });
