@@ -77,6 +77,7 @@ namespace Prisavio.Tests
             var path = files.NativePath(Path.Combine(folder, "NoteBook_" + imported.Id + ".pdf"));
             var other = notebooks.First(x => x.Line1 != imported.Line1);
             var viewers = new List<NoteBookDetailView>();
+            var opened = DateTime.Now;
             foreach (var notebook in new[] { other, imported })
             {
                 var started = Activity.Started.Count;
@@ -86,6 +87,8 @@ namespace Prisavio.Tests
             Assert.Equal(path, viewers[1].Intent.Data.Path);
             Assert.Equal(new[] { other.Line1, imported.Line1 }, viewers.Select(v => v.ViewModel.Title));
 
+            // Renamed once the viewer has noted its use.
+            await Until(async () => (await Mvx.Resolve<INoteBookRepository>().Get(imported.Id)).LastUsage >= opened);
             UserInteractionAnswers.Enqueue(" Arbeitsblatt Zellen ");
             imported.RenameCommand.Execute(null);
             await Until(async () => (await Mvx.Resolve<INoteBookRepository>().Get(imported.Id)).Title == "Arbeitsblatt Zellen");

@@ -256,12 +256,14 @@ namespace Prisavio.Tests
             }
         }
 
-        // The activity on top once the request's activity (if it starts one) is created.
+        // The request's activity once created (even if its view model closes it again at once),
+        // else the activity on top.
         private static Task<Activity> Show(Type viewModel, IDictionary<string, string> parameters = null)
         {
+            var before = Activity.LastCreated;
             var bundle = new MvxBundle(parameters ?? new Dictionary<string, string>());
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(viewModel, bundle, null, MvxRequestedBy.Unknown));
-            return Until(() => Top);
+            return Until(() => Activity.LastCreated != before ? Activity.LastCreated : Top);
         }
 
         private const string Product = "{\"topics\":[{\"topic_index\":1,\"topic_title\":\"Unit 1\"}],"
