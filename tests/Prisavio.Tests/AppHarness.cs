@@ -24,6 +24,7 @@ namespace Prisavio.Tests
     {
         public static void Setup(string baseUrl = null, bool checkedDeactivation = true)
         {
+            Activity.ClearQueued();
             Application.DataFolder = Path.Combine(Path.GetTempPath(), "prisavio-tests", Path.GetRandomFileName());
             AssetManager.RootFolder = Path.Combine(AppContext.BaseDirectory, "Assets");
             UserDialogs.Init(new Activity());   // as the splash screen does before Setup

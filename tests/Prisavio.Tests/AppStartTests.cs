@@ -75,7 +75,7 @@ namespace Prisavio.Tests
         {
             AppHarness.Setup(checkedDeactivation: false);
             await Mvx.IocConstruct<StartViewModel>().ManualStart();
-            var notice = AppHarness.Top;
+            var notice = await AppHarness.Until(() => AppHarness.Top);
 
             Screen.Show(typeof(StartViewModel));   // as a PDF sent to the app starts it
 

@@ -242,13 +242,13 @@ namespace Prisavio.Tests
             Assert.Equal(file, viewer.Intent.Data.Path);
             Assert.Equal("Mathematik", viewer.Title);
 
-            // Once the viewer shows its document, the reader turns to the fourth page; opened
-            // again, the viewer shows it.
-            await Task.Delay(500);
-            viewer.Page = 3;
+            // The SDK reports the reader's turn to the fourth page; opened again, once the SDK has
+            // loaded the document, the viewer shows that page.
+            viewer.OnPageChanged(null, 3);
             await Until(async () => (await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any(u => u.BookId == book.Id && u.LastOpenedPage == 3));
             Tile(start, Mathematik).OpenCommand.Execute(null);
             viewer = await Until(() => Activity.LastCreated != viewer ? Activity.LastCreated as PdfBetaViewerView : null);
+            viewer.OnDocumentLoaded(null);
             await Until(() => viewer.Page == 3);
 
             UserInteractionAnswers.Enqueue(true);

@@ -561,7 +561,7 @@ namespace Vallevia.Prisavio.Core.Services
 
         private async Task<IList<Book>> GetCleanedBooksFromDatabase()
         {
-            // Every stored row, not the shelf's filtered list, so each one is matched by ISBN.
+            // Every stored row, so each one is matched by ISBN.
             var booksInDatabase = await _bookRepository.GetAllBooksUnfiltered();
 
             // Duplicates are pruned only while a session cookie exists. Without one, the rows come

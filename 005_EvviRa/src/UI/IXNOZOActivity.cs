@@ -34,23 +34,15 @@ namespace EvviRa.UI
 
 		int page;
 
-		// The page shown. Without the Java side the stand-in keeps the number and reports each page set
-		// to the page-change listener, as the viewer reports a page turn.
+		// The page shown; without the Java side the number is kept.
 		public int Page {
 			[Register ("getPage", "()I", "")]
 			get { return page; }
 			[Register ("setPage", "(I)V", "")]
-			set { page = value; OnPageChanged (null, value); }
+			set { page = value; }
 		}
 
-		// The SDK calls it once the document is loaded; without the Java side nothing is read, and the
-		// document counts as loaded once the activity has started.
-		protected override void OnStart ()
-		{
-			base.OnStart ();
-			OnDocumentLoaded (null);
-		}
-
+		// The SDK calls it once the document is loaded.
 		[Register ("onDocumentLoaded", "(Lcom/evvira/document/IXNOZODocument;)V", "")]
 		public virtual void OnDocumentLoaded (global::EvviRa.Document.IXNOZODocument p0)
 		{

@@ -85,6 +85,12 @@ namespace Android.App
 			queued.Enqueue (intent);
 		}
 
+		// A new process: the starts still queued for the one before are gone.
+		public static void ClearQueued ()
+		{
+			queued.Clear ();
+		}
+
 		// The main thread's turn, taken by a test or try while it waits: creates each queued activity in order and takes it
 		// through OnCreate, OnStart, OnResume, OnPostResume, then the options menu. What they throw ends the turn, as a crash would.
 		public static void RunQueued ()
