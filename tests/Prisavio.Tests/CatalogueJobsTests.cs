@@ -223,7 +223,7 @@ namespace Prisavio.Tests
             await start.SyncEverything(false);
             var book = await Books.GetByIsbn("9783000000011");
             var purchase = Load<UnlockIAPBookViewModel>(new Dictionary<string, string> { [UnlockBookViewModel.IdKey] = book.Id.ToString() });
-            Assert.Equal("Mathematik kaufen", await AppHarness.Until(() => purchase.Title));
+            await AppHarness.Until(() => purchase.Title == "Mathematik kaufen");
 
             purchase.PrivacyAccepted = true;
             purchase.TermsAndLicenseConditionsAccepted = true;
