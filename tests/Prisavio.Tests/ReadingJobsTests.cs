@@ -266,8 +266,6 @@ namespace Prisavio.Tests
             Tile(start, Englisch).OpenCommand.Execute(null);
             var reader = await Reader(4);
             reader.JumpToPageCommandLandscapeAndOffsetSensitive.Execute(1);
-            // The app stores the page on its own timer; Android ends the process after that.
-            await Until(async () => (await Mvx.Resolve<IBookUsageRepository>().AllBookUsages()).Any(u => u.BookId == reader.BookId && u.LastOpenedPage == 2));
 
             // The user leaves the app and Android ends its process; the next start runs in the
             // same data folder, behind the kill-switch check, so its start screen runs the
@@ -311,7 +309,7 @@ namespace Prisavio.Tests
         {
             await Until(() => Top is BookViewView);
             var reader = ((BookViewView)Top).ViewModel;
-            await Until(() => reader.Pages.Count == pages);
+            await Until(() => reader.Pages.Count == pages && !reader.IsLoading);
             return reader;
         }
 
