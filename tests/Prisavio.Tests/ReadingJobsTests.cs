@@ -154,6 +154,39 @@ namespace Prisavio.Tests
         }
 
         [Fact]
+        public async Task ReloadTappedWhileTheBookIsLoadingAsksAndLoadsThePagesAgain()
+        {
+            var start = await Shelf(Englisch);
+            var tile = Tile(start, Englisch);
+            tile.OpenCommand.Execute(null);
+            var first = await Reader(4);
+            first.CloseCommand.Execute(null);
+
+            // Opened again (its page list now comes from the store, the reload's from the portal),
+            // the reload item is tapped on the main thread as soon as the reader shows, before its
+            // pages are placed, and the question is answered "Ja".
+            UserInteractionAnswers.Enqueue(true);
+            tile.OpenCommand.Execute(null);
+            var loads = 0;
+            var reader = await Until(() =>
+            {
+                var view = Top as BookViewView;
+                if (view == null || view.ViewModel == first)
+                {
+                    return null;
+                }
+                view.ViewModel.Pages.CollectionChanged += (sender, args) => loads += view.ViewModel.Pages.Count > 0 ? 1 : 0;
+                var item = view.FindViewById<Toolbar>(Resource.Id.Toolbar).Menu.FindItem(Resource.Id.action_synchronize);
+                Application.SynchronizationContext.Post(_ => view.OnOptionsItemSelected(item), null);
+                return view.ViewModel;
+            });
+            await Until(() => loads == 2 && !reader.IsLoading);
+
+            Assert.Contains(UserInteractionAnswers.Shown, t => t.StartsWith("Achtung: Das erneute Abrufen aller Buchseiteninformationen"));
+            Assert.Equal(4, reader.Pages.Count);
+        }
+
+        [Fact]
         public async Task PageSwipedToGetsItsFullSizeImageFromTheServer()
         {
             var start = await Shelf(Englisch);

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Support.V4.App;
@@ -42,7 +40,7 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public void OpenedWorkbookShowsItsFirstExerciseFromThePatchedPage() => OnMainThread(async () =>
+        public async Task OpenedWorkbookShowsItsFirstExerciseFromThePatchedPage()
         {
             var workbook = (await OpenWorkbook()).ViewModel;
 
@@ -51,19 +49,19 @@ namespace Prisavio.Tests
             var page = File.ReadAllText(new Uri(url).LocalPath);
             Assert.Contains(Mvx.Resolve<IMvxResourceLoader>().GetTextResource("Pages/cinderella_script.js"), page);
             Assert.Contains("A5.LMS_APIS = 'LocalStorage';", page);
-        });
+        }
 
         [Fact]
-        public void FullDownloadFetchesTheContentOfEveryText() => OnMainThread(async () =>
+        public async Task FullDownloadFetchesTheContentOfEveryText()
         {
             var workbook = (await OpenWorkbook(fullDownload: true)).ViewModel;
 
             var folder = Path.GetDirectoryName(Path.GetDirectoryName(new Uri(workbook.WebView.CurrentUrl()).LocalPath));
             await Until(() => File.Exists(Path.Combine(folder, "text2.zip")) ? folder : null);
-        });
+        }
 
         [Fact]
-        public void NextAndPreviousGoFromTextToTextOnScreen() => OnMainThread(async () =>
+        public async Task NextAndPreviousGoFromTextToTextOnScreen()
         {
             var workbook = (await OpenWorkbook()).ViewModel;
 
@@ -79,10 +77,10 @@ namespace Prisavio.Tests
             Assert.EndsWith("?a5_start_task=1", back);
             Assert.Equal(next, again);
             Assert.Equal(3, (await Db(workbook)).ProgressIndex);
-        });
+        }
 
         [Fact]
-        public void IndexAndSearchOpenTheChosenExercise() => OnMainThread(async () =>
+        public async Task IndexAndSearchOpenTheChosenExercise()
         {
             var view = await OpenWorkbook();
             var workbook = view.ViewModel;
@@ -112,10 +110,10 @@ namespace Prisavio.Tests
             Assert.Equal(new[] { 2, 1 }, new[] { found.Index, found.TextIndex });
             Assert.EndsWith("?a5_start_task=1", selected);
             Assert.Equal(new[] { "lehre" }, again.SearchHistory);
-        });
+        }
 
         [Fact]
-        public void HomeworkIsAddedFromTheExerciseAndTheIndexAndRemovedFromTheList() => OnMainThread(async () =>
+        public async Task HomeworkIsAddedFromTheExerciseAndTheIndexAndRemovedFromTheList()
         {
             var workbook = (await OpenWorkbook()).ViewModel;
 
@@ -140,10 +138,10 @@ namespace Prisavio.Tests
 
             Assert.Equal(WorkbookAlertMessageType.HomeworkAdded, workbook.WorkbookAlertMessageType);
             Assert.Equal("3", homework.HomeworkItems.Single().Index);
-        });
+        }
 
         [Fact]
-        public void NoteIsAddedEditedListedAndDeleted() => OnMainThread(async () =>
+        public async Task NoteIsAddedEditedListedAndDeleted()
         {
             var view = await OpenWorkbook();
             var workbook = view.ViewModel;
@@ -172,10 +170,65 @@ namespace Prisavio.Tests
 
             Assert.Equal("Fuchs, Rabe und Käse", listed.Preview);
             Assert.Equal("Seite 12", listed.Page);
-        });
+        }
 
         [Fact]
-        public void TourEndPageAsksOnceAndNeinHidesTheTourForGood() => OnMainThread(async () =>
+        public async Task NoteRowsAreNumberedAndCountedAsNotesAreAddedAndDeleted()
+        {
+            var view = await OpenWorkbook();
+            var workbook = view.ViewModel;
+            var list = view.FindViewById<ViewGroup>(Resource.Id.note_list);
+            var badge = (TextView)view.FindViewById<ViewGroup>(Resource.Id.show_notes_action_button).GetChildAt(0);
+            foreach (var text in new[] { "Fuchs", "Rabe" })
+            {
+                workbook.AddNoteCommand.Execute(null);
+                workbook.NoteEdit.CurrentNote.Text = text;
+                workbook.SaveNoteAndCloseCommand.Execute(null);
+                await Until(() => workbook.NoteEdit.IsVisible ? null : workbook.NoteEdit.Notes.SingleOrDefault(x => x.Text == text && !x.IsNew));
+            }
+            Assert.Equal(new[] { "Notiz 1", "Notiz 2" }, Enumerable.Range(0, list.ChildCount).Select(i => Screen.Find("Notiz " + (i + 1), list.GetChildAt(i))?.Text));
+            Assert.Equal("2", badge.Text);
+
+            list.GetChildAt(0).PerformClick();
+            UserInteractionAnswers.Enqueue(true);
+            Screen.Tap("Löschen");
+            await Until(() => workbook.NoteEdit.Notes.Count == 1 ? "deleted" : null);
+            Assert.NotNull(Screen.Find("Notiz 1", list.GetChildAt(0)));
+            Assert.Equal("1", badge.Text);
+        }
+
+        [Fact]
+        public async Task NotesScreenOpensOnAllTopicsAndKeepsTheTopicTapped()
+        {
+            var view = await OpenWorkbook();
+            var book = view.ViewModel.WorkBook;
+            foreach (var topic in book.Topics.Take(2))
+            {
+                var text = book.GetTextsForTopicIndex(topic.Index).First();
+                await Mvx.Resolve<IWorkBookService>().AddNote(book.Id, topic.Index, text.Index, book.GetExercisesForTextIndex(text.Index).First().Index, topic.Title);
+            }
+
+            view.FindViewById<ViewGroup>(Resource.Id.toolbar).GetChildAt(2).PerformClick();
+            var notes = await Until(() => Top as WorkBookNotesView);
+            // Both notes listed and the screen settled (no reload of the list for half a second), as
+            // when a user taps.
+            var changed = DateTime.Now;
+            notes.ViewModel.CurrentNotes.CollectionChanged += (sender, args) => changed = DateTime.Now;
+            await Until(() => notes.ViewModel.CurrentNotes.Count == 2 && DateTime.Now - changed > TimeSpan.FromSeconds(0.5) ? "settled" : null);
+            var topics = notes.FindViewById<ViewGroup>(Resource.Id.linearlayout_level1);
+            Assert.NotNull(Screen.Find("Alle Topics", topics.GetChildAt(0)));
+            Assert.True(notes.ViewModel.Topics[0].IsSelected);
+
+            // A tap on the second topic, on the main thread as on a device.
+            var second = notes.ViewModel.Topics[2];
+            Application.SynchronizationContext.Post(_ => topics.GetChildAt(2).PerformClick(), null);
+            var shown = await Until(() => notes.ViewModel.CurrentNotes.SingleOrDefault());
+            Assert.Equal(second.Title, shown.Preview);
+            Assert.Same(second, notes.ViewModel.SelectedTopic);
+        }
+
+        [Fact]
+        public async Task TourEndPageAsksOnceAndNeinHidesTheTourForGood()
         {
             var workbook = (await OpenWorkbook(tour: true)).ViewModel;
             UserInteractionAnswers.Enqueue(false);
@@ -187,10 +240,10 @@ namespace Prisavio.Tests
             Assert.Equal(new[] { "Einführung beenden: Möchten Sie die Einführung beim nächsten Öffnen wieder sehen?" },
                 UserInteractionAnswers.Shown.Where(x => x.StartsWith("Einführung")));
             Assert.True(Mvx.Resolve<ISettings>().DontShowWorkbookOnboarding);
-        });
+        }
 
         [Fact]
-        public void ShareWithoutResultsFromThePageShowsTheError() => OnMainThread(async () =>
+        public async Task ShareWithoutResultsFromThePageShowsTheError()
         {
             var workbook = (await OpenWorkbook()).ViewModel;
             UserInteractionAnswers.Clear();
@@ -199,7 +252,7 @@ namespace Prisavio.Tests
             await Until(() => UserInteractionAnswers.Shown.FirstOrDefault());
 
             Assert.Equal(new[] { "Fehler beim Teilen: Es ist ein unerwarteter Fehler beim Teilen aufgetreten." }, UserInteractionAnswers.Shown);
-        });
+        }
 
         // Signs the student in with a licence for the workbook, syncs the catalogue and opens the
         // workbook from the shelf; the onboarding tour was switched off before unless asked for,
@@ -222,67 +275,6 @@ namespace Prisavio.Tests
             return view;
         }
 
-        // Runs a test's steps on one thread that takes posted work in turn, as the device's main
-        // thread does: what the app's code awaits there goes on there once the running step is
-        // done. Work posted after the test goes where it would have gone without this.
-        private static void OnMainThread(Func<Task> steps)
-        {
-            var main = new MainThread(SynchronizationContext.Current);
-            SynchronizationContext.SetSynchronizationContext(main);
-            try
-            {
-                var done = steps();
-                done.ContinueWith(_ => main.Complete(), TaskScheduler.Default);
-                foreach (var work in main.Queue.GetConsumingEnumerable())
-                {
-                    work();
-                }
-                done.GetAwaiter().GetResult();
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(main.Outer);
-            }
-        }
-
-        private sealed class MainThread : SynchronizationContext
-        {
-            public readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
-            public readonly SynchronizationContext Outer;
-
-            public MainThread(SynchronizationContext outer)
-            {
-                Outer = outer;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                lock (Queue)
-                {
-                    if (!Queue.IsAddingCompleted)
-                    {
-                        Queue.Add(() => d(state));
-                        return;
-                    }
-                }
-                if (Outer != null)
-                {
-                    Outer.Post(d, state);
-                }
-                else
-                {
-                    base.Post(d, state);
-                }
-            }
-
-            public void Complete()
-            {
-                lock (Queue)
-                {
-                    Queue.CompleteAdding();
-                }
-            }
-        }
         private static Task<DbWorkBook> Db(WorkBookViewModel workbook)
         {
             return Mvx.Resolve<IWorkBookRepository>().GetWorkBookFromDb(workbook.WorkBook.Id);

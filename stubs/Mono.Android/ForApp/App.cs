@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
@@ -43,6 +44,19 @@ namespace Android.App
 		public static string PackageId { get; set; } = "app.package";
 
 		public static Context Context { get; } = new Application ();
+
+		// The main thread's context: what is posted to it runs in the main thread's turn (Activity.RunQueued), in order.
+		public static SynchronizationContext SynchronizationContext { get; private set; } = new MainThread ();
+
+		internal sealed class MainThread : SynchronizationContext
+		{
+			internal readonly System.Collections.Concurrent.ConcurrentQueue<Action> Queue = new System.Collections.Concurrent.ConcurrentQueue<Action> ();
+
+			public override void Post (SendOrPostCallback d, object state) { Queue.Enqueue (() => d (state)); }
+		}
+
+		// A new process: what was posted to the one before is gone with it.
+		internal static void NewProcess () { SynchronizationContext = new MainThread (); }
 	}
 
 	public enum Result
@@ -72,8 +86,6 @@ namespace Android.App
 		// Every intent started, in order: an app's activity once it has run through its start, else at once (it goes to other apps).
 		public static readonly List<Intent> Started = new List<Intent> ();
 
-		static readonly System.Collections.Concurrent.ConcurrentQueue<Intent> queued = new System.Collections.Concurrent.ConcurrentQueue<Intent> ();
-
 		// An app's activity is queued for the main thread, as on a device: it is created after the starting call has returned.
 		internal static void Launch (Intent intent)
 		{
@@ -82,32 +94,44 @@ namespace Android.App
 				Started.Add (intent);
 				return;
 			}
-			queued.Enqueue (intent);
+			Application.SynchronizationContext.Post (_ => Create (intent), null);
 		}
 
-		// A new process: the starts still queued for the one before are gone.
+		// A new process: the starts and the work still queued for the one before are gone.
 		public static void ClearQueued ()
 		{
-			queued.Clear ();
+			Application.NewProcess ();
 		}
 
-		// The main thread's turn, taken by a test or try while it waits: creates each queued activity in order and takes it
-		// through OnCreate, OnStart, OnResume, OnPostResume, then the options menu. What they throw ends the turn, as a crash would.
+		// The main thread's turn, taken by a test or try while it waits: runs what was posted to the main thread in order,
+		// with its context current, so what that work awaits goes on in a later item. What it throws ends the turn, as a crash would.
 		public static void RunQueued ()
 		{
-			while (queued.TryDequeue (out var intent)) {
-				var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
-				activity.Intent = intent;
-				LastCreated = activity;
-				activity.OnCreate (null);
-				activity.created = true;
-				activity.OnPostCreate (null);
-				activity.OnStart ();
-				activity.OnResume ();
-				activity.OnPostResume ();
-				activity.InvalidateOptionsMenu ();
-				Started.Add (intent);
+			var outer = SynchronizationContext.Current;
+			var main = (Application.MainThread) Application.SynchronizationContext;
+			SynchronizationContext.SetSynchronizationContext (main);
+			try {
+				while (main.Queue.TryDequeue (out var work))
+					work ();
+			} finally {
+				SynchronizationContext.SetSynchronizationContext (outer);
 			}
+		}
+
+		// Creates the activity and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu.
+		static void Create (Intent intent)
+		{
+			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
+			activity.Intent = intent;
+			LastCreated = activity;
+			activity.OnCreate (null);
+			activity.created = true;
+			activity.OnPostCreate (null);
+			activity.OnStart ();
+			activity.OnResume ();
+			activity.OnPostResume ();
+			activity.InvalidateOptionsMenu ();
+			Started.Add (intent);
 		}
 
 		// What other apps answer to StartActivityForResult, in order: a queued intent comes back Ok, none Canceled.

@@ -253,7 +253,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 				// A new token source is made because an earlier close may have cancelled the old
 				// one; this reload passes false where Start passes true.
 				_tokenSource = new CancellationTokenSource();
-				var pages = await _bookPageRepository.GetByBookIdNew(_book.Id, false, _tokenSource.Token);
+				var pages = await _bookPageRepository.GetByBookIdNew(_bookId, false, _tokenSource.Token);
 				// Pages stay on the index shown before the reload.
 				PagesReceived(pages, CurrentPageNumber);
 			}

@@ -19,6 +19,12 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
         public NoteEditViewModel()
         {
             Notes = new SmartCollection<WorkBookNote>();
+            // Numbered before the list's rows are built from the change, since a title does not notify.
+            Notes.CollectionChanged += (sender, args) =>
+            {
+                UpdateNoteTitles();
+                RaisePropertyChanged(() => NotesCount);
+            };
         }
 
         public SmartCollection<WorkBookNote> Notes { get; private set; }
