@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (Xamarin.Android), Android.App: activities started wait for the main thread's turn (RunQueued), then run their lifecycle, the intents started are kept and other apps answer what was queued; the application's data folder; dialogs that draw nothing.
+// Stand-in for Mono.Android (Xamarin.Android), Android.App: the main thread is a queue run in its turn (RunQueued): work posted to it and activities started (which then run their lifecycle) wait there; the intents started are kept and other apps answer what was queued; the application's data folder; dialogs that draw nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
