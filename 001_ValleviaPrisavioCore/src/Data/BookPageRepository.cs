@@ -205,16 +205,25 @@ namespace Vallevia.Prisavio.Core.Data
                     return;                
                 }
 
-                if (Settings.DownloadThumbnails) page.ThumbnailSizeImageOnDisk = await _downloadService.DownloadBookPage(page.Z50Image);
+                try
+                {
+                    if (Settings.DownloadThumbnails) page.ThumbnailSizeImageOnDisk = await _downloadService.DownloadBookPage(page.Z50Image);
 
-                if (source.Token.IsCancellationRequested)
+                    if (source.Token.IsCancellationRequested)
+                    {
+                        CancellationTokenHolders.Remove(tokenHolder);
+                        _messenger.Publish(new BookDownloadStatusChangedMessage(this, bookId, BookDownloadStatus.Deleted));
+                        return;                    
+                    }
+
+                    page.FullSizeImageOnDisk = await _downloadService.DownloadBookPage(page.OriginalImage);
+                }
+                catch (Exception)
                 {
                     CancellationTokenHolders.Remove(tokenHolder);
                     _messenger.Publish(new BookDownloadStatusChangedMessage(this, bookId, BookDownloadStatus.Deleted));
-                    return;                    
+                    throw;
                 }
-
-                page.FullSizeImageOnDisk = await _downloadService.DownloadBookPage(page.OriginalImage);
 
                 if (source.Token.IsCancellationRequested)
                 {
