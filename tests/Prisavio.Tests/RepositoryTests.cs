@@ -22,6 +22,7 @@ namespace Prisavio.Tests
         public async Task BookIsInsertedUpdatedAndFoundByIsbn()
         {
             var books = new BookRepository(_settings, new TestUsageService(), _dataManager);
+            Assert.Equal(1, await books.GetNextAvailableBookId());
             var book = await books.Post(new Book { Isbn = "9783000000901", SeriesTitle = "Englisch" });
             Assert.NotEqual(0, book.Id);
 

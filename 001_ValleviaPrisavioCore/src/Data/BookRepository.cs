@@ -244,7 +244,7 @@ namespace Vallevia.Prisavio.Core.Data
             var lastitem = await DataManager.DatabaseAction(async conn =>
                 await conn.Table<Book>().OrderByDescending(x => x.Id).FirstOrDefaultAsync());
 
-            return lastitem.Id + 1;
+            return lastitem != null ? lastitem.Id + 1 : 1;
         }
 
         public async Task DeleteUmaBooks()
