@@ -64,18 +64,18 @@ namespace Vallevia.Prisavio.Core.Services
             var result = new HttpResult();
             var client = GetClient();
 
-            // The shared default header is removed on every call so that an earlier session, or a
-            // call that skips authentication, does not leak into this request.
-            client.DefaultRequestHeaders.Remove("Cookie");
+            // The cookie is set on this request only, so that an earlier session, or a call that
+            // skips authentication, does not leak into other requests.
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
             if (!(string.IsNullOrWhiteSpace(Settings.SessionCookie)) & !skipAuthentication)
             {
-                client.DefaultRequestHeaders.Add("Cookie", Settings.SessionCookie);
+                request.Headers.Add("Cookie", Settings.SessionCookie);
             }
 
             try
             {
                 var httpResult = result;
-                var clientResult = await client.GetAsync(uri, token);
+                var clientResult = await client.SendAsync(request, token);
 
                 await TransformHttpResponseMessageIntoHttpResult(httpResult, clientResult);
             }
@@ -99,16 +99,17 @@ namespace Vallevia.Prisavio.Core.Services
             var result = new HttpResult();
             var client = GetClient();
 
-            client.DefaultRequestHeaders.Remove("Cookie");
+            var request = new HttpRequestMessage(HttpMethod.Post, uri);
             if (!(string.IsNullOrWhiteSpace(Settings.SessionCookie)) & !skipAuthentication)
             {
-                client.DefaultRequestHeaders.Add("Cookie", Settings.SessionCookie);
+                request.Headers.Add("Cookie", Settings.SessionCookie);
             }
 
             try
             {
                 var httpResult = result;
-                var clientResult = await client.PostAsync(uri, new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded"), token);
+                request.Content = new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded");
+                var clientResult = await client.SendAsync(request, token);
 
                 await TransformHttpResponseMessageIntoHttpResult(httpResult, clientResult);
             }
@@ -160,7 +161,14 @@ namespace Vallevia.Prisavio.Core.Services
             if (uri.IsFile) // is already local
                 return uri.AbsolutePath;
 
-            var content = await GetBytes(uri, token);
+            if (!_networkService.IsConnected)
+                return string.Empty;
+
+            var response = await Get(uri, token, skipAuthentication: true);
+            if (response.StatusCode < 200 || response.StatusCode >= 300)
+                return string.Empty;
+
+            var content = response.ByteContent;
 
             // Offline or failed requests yield zero bytes, and an empty string is returned in
             // place of a path.
