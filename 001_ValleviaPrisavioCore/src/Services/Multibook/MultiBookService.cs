@@ -91,7 +91,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 
             // If Setup stored nothing either, there is no product data to build a MultiBook from,
             // so null is returned.
-            if (dbMultibook == null)
+            if (string.IsNullOrWhiteSpace(dbMultibook?.ProductJsonContent))
                 return null;
 
             // bei alten Installationen
