@@ -83,6 +83,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 			}
 
 			_serviceHelper.SetupCancellationToken();
+			var downloadToken = _serviceHelper.GetCurrentToken();
 
 			var dbMultibook = multiBook.DbMultiBook;
 			var book = await _bookRepository.GetByIsbn(isbn);
@@ -109,7 +110,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 
 				_messenger.Publish(new BookDownloadStatusChangedMessage(this, book.Id, BookDownloadStatus.Deleted));
 
-				_serviceHelper.ResetCancellationToken();
+				if (!downloadToken.IsCancellationRequested) _serviceHelper.ResetCancellationToken();
 				return;
 			}
 
@@ -119,7 +120,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 
 				_messenger.Publish(new BookDownloadStatusChangedMessage(this, book.Id, BookDownloadStatus.Deleted));
 
-				_serviceHelper.ResetCancellationToken();
+				if (!downloadToken.IsCancellationRequested) _serviceHelper.ResetCancellationToken();
 				return;
 			}
 
@@ -141,7 +142,7 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 
 			_messenger.Publish(new ProductsReloadMessage(this));
 
-			_serviceHelper.ResetCancellationToken();
+			if (!downloadToken.IsCancellationRequested) _serviceHelper.ResetCancellationToken();
 		}
 
 		public class ServiceHelper
@@ -265,7 +266,15 @@ namespace Vallevia.Prisavio.Core.Services.Multibook
 					_messenger.Publish(new BookDownloadProgressMessage(this, book.Id, 95, true));
 				}
 
-				var result = unzipTask.Result;
+				bool result;
+				try
+				{
+					result = unzipTask.Result;
+				}
+				catch (Exception)
+				{
+					result = false;
+				}
 
 				_unzipInProgress = false;
 
