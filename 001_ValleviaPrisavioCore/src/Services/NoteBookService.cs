@@ -81,6 +81,16 @@ namespace Vallevia.Prisavio.Core.Services
 				// repository assigns.
 				_noteBookRepository.AddOrUpdate(new NoteBook { Title = title, Author = _settings.CurrentUser.Email, RelativePath = null, CreatedAt = DateTime.Now }).ContinueWith(resultTask =>
 				{
+					if (resultTask.IsFaulted)
+					{
+						tsc.SetException(resultTask.Exception.InnerExceptions);
+						return;
+					}
+					if (resultTask.IsCanceled)
+					{
+						tsc.SetCanceled();
+						return;
+					}
 					var newNoteBook = resultTask.Result;
 					newNoteBook.RelativePath = GetPathForId(newNoteBook.Id, NoteBookFileFormat);
 					if (_resourceLoader.ResourceExists(_settings.BlankPdfPath))
@@ -98,34 +108,36 @@ namespace Vallevia.Prisavio.Core.Services
 											var bytes = new byte[1024];
 											while ((count = readStream.Read(bytes, 0, bytes.Length)) > 0)
 												writeStream.Write(bytes, 0, count);
-
-											// The thumbnail is rendered on a separate task once
-											// the copy loop ends, and every failure along the
-											// chain is routed into the completion source, not
-											// thrown to the caller.
-											Task.Run(async () =>
-											{
-												try
-												{
-													var thumbnail = GetNoteBookThumbnail(newNoteBook.Id);
-													await UpdateThumbnail(newNoteBook);
-													var noteBook = new NoteBookItem(await _noteBookRepository.AddOrUpdate(newNoteBook))
-													{
-														ThumbnailPath = _fileStore.NativePath(thumbnail)
-													};
-													tsc.SetResult(noteBook);
-												}
-												catch (Exception ex)
-												{
-													tsc.SetException(ex);
-												}
-											});
 										}
 										catch (Exception ex)
 										{
 											tsc.SetException(ex);
 										}
 									});
+								if (tsc.Task.IsFaulted)
+									return;
+
+								// The thumbnail is rendered on a separate task once
+								// the written file is closed, and every failure along the
+								// chain is routed into the completion source, not
+								// thrown to the caller.
+								Task.Run(async () =>
+								{
+									try
+									{
+										var thumbnail = GetNoteBookThumbnail(newNoteBook.Id);
+										await UpdateThumbnail(newNoteBook);
+										var noteBook = new NoteBookItem(await _noteBookRepository.AddOrUpdate(newNoteBook))
+										{
+											ThumbnailPath = _fileStore.NativePath(thumbnail)
+										};
+										tsc.SetResult(noteBook);
+									}
+									catch (Exception ex)
+									{
+										tsc.SetException(ex);
+									}
+								});
 							}
 							catch (Exception ex)
 							{
