@@ -22,7 +22,7 @@ namespace Vallevia.Prisavio.Core.Services
 
         /// <summary>
         /// This runs fire-and-forget from the constructor. PagesAppDataFolder stays null until the
-        /// awaited lookup completes, and it is set only once for all instances.
+        /// awaited lookup completes or MapToPagesFolder looks it up, and it is shared by all instances.
         /// </summary>
         private async void Init()
         {
@@ -32,6 +32,8 @@ namespace Vallevia.Prisavio.Core.Services
 
         public string MapToPagesFolder(Uri uri)
         {
+            if (PagesAppDataFolder == null)
+                PagesAppDataFolder = Task.Run(() => _settings.GetAppDataFolder(AppDataFolders.PagesFolder)).Result;
             return MapPathOnDiskRelative(uri, PagesAppDataFolder);
         }
 
