@@ -153,45 +153,45 @@ namespace Vallevia.Prisavio.Core.Services
 
             try
             {
+                // The flag is set before any branch, so every flushing pass marks itself as running.
+                _isCurrentlyRunning = true;
                 if (_booksToUpdate.Any())
                 {
                     Mvx.Trace("Timed Database Updater: Updating " + _booksToUpdate.Count + " Books");
-                    // The flag is set only inside the book branch, so a pass with only usages,
-                    // pages or progress does not mark itself as running.
-                    _isCurrentlyRunning = true;
-                    await _bookRepository.UpdateAll(_booksToUpdate);
+                    var books = _booksToUpdate.ToList();
+                    await _bookRepository.UpdateAll(books);
 
                     // update the search index for the books (also only those user has rights to see)
-                    await _searchIndexService.AddOrUpdateIndex(_booksToUpdate);
+                    await _searchIndexService.AddOrUpdateIndex(books);
 
-                    _booksToUpdate.Clear();
+                    _booksToUpdate.RemoveAll(b => books.Contains(b));
                 }
                 if (_bookUsagesToUpdate.Any())
                 {
                     Mvx.Trace("Timed Database Updater: Updating " + _bookUsagesToUpdate.Count + " BookUsages");
-                    foreach (var bookUsage in _bookUsagesToUpdate)
+                    foreach (var bookUsage in _bookUsagesToUpdate.ToList())
                     {
                         await _bookUsageRepository.AddBookUsage(bookUsage);
+                        _bookUsagesToUpdate.Remove(bookUsage);
                     }
-                    _bookUsagesToUpdate.Clear();
                 }
                 if (_bookLastPageOpenedToUpdate.Any())
                 {
                     Mvx.Trace("Timed Database Updater: Updating " + _bookLastPageOpenedToUpdate.Count + " BooksLastPageOpened");
-                    foreach (var lastPageOpened in _bookLastPageOpenedToUpdate)
+                    foreach (var lastPageOpened in _bookLastPageOpenedToUpdate.ToList())
                     {
                         await _bookUsageRepository.SetLastOpenedPageNumber(lastPageOpened.Key, lastPageOpened.Value);
+                        if (_bookLastPageOpenedToUpdate[lastPageOpened.Key] == lastPageOpened.Value) _bookLastPageOpenedToUpdate.Remove(lastPageOpened.Key);
                     }
-                    _bookLastPageOpenedToUpdate.Clear();
                 }
                 if (_workbookProgressToUpdate.Any())
                 {
                     Mvx.Trace("Timed Database Updater: Updating " + _workbookProgressToUpdate.Count + " BooksLastPageOpened");
-                    foreach (var workbook in _workbookProgressToUpdate)
+                    foreach (var workbook in _workbookProgressToUpdate.ToList())
                     {
                         await _workbookService.SaveProgress(workbook.Key, workbook.Value);
+                        if (_workbookProgressToUpdate[workbook.Key] == workbook.Value) _workbookProgressToUpdate.Remove(workbook.Key);
                     }
-                    _workbookProgressToUpdate.Clear();
                 }
             }
             catch (System.Exception ex)
