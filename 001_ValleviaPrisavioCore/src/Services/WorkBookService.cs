@@ -386,9 +386,15 @@ namespace Vallevia.Prisavio.Core.Services
                     Mvx.Trace("DownloadWorkbookContent ("+url+"): " + e.Message);
                 }
             }
-            var targetFilePath = await downloadTask;
-            _runningDownloadTasks.Remove(url);
-            return targetFilePath;
+            try
+            {
+                var targetFilePath = await downloadTask;
+                return targetFilePath;
+            }
+            finally
+            {
+                _runningDownloadTasks.Remove(url);
+            }
         }
 
         public void DeleteWorkBookContent(string url)
