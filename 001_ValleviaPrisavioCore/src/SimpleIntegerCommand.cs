@@ -13,7 +13,7 @@ namespace Vallevia.Prisavio.Core {
         /// Enabled only when the parameter's text parses as an int: "42" yes, "4.2" no.
         /// </summary>
         public bool CanExecute(object parameter) {
-            var value = parameter.ToString();
+            var value = parameter == null ? null : parameter.ToString();
             int intValue;
 
             return int.TryParse(value, out intValue);
