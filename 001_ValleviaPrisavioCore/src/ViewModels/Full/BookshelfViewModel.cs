@@ -211,6 +211,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 SearchTerm = null;
                 RaisePropertyChanged(() => SearchTerm);
                 _searchVisible = value;
+                RaisePropertyChanged(() => SearchVisible);
             }
         }
 
