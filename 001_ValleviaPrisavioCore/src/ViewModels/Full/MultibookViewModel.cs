@@ -93,6 +93,11 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
         private bool _level2EntriesVisible;
 
         /// <summary>
+        /// Counts the refreshes of the second level, so only the latest one fills it.
+        /// </summary>
+        private int _level2RefreshVersion;
+
+        /// <summary>
         /// The mvx subscription token
         /// </summary>
         private readonly MvxSubscriptionToken _audioToken;
@@ -415,10 +420,16 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
         /// <returns></returns>
         public async Task RefreshLevel2Entries()
         {
+            var version = ++_level2RefreshVersion;
             Level2Entries.Clear();
             // The service decides whether exercises can be shown for this chapter, possibly by
             // checking download state. A refusal hides the second level and leaves it empty.
-            if (!await _multibookUmaHandleService.TryShowExercises(_multiBook, _chapterId))
+            var canShow = await _multibookUmaHandleService.TryShowExercises(_multiBook, _chapterId);
+            if (version != _level2RefreshVersion)
+            {
+                return;
+            }
+            if (!canShow)
             {
                 Level2EntriesVisible = false;
 
