@@ -457,6 +457,8 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
                 }
             }
 
+            await syncTask;
+
             await LatestProductsViewModel.Fill();
             await AllProductsViewModel.Fill();
 
