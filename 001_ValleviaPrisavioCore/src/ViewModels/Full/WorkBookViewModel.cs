@@ -169,10 +169,10 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 							WebView.Show();
 							PreloadWebView.Hide();
 
-							// After the swap the preloaded exercise is shown, so the marker moves
-							// to the neighbour of the new current exercise, which TryPreloading
-							// then loads.
-							_exerciseInPreloading = WorkBook.GetNextOrPreviousExercise(CurrentExercise.Index);
+							// After the swap the preloaded exercise is shown, so the marker is
+							// cleared and TryPreloading loads the neighbour of the new current
+							// exercise.
+							_exerciseInPreloading = null;
 						}
 						else
 						{
