@@ -15,7 +15,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Pages
         #region download-related
         /// <summary>
         /// Pages whose thumbnail path has been set but not yet saved; DoUpdates writes them in one
-        /// batch and empties the list only on success.
+        /// batch and removes the written pages only on success.
         /// </summary>
         protected static List<BookPage> PagesToUpdate = new List<BookPage>();
 
@@ -64,8 +64,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Pages
             {
                 try
                 {
-                    await BookPageRepository.UpdateAll(PagesToUpdate);
-                    PagesToUpdate.Clear();
+                    var batch = PagesToUpdate.ToList();
+                    await BookPageRepository.UpdateAll(batch);
+                    PagesToUpdate.RemoveAll(batch.Contains);
                 }
                 catch
                 {
