@@ -104,9 +104,14 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
 
 			SearchHistory.Clear();
 			SearchHistory.AddRange(await _workBookService.GetSearchHistory(WorkBook.Id));
+			RaisePropertyChanged(() => HasSearchHistory);
 
 			_homework = await _workBookService.GetHomework(_workBookdId);
 			_notes = await _workBookService.GetNotesForWorkbook(_workBookdId);
+			if (HasTextInput)
+			{
+				Search(SearchText);
+			}
 
 			base.Start();
 		}
@@ -133,6 +138,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
 		public void SelectResult(WorkbookSearchResult searchResult)
 		{
 			SearchHistory.AddRange(new[] { searchResult.SearchTerm });
+			RaisePropertyChanged(() => HasSearchHistory);
 			_workBookService.AddSearchHistory(WorkBook.Id, searchResult.SearchTerm);
 
 			var bundle = new MvxBundle();
@@ -160,6 +166,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
 		public void ClearSearchHistory(WorkbookSearchResult searchResult)
 		{
 			SearchHistory.Clear();
+			RaisePropertyChanged(() => HasSearchHistory);
 			_workBookService.ClearSearchHistory(_workBook.Id);
 			_beltavioService.Session.AddPageView(BeltavioWorkbookContent.DeleteSearchHistory(WorkBook.BookInfo.Isbn));
 		}
@@ -195,7 +202,7 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Workbook
 			}
 		
 			SearchResults.Clear();
-			if (!string.IsNullOrWhiteSpace(cleanSearchTerm))
+			if (!string.IsNullOrWhiteSpace(cleanSearchTerm) && WorkBook != null && _homework != null && _notes != null)
 			{
 				// Results are ordered exercises first, then notes, then homework; a homework
 				// exercise also appears once as a plain exercise hit.
