@@ -151,7 +151,7 @@ namespace Vallevia.Prisavio.Droid
                     Activity.Finish();
                     await Task.Delay(200);
                     var targetActivity = Activity as WorkBookView;
-                    targetActivity.ViewModel.ReloadState(new MvxBundle(request.ParameterValues));
+                    targetActivity?.ViewModel.ReloadState(new MvxBundle(request.ParameterValues));
                     return;
                 }
             }
