@@ -63,6 +63,12 @@ namespace Vallevia.Prisavio.Droid.Services
                 _player.SetAudioStreamType(Stream.Music);
                 _player.Prepare();
             }
+            catch
+            {
+                _player.Release();
+                _player = null;
+                throw;
+            }
             finally
             {
                 if (fis != null) {
