@@ -393,8 +393,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         else
         {
           _pageInput.Text = string.Empty;
-          // Hides the keyboard from whatever view has focus, then moves focus off the input.
-          _inputMethodManager.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.None);
+          // Hides the keyboard from whatever view has focus (or the page input when none has),
+          // then moves focus off the input.
+          _inputMethodManager.HideSoftInputFromWindow((CurrentFocus ?? _pageInput).WindowToken, HideSoftInputFlags.None);
           Window.DecorView.RequestFocus();
         }
       }
