@@ -412,9 +412,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
 
         private void OnViewPagerScroll(object sender, ViewPager.PageScrolledEventArgs e)
         {
-            // PositionOffsetPixels is the offset within the page being left, so the button tracks
-            // the swipe.
-            AdjustButtonPosition(e.PositionOffsetPixels);
+            // PositionOffsetPixels is the offset within the page being left; the pages before it
+            // are added by index, so the button tracks the swipe on any page.
+            AdjustButtonPosition(e.Position * _viewPager.Width + e.PositionOffsetPixels);
         }
 
         private void AdjustButtonPosition(int? scrollPosition = null)
