@@ -735,6 +735,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         protected override void OnDestroy()
         {
             _webViewManager.Destroy();
+            _webViewManager2.Destroy();
 
             // State is cleared only when the activity is really finishing. A destroy for
             // recreation keeps it so the screen can be restored.
