@@ -140,18 +140,22 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
             return GetView(position, convertView, parent, ItemTemplateId);
         }
 
-        /// <summary>A row of the same template is rebound to the item, else a new one is made.</summary>
         protected virtual View GetView(int position, View convertView, ViewGroup parent, int templateId)
         {
-            var item = GetRawItem(position);
+            return GetBindableView(convertView, GetRawItem(position), templateId);
+        }
+
+        /// <summary>A row of the same template is rebound to the item, else a new one is made.</summary>
+        protected virtual View GetBindableView(View convertView, object dataContext, int templateId)
+        {
             var row = convertView as IMvxListItemView;
             if (row != null && row.TemplateId == templateId)
             {
-                BindBindableView(item, row);
+                BindBindableView(dataContext, row);
                 return convertView;
             }
 
-            return (View)CreateBindableView(item, templateId);
+            return (View)CreateBindableView(dataContext, templateId);
         }
 
         protected virtual IMvxListItemView CreateBindableView(object dataContext, int templateId)

@@ -218,6 +218,14 @@ namespace Prisavio.Tests
             var topics = notes.FindViewById<ViewGroup>(Resource.Id.linearlayout_level1);
             Assert.NotNull(Screen.Find("Alle Topics", topics.GetChildAt(0)));
             Assert.True(notes.ViewModel.Topics[0].IsSelected);
+            // Scrolling recycles the first row for the second note: its coloured path follows the note.
+            var list = notes.FindViewById<ListView>(Resource.Id.listview_notes);
+            string Title(View row) => row.FindViewById<TextView>(Resource.Id.TVTitle).TextFormatted.ToString();
+            var firstRow = list.Adapter.GetView(0, null, list);
+            var firstTitle = Title(firstRow);
+            var secondTitle = Title(list.Adapter.GetView(1, null, list));
+            Assert.NotEqual(firstTitle, secondTitle);
+            Assert.Equal(secondTitle, Title(list.Adapter.GetView(1, firstRow, list)));
 
             // A tap on the second topic, on the main thread as on a device.
             var second = notes.ViewModel.Topics[2];

@@ -45,6 +45,15 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
             return view;
         }
 
+        protected override View GetBindableView(View convertView, object dataContext, int templateId)
+        {
+            var view = base.GetBindableView(convertView, dataContext, templateId);
+            var cvm = (WorkBooNoteCellItem)dataContext;
+            view.FindViewById<TextView>(Resource.Id.TVTitle)
+                .SetText(GetSpannable(cvm.Path), TextView.BufferType.Spannable);
+            return view;
+        }
+
         /// <summary>
         /// Requires at least three path elements; only the first three are coloured. For ["5",
         /// "Math", "Unit 1"] the text is "5 &gt; Math &gt; Unit 1": grade 0–1 green, separator 1–4
