@@ -42,10 +42,23 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
         {
             var view = base.CreateBindableView(dataContext, templateId);
 
-            var contentView = (view as ViewGroup).FindViewById(Resource.Id.itemContent);
-            var homeworkView = (view as ViewGroup).FindViewById(Resource.Id.homeworkContent);
-            // The mode is read only when a row view is created, so rows created earlier keep the
-            // layout of the mode at that time.
+            ApplyMode(view as ViewGroup);
+
+            return view;
+        }
+
+        protected override void BindBindableView(object source, IMvxListItemView viewToUse)
+        {
+            base.BindBindableView(source, viewToUse);
+            ApplyMode(viewToUse as ViewGroup);
+        }
+
+        private void ApplyMode(ViewGroup view)
+        {
+            var contentView = view.FindViewById(Resource.Id.itemContent);
+            var homeworkView = view.FindViewById(Resource.Id.homeworkContent);
+            // The mode is read whenever a row view is created or rebound, so recycled rows
+            // follow the current mode.
             if (ViewModel.IsInHomeworkMode)
             {
                 contentView.Visibility = ViewStates.Gone;
@@ -55,8 +68,6 @@ namespace Vallevia.Prisavio.Droid.Views.Adapters
                 contentView.Visibility = ViewStates.Visible;
                 homeworkView.Visibility = ViewStates.Gone;
             }
-
-            return view;
         }
     }
 }
