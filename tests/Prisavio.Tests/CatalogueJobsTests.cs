@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
+using Android.OS;
+using Android.Views.InputMethods;
+using Android.Widget;
 using Chance.MvvmCross.Plugins.UserInteraction.Droid;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Droid.Fragging.Fragments;
@@ -17,6 +20,7 @@ using Vallevia.Prisavio.Core.ViewModels.Partial;
 using Vallevia.Prisavio.Droid.Views.Dialogs;
 using Vallevia.Prisavio.Droid.Views.Fragments.StartPageFragments;
 using Xunit;
+using Resource = Vallevia.Prisavio.Droid.Resource;
 
 namespace Prisavio.Tests
 {
@@ -200,6 +204,13 @@ namespace Prisavio.Tests
             var unlock = (await AppHarness.Until(Screen.Fragment<UnlockBookDialog>)).ViewModel;
             await AppHarness.Until(() => unlock.Title);
             Screen.Type("Geben Sie den Lizenzcode aus Ihrem Buch ein, um es freizuschalten.", "ABCD-1234-EFGH");
+            // The app goes to the background and comes back: the keyboard's enter key still unlocks.
+            var dialog = Screen.Fragment<UnlockBookDialog>();
+            dialog.OnSaveInstanceState(new Bundle());
+            dialog.OnResume();
+            dialog.Dialog.Window.DecorView.FindViewById<EditText>(Resource.Id.editText).OnEditorAction(ImeAction.Done);
+            Assert.Equal("Bitte akzeptieren Sie die Nutzungs- und Lizenzbedingungen.", unlock.Error);
+            unlock.Error = null;
             Screen.Tap("Freischalten");
             Assert.Equal("Bitte akzeptieren Sie die Nutzungs- und Lizenzbedingungen.", unlock.Error);
             Screen.Tap("Ich akzeptiere die Nutzungs- und Lizenzbedingungen.");

@@ -53,6 +53,8 @@ namespace Vallevia.Prisavio.Droid.Views.Dialogs
         public override async void OnResume()
         {
             base.OnResume();
+            _codeInput.EditorAction -= OnCodeInputEditorAction;
+            _codeInput.EditorAction += OnCodeInputEditorAction;
             // Focusability is granted only after a one second delay; the method is async void, so
             // nothing waits for it and exceptions are not observed by callers.
             await System.Threading.Tasks.Task.Delay(1000);
@@ -62,7 +64,7 @@ namespace Vallevia.Prisavio.Droid.Views.Dialogs
 
         public override void OnSaveInstanceState(Bundle outState)
         {
-            // The handler is detached on save; it is attached again only when OnCreateDialog runs.
+            // The handler is detached on save; it is attached again when OnCreateDialog or OnResume runs.
             _codeInput.EditorAction -= OnCodeInputEditorAction;
             base.OnSaveInstanceState(outState);
         }
