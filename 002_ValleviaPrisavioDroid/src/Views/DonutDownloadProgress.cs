@@ -84,7 +84,7 @@ namespace Vallevia.Prisavio.Droid.Views
 		private float innerBottomTextSize;
 		private String innerBottomText;
 		/// <summary>
-		/// Set in OnMeasure from Height: 200 gives 50, and integer division makes 201 give 51.
+		/// Set in OnMeasure from the measured height: 200 gives 50, and integer division makes 201 give 51.
 		/// </summary>
 		private float innerBottomTextHeight;
 		//default value
@@ -537,7 +537,7 @@ namespace Vallevia.Prisavio.Droid.Views
 			// view.
 			SetMeasuredDimension(Measure(widthMeasureSpec), Measure(heightMeasureSpec));
 
-			innerBottomTextHeight = Height - (Height * 3) / 4;
+			innerBottomTextHeight = MeasuredHeight - (MeasuredHeight * 3) / 4;
 		}
 
 		/// <summary>
