@@ -95,7 +95,7 @@ namespace Vallevia.Prisavio.Droid.Views
 
 				if (itemIndex >= 0)
 				{
-					var child0 = (Adapter.GetView(itemIndex,null, null) as ViewGroup).GetChildAt(0);
+					var child0 = (GetChildAt(itemIndex) as ViewGroup).GetChildAt(0);
 					if (child0 != null)
 					{
 						ClickOnView.Invoke(this, child0);
@@ -141,7 +141,7 @@ namespace Vallevia.Prisavio.Droid.Views
 
 				if (itemIndex >= 0)
 				{
-					var child0 = (Adapter.GetView(itemIndex,null, null) as ViewGroup).GetChildAt(0);
+					var child0 = (GetChildAt(itemIndex) as ViewGroup).GetChildAt(0);
 					if (child0 != null)
 					{
 						ClickOnView.Invoke(this, child0);
