@@ -29,6 +29,7 @@ namespace Android.Support.V4.App
 		public bool IsAdded { get { return Activity != null; } }
 		public bool IsVisible { get { return IsAdded && View != null; } }
 		public bool IsResumed { get; private set; }
+		public bool IsRemoving { get; private set; }
 		public Resources Resources { get { return Activity?.Resources ?? Android.Content.Res.Resources.System; } }
 
 		public string GetString (int resId) { return Resources.GetString (resId); }
@@ -38,6 +39,7 @@ namespace Android.Support.V4.App
 		internal void Start (FragmentActivity activity, ViewGroup container)
 		{
 			Activity = activity;
+			IsRemoving = false;
 			OnAttach (activity);
 			OnCreate (null);
 			BeforeView ();
@@ -59,6 +61,7 @@ namespace Android.Support.V4.App
 		{
 			if (Activity == null)
 				return;
+			IsRemoving = true;
 			IsResumed = false;
 			OnPause ();
 			OnStop ();

@@ -110,11 +110,11 @@ namespace Vallevia.Prisavio.Droid.Views.Fragments
         {
             var imageView = firstChild.FindViewById<ImageView>(Resource.Id.image);
             var parent = firstChild.FindViewById<RelativeLayout>(Resource.Id.image_wrapper);
-            BooksGridView.Visibility = ViewStates.Invisible; // Hide to prevent visible pop of rows to new position
-
             // Widths are only meaningful once the image has loaded, so this polls every 20ms.
-            while (imageView.Drawable == null) // Wait until image is loaded
+            while (imageView.Drawable == null && IsAdded && !IsRemoving) // Wait until image is loaded
                 await Task.Delay(20);
+
+            BooksGridView.Visibility = ViewStates.Invisible; // Hide to prevent visible pop of rows to new position
 
             var yPadding = (parent.Width - imageView.Width)/2;
             return yPadding;
