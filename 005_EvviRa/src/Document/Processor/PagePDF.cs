@@ -167,8 +167,6 @@ namespace EvviRa.Document.Processor {
 		static IntPtr id_getZOrder;
 		static IntPtr id_setZOrder_Lcom_evvira_document_processor_PageZOrder_;
 		public unsafe virtual global::EvviRa.Document.Processor.PageZOrder ZOrder {
-			[Register ("setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V"), new JValue (value)); }
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.document.processor']/class[@name='PagePDF']/method[@name='getZOrder' and count(parameter)=0]"
 			[Register ("getZOrder", "()Lcom/evvira/document/processor/PageZOrder;", "GetGetZOrderHandler")]
 			get {
@@ -180,6 +178,21 @@ namespace EvviRa.Document.Processor {
 						return global::Java.Lang.Object.GetObject<global::EvviRa.Document.Processor.PageZOrder> (JNIEnv.CallObjectMethod  (Handle, id_getZOrder), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::EvviRa.Document.Processor.PageZOrder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getZOrder", "()Lcom/evvira/document/processor/PageZOrder;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.document.processor']/class[@name='PagePDF']/method[@name='setZOrder' and count(parameter)=1 and parameter[1][@type='com.evvira.document.processor.PageZOrder']]"
+			[Register ("setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V", "GetSetZOrder_Lcom_evvira_document_processor_PageZOrder_Handler")]
+			set {
+				if (id_setZOrder_Lcom_evvira_document_processor_PageZOrder_ == IntPtr.Zero)
+					id_setZOrder_Lcom_evvira_document_processor_PageZOrder_ = JNIEnv.GetMethodID (class_ref, "setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V");
+				try {
+					JValue[] __args = new JValue[] { new JValue (value) };
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setZOrder_Lcom_evvira_document_processor_PageZOrder_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setZOrder", "(Lcom/evvira/document/processor/PageZOrder;)V"), __args);
 				} finally {
 				}
 			}
