@@ -87,15 +87,19 @@ namespace EvviRa.Document.Sharing
 			if (Handle != IntPtr.Zero)
 				return;
 
+			IntPtr native_pagesToRemove = JavaList<string>.ToLocalJniHandle (pagesToRemove);
+			IntPtr native_documentName = JNIEnv.NewString (documentName);
 			if (GetType () != typeof (SharingOptions)) {
 				// pagesToRemove is converted to a java.util.List and documentName to a Java string
-				// for each call below. The Java side receives these objects, not the managed list.
+				// once, above. The Java side receives these objects, not the managed list.
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;Ljava/lang/String;)V",
-								new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)), new JValue (JNIEnv.NewString (documentName))),
+								new JValue (annotationProcessingMode), new JValue (native_pagesToRemove), new JValue (native_documentName)),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;Ljava/lang/String;)V",
-						new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)), new JValue (JNIEnv.NewString (documentName)));
+						new JValue (annotationProcessingMode), new JValue (native_pagesToRemove), new JValue (native_documentName));
+				JNIEnv.DeleteLocalRef (native_pagesToRemove);
+				JNIEnv.DeleteLocalRef (native_documentName);
 				return;
 			}
 
@@ -105,10 +109,12 @@ namespace EvviRa.Document.Sharing
 				id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;Ljava/lang/String;)V");
 			SetHandle (
 					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_Ljava_lang_String_,
-							new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)), new JValue (JNIEnv.NewString (documentName))),
+							new JValue (annotationProcessingMode), new JValue (native_pagesToRemove), new JValue (native_documentName)),
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_Ljava_lang_String_,
-					new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)), new JValue (JNIEnv.NewString (documentName)));
+					new JValue (annotationProcessingMode), new JValue (native_pagesToRemove), new JValue (native_documentName));
+			JNIEnv.DeleteLocalRef (native_pagesToRemove);
+			JNIEnv.DeleteLocalRef (native_documentName);
 		}
 
 		static IntPtr id_ctor_Ljava_lang_String_;
@@ -122,13 +128,15 @@ namespace EvviRa.Document.Sharing
 			if (Handle != IntPtr.Zero)
 				return;
 
+			IntPtr native_documentName = JNIEnv.NewString (documentName);
 			if (GetType () != typeof (SharingOptions)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;)V",
-								new JValue (JNIEnv.NewString (documentName))),
+								new JValue (native_documentName)),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;)V",
-						new JValue (JNIEnv.NewString (documentName)));
+						new JValue (native_documentName));
+				JNIEnv.DeleteLocalRef (native_documentName);
 				return;
 			}
 
@@ -136,10 +144,11 @@ namespace EvviRa.Document.Sharing
 				id_ctor_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;)V");
 			SetHandle (
 					JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_,
-							new JValue (JNIEnv.NewString (documentName))),
+							new JValue (native_documentName)),
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_,
-					new JValue (JNIEnv.NewString (documentName)));
+					new JValue (native_documentName));
+			JNIEnv.DeleteLocalRef (native_documentName);
 		}
 
 		static IntPtr id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_;
@@ -154,13 +163,15 @@ namespace EvviRa.Document.Sharing
 			if (Handle != IntPtr.Zero)
 				return;
 
+			IntPtr native_pagesToRemove = JavaList<string>.ToLocalJniHandle (pagesToRemove);
 			if (GetType () != typeof (SharingOptions)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (GetType (), "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;)V",
-								new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove))),
+								new JValue (annotationProcessingMode), new JValue (native_pagesToRemove)),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;)V",
-						new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)));
+						new JValue (annotationProcessingMode), new JValue (native_pagesToRemove));
+				JNIEnv.DeleteLocalRef (native_pagesToRemove);
 				return;
 			}
 
@@ -168,10 +179,11 @@ namespace EvviRa.Document.Sharing
 				id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/evvira/document/processor/IXNOZOProcessorTask$AnnotationProcessingMode;Ljava/util/List;)V");
 			SetHandle (
 					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_,
-							new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove))),
+							new JValue (annotationProcessingMode), new JValue (native_pagesToRemove)),
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_Ljava_util_List_,
-					new JValue (annotationProcessingMode), new JValue (JavaList<string>.ToLocalJniHandle (pagesToRemove)));
+					new JValue (annotationProcessingMode), new JValue (native_pagesToRemove));
+			JNIEnv.DeleteLocalRef (native_pagesToRemove);
 		}
 
 		static IntPtr id_ctor_Lcom_evvira_document_processor_IXNOZOProcessorTask_AnnotationProcessingMode_;
