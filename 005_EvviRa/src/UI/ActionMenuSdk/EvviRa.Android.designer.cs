@@ -382,8 +382,6 @@ namespace EvviRa.UI.ActionMenuSdk {
 
 		static IntPtr id_getShareAction;
 		public virtual unsafe global::EvviRa.Document.Sharing.ShareAction ShareAction {
-			[Register ("setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V"), new JValue (value)); }
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.actionmenu']/class[@name='SharingMenu']/method[@name='getShareAction' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("getShareAction", "()Lcom/evvira/document/sharing/ShareAction;", "GetGetShareActionHandler")]
 			get {
@@ -395,6 +393,20 @@ namespace EvviRa.UI.ActionMenuSdk {
 						return global::Java.Lang.Object.GetObject<global::EvviRa.Document.Sharing.ShareAction> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getShareAction), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::EvviRa.Document.Sharing.ShareAction> (JNIEnv.CallNonvirtualObjectMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getShareAction", "()Lcom/evvira/document/sharing/ShareAction;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvira.ui.actionmenu']/class[@name='SharingMenu']/method[@name='setShareAction' and count(parameter)=1 and parameter[1][@type='com.evvira.document.sharing.ShareAction']]"
+			[global::Android.Runtime.Register ("setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V", "GetSetShareAction_Lcom_evvira_document_sharing_ShareAction_Handler")]
+			set {
+				if (id_setShareAction_Lcom_evvira_document_sharing_ShareAction_ == IntPtr.Zero)
+					id_setShareAction_Lcom_evvira_document_sharing_ShareAction_ = JNIEnv.GetMethodID (class_ref, "setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V");
+				try {
+					JValue[] __args = new JValue[] { new JValue (value) };
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setShareAction_Lcom_evvira_document_sharing_ShareAction_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setShareAction", "(Lcom/evvira/document/sharing/ShareAction;)V"), __args);
 				} finally {
 				}
 			}
