@@ -83,8 +83,6 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getDefaultValue;
 		static IntPtr id_setDefaultValue_I;
 		public virtual int DefaultValue {
-			[Register ("setDefaultValue", "(I)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setDefaultValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getDefaultValue", "()I", "GetGetDefaultValueHandler")]
 			get {
 				// The method ID is looked up once and reused for exact-type calls.
@@ -100,6 +98,19 @@ namespace EvviRa.UI.Editors {
 						return JNIEnv.CallIntMethod  (Handle, id_getDefaultValue);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDefaultValue", "()I"));
+				} finally {
+				}
+			}
+			[global::Android.Runtime.Register ("setDefaultValue", "(I)V", "GetSetDefaultValue_IHandler")]
+			set {
+				if (id_setDefaultValue_I == IntPtr.Zero)
+					id_setDefaultValue_I = JNIEnv.GetMethodID (class_ref, "setDefaultValue", "(I)V");
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setDefaultValue_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultValue", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -140,8 +151,6 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getMaximumValue;
 		static IntPtr id_setMaximumValue_I;
 		public virtual int MaximumValue {
-			[Register ("setMaximumValue", "(I)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setMaximumValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getMaximumValue", "()I", "GetGetMaximumValueHandler")]
 			get {
 				if (id_getMaximumValue == IntPtr.Zero)
@@ -152,6 +161,19 @@ namespace EvviRa.UI.Editors {
 						return JNIEnv.CallIntMethod  (Handle, id_getMaximumValue);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMaximumValue", "()I"));
+				} finally {
+				}
+			}
+			[global::Android.Runtime.Register ("setMaximumValue", "(I)V", "GetSetMaximumValue_IHandler")]
+			set {
+				if (id_setMaximumValue_I == IntPtr.Zero)
+					id_setMaximumValue_I = JNIEnv.GetMethodID (class_ref, "setMaximumValue", "(I)V");
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMaximumValue_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaximumValue", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -192,8 +214,6 @@ namespace EvviRa.UI.Editors {
 		static IntPtr id_getMinimumValue;
 		static IntPtr id_setMinimumValue_I;
 		public virtual int MinimumValue {
-			[Register ("setMinimumValue", "(I)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setMinimumValue", "(I)V"), new JValue (value)); }
 			[global::Android.Runtime.Register ("getMinimumValue", "()I", "GetGetMinimumValueHandler")]
 			get {
 				if (id_getMinimumValue == IntPtr.Zero)
@@ -204,6 +224,19 @@ namespace EvviRa.UI.Editors {
 						return JNIEnv.CallIntMethod  (Handle, id_getMinimumValue);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMinimumValue", "()I"));
+				} finally {
+				}
+			}
+			[global::Android.Runtime.Register ("setMinimumValue", "(I)V", "GetSetMinimumValue_IHandler")]
+			set {
+				if (id_setMinimumValue_I == IntPtr.Zero)
+					id_setMinimumValue_I = JNIEnv.GetMethodID (class_ref, "setMinimumValue", "(I)V");
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMinimumValue_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMinimumValue", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
