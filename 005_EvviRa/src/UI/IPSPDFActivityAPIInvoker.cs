@@ -172,13 +172,16 @@ namespace EvviRa.UI {
 		IntPtr id_getPage;
 		IntPtr id_setPage_I;
 		public int Page {
-			[Register ("setPage", "(I)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setPage", "(I)V"), new JValue (value)); }
 			get {
 				if (id_getPage == IntPtr.Zero)
 					id_getPage = JNIEnv.GetMethodID (class_ref, "getPage", "()I");
 				// "()I" is a method with no arguments returning int, read with CallIntMethod.
 				return JNIEnv.CallIntMethod  (Handle, id_getPage);
+			}
+			set {
+				if (id_setPage_I == IntPtr.Zero)
+					id_setPage_I = JNIEnv.GetMethodID (class_ref, "setPage", "(I)V");
+				JNIEnv.CallVoidMethod  (Handle, id_setPage_I, new JValue (value));
 			}
 		}
 
