@@ -59,10 +59,10 @@ namespace EvviRa.UI.Search
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", new JValue(p0)), JniHandleOwnership.TransferLocalRef);
 				return;
 			} finally {
-				// FinishCreateInstance runs only when the runtime type is a managed subclass, and
-				// only after SetHandle has stored the handle, so callbacks made by the Java
+				// FinishCreateInstance runs whenever a Java object was allocated, and only after
+				// SetHandle has stored the handle, so callbacks made by the Java
 				// constructor reach a peer that already has its handle.
-				if (GetType () != typeof (IXNOZOSearchViewModular))
+				if (Handle != IntPtr.Zero)
 					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", new JValue (p0));
 			}
 		}
@@ -80,9 +80,9 @@ namespace EvviRa.UI.Search
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Landroid/util/AttributeSet;)V", new JValue(p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
 				return;
 			} finally {
-				// Same rule as the one-argument constructor: the subclass-only finish step must
+				// Same rule as the one-argument constructor: the finish step must
 				// follow SetHandle, which the finally block guarantees.
-				if (GetType () != typeof (IXNOZOSearchViewModular))
+				if (Handle != IntPtr.Zero)
 					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Landroid/util/AttributeSet;)V", new JValue (p0), new JValue (p1));
 			}
 		}
