@@ -215,14 +215,19 @@ namespace EvviRa.UI.SpecialMode.Controller {
 		IntPtr id_getTextSelection;
 		IntPtr id_setTextSelection_Lcom_evvira_datastructures_TextSelection_;
 		public unsafe global::EvviRa.Datastructures.TextSelection TextSelection {
-			[Register ("setTextSelection", "(Lcom/evvira/datastructures/TextSelection;)V", "")]
-			set { JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "setTextSelection", "(Lcom/evvira/datastructures/TextSelection;)V"), new JValue (value)); }
 			get {
 				if (id_getTextSelection == IntPtr.Zero)
 					id_getTextSelection = JNIEnv.GetMethodID (class_ref, "getTextSelection", "()Lcom/evvira/datastructures/TextSelection;");
 				// CallObjectMethod returns a local reference. TransferLocalRef makes GetObject
 				// take it over and release it, and a null result yields null.
 				return global::Java.Lang.Object.GetObject<global::EvviRa.Datastructures.TextSelection> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getTextSelection), JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (id_setTextSelection_Lcom_evvira_datastructures_TextSelection_ == IntPtr.Zero)
+					id_setTextSelection_Lcom_evvira_datastructures_TextSelection_ = JNIEnv.GetMethodID (class_ref, "setTextSelection", "(Lcom/evvira/datastructures/TextSelection;)V");
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setTextSelection_Lcom_evvira_datastructures_TextSelection_, __args);
 			}
 		}
 
