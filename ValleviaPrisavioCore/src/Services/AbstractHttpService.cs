@@ -74,10 +74,9 @@ namespace Vallevia.Prisavio.Core.Services
 
             try
             {
-                var httpResult = result;
                 var clientResult = await client.SendAsync(request, token);
 
-                await TransformHttpResponseMessageIntoHttpResult(httpResult, clientResult);
+                await TransformHttpResponseMessageIntoHttpResult(result, clientResult);
             }
             catch (TaskCanceledException)
             {
@@ -107,11 +106,10 @@ namespace Vallevia.Prisavio.Core.Services
 
             try
             {
-                var httpResult = result;
                 request.Content = new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded");
                 var clientResult = await client.SendAsync(request, token);
 
-                await TransformHttpResponseMessageIntoHttpResult(httpResult, clientResult);
+                await TransformHttpResponseMessageIntoHttpResult(result, clientResult);
             }
             catch (Exception ex)
             {

@@ -492,7 +492,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         private void UpdateNoteTitles()
         {
             int index = 0;
-            var freeSow = false;
+            var activeRowFound = false;
             foreach (var item in _noteListView.ItemsSource)
             {
                 // This assumes the layout's child at each index is the row for the item at the
@@ -504,16 +504,16 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
                 // note. It also counts when the current note has no title and this is the last
                 // row.
                 var isActiveNote = item == ViewModel.NoteEdit.CurrentNote || ViewModel.NoteEdit.CurrentNote == null || (ViewModel.NoteEdit.CurrentNote.Title == null && index == _noteListView.ItemsSource.Count() - 1);
-                if (!freeSow)
+                if (!activeRowFound)
                 {
-                    freeSow = isActiveNote;
+                    activeRowFound = isActiveNote;
                 }
 
                 if (titleTextView != null)
                 {
                     // The last row is also highlighted when no earlier row was active. This way
                     // one row is always marked.
-                    titleTextView.SetTextColor((isActiveNote || index == _noteListView.ItemsSource.Count() - 1 && !freeSow) ? Resources.GetColor(Resource.Color.workbook_primary) : Resources.GetColor(Resource.Color.primary));
+                    titleTextView.SetTextColor((isActiveNote || index == _noteListView.ItemsSource.Count() - 1 && !activeRowFound) ? Resources.GetColor(Resource.Color.workbook_primary) : Resources.GetColor(Resource.Color.primary));
                 }
 
                 index++;

@@ -145,10 +145,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Partial.Pages
                 var list = ThumbnailDownloadQueue.Take(5).ToList();
                 foreach (var page in list)
                 {
-                    var p = page;
                     // hack for now. proper solution: keep complete state within view model...
                     var localPath = await DownloadService.DownloadBookPage(page.Z50Image);
-                    p.ThumbnailSizeImageOnDisk = localPath;
+                    page.ThumbnailSizeImageOnDisk = localPath;
                     ThumbnailDownloadQueue.Remove(page);
                     if (!PagesToUpdate.Contains(page))
                     {
