@@ -594,10 +594,10 @@ namespace Vallevia.Prisavio.Droid.Views
 			canvas.DrawCircle(Width / 2f, Height / 2f, innerCircleRadius, innerCirclePaint);
 
 			//Draw finished
-			canvas.DrawArc(finishedOuterRect, 270, angle, false, (Paint)finishedPaint);
+			canvas.DrawArc(finishedOuterRect, 270, angle, false, finishedPaint);
 
 			//Draw unfinished
-			canvas.DrawArc(unfinishedOuterRect, 270 + angle, 360 - angle, false, (Paint)unfinishedPaint);
+			canvas.DrawArc(unfinishedOuterRect, 270 + angle, 360 - angle, false, unfinishedPaint);
 
 			// ?? binds looser than +, so this is text ?? (prefix + progress + suffix). With the
 			// default prefix and suffix, progress 42 reads "42%".

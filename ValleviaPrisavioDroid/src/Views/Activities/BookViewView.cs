@@ -219,7 +219,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
     {
       for (int i = 0; i < _thumnailsRecycler.ChildCount; i++)
       {
-        View relativeLayout = (View)(_thumnailsRecycler.GetChildAt(i) as RelativeLayout);
+        View relativeLayout = _thumnailsRecycler.GetChildAt(i) as RelativeLayout;
         // Each thumbnail item can hold two images (front and back of a spread); both are hidden
         // before their bitmaps are handed over.
         var odd = relativeLayout.FindViewById<ImageView>(Resource.Id.image_view_fold_out_view_pager_top_view);

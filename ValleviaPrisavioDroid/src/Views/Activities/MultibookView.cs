@@ -94,14 +94,14 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         {
             // ElementAt throws if the position is outside the list, unlike the homework view, and
             // the cast gives null for items that are not MultiBookIndexItem.
-            var selected = ViewModel.Level1Entries.ElementAt(args.Position) as MultiBookIndexItem;
+            var selected = ViewModel.Level1Entries.ElementAt(args.Position);
 
             ViewModel.NavigateToEntryCommand.Execute(selected);
         }
 
         void Level2EntriesOnItemClick(object sender, AdapterView.ItemClickEventArgs args)
         {
-            var selected = ViewModel.Level2Entries.ElementAt(args.Position) as MultiBookIndexItem;
+            var selected = ViewModel.Level2Entries.ElementAt(args.Position);
 
             ViewModel.NavigateToEntryCommand.Execute(selected);
         }

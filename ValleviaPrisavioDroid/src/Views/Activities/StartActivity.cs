@@ -497,11 +497,11 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             _lastShownFragmentIndex = index;
             for (int i = 0; i < count; i++)
             {
-                ((LinearLayout)((LinearLayout)_tabsLinearLayout).GetChildAt(i)).GetChildAt(1)
+                ((LinearLayout)_tabsLinearLayout.GetChildAt(i)).GetChildAt(1)
                     .SetBackgroundColor(Resources.GetColor(global::Android.Resource.Color.Transparent));
             }
 
-            ((LinearLayout)((LinearLayout)_tabsLinearLayout).GetChildAt(index)).GetChildAt(1)
+            ((LinearLayout)_tabsLinearLayout.GetChildAt(index)).GetChildAt(1)
                 .SetBackgroundColor(Resources.GetColor(global::Android.Resource.Color.White));
         }
 

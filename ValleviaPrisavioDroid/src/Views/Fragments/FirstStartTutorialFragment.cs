@@ -141,13 +141,13 @@ namespace Vallevia.Prisavio.Droid.Views.Fragments
 
                 // set the image widths/margins
                 var layout = (LinearLayout.LayoutParams)view.LayoutParameters;
-                layout.Width = (int)Helper.DpToPx(Activity, 13f);
-                layout.Height = (int)Helper.DpToPx(Activity, 13f);
+                layout.Width = Helper.DpToPx(Activity, 13f);
+                layout.Height = Helper.DpToPx(Activity, 13f);
                 
                 // The first dot has no left margin so the row does not start with a gap.
                 if (i > 0)
                 {
-                    layout.LeftMargin = (int)Helper.DpToPx(Activity, 4f);
+                    layout.LeftMargin = Helper.DpToPx(Activity, 4f);
                 }
                 
                 view.SetBackgroundResource(Resource.Drawable.indicator_inactive);
