@@ -59,9 +59,21 @@ namespace Prisavio.Tests
             Activity.Results.Enqueue(new Intent(Intent.ActionView, Android.Net.Uri.FromFile(new Java.IO.File(pdf))));
             start.ProductActionsViewModel.ImportMaterialCommand.Execute(null);
             await Until(() => UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert.") == 1);
+            // Sent before the file can be read: the app goes on without it. Once it is there, the
+            // screen recreated by turning the device imports it, and turned again doesn't repeat it.
+            var sentPdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
             var sent = new Intent(Application.Context, typeof(StartActivity)) { Action = Intent.ActionView };
-            Application.Context.StartActivity(sent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(pdf)), "application/pdf"));
+            Application.Context.StartActivity(sent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(sentPdf)), "application/pdf"));
+            var receiver = await Until(() => Activity.Started.Contains(sent) ? Activity.LastCreated : null);
+            File.Copy(pdf, sentPdf);
+            receiver.Recreate();
             await Until(() => UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert.") == 2);
+            var turned = await Until(() => Activity.LastCreated != receiver ? Activity.LastCreated : null);
+            turned.Recreate();
+            await Until(() => Activity.LastCreated != turned);
+            await Task.Delay(500);
+            await Until(() => true);
+            Assert.Equal(2, UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert."));
 
             await start.AllProductsViewModel.Fill();
             var notebooks = start.AllProductsViewModel.AllProducts.OfType<NotebookProductViewModel>().ToList();

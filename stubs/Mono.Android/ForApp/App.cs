@@ -118,16 +118,19 @@ namespace Android.App
 			}
 		}
 
-		// Creates the activity and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu.
-		static void Create (Intent intent)
+		// Creates the activity and takes it through OnCreate, OnStart, OnResume, OnPostResume, then the options menu;
+		// a recreated one gets its saved state in OnCreate, OnPostCreate and OnRestoreInstanceState.
+		static void Create (Intent intent, Bundle savedInstanceState = null)
 		{
 			var activity = (Activity) Activator.CreateInstance (intent.ComponentType);
 			activity.Intent = intent;
 			LastCreated = activity;
-			activity.OnCreate (null);
+			activity.OnCreate (savedInstanceState);
 			activity.created = true;
-			activity.OnPostCreate (null);
+			activity.OnPostCreate (savedInstanceState);
 			activity.OnStart ();
+			if (savedInstanceState != null)
+				activity.OnRestoreInstanceState (savedInstanceState);
 			activity.OnResume ();
 			activity.OnPostResume ();
 			activity.InvalidateOptionsMenu ();
@@ -156,6 +159,18 @@ namespace Android.App
 			OnPause ();
 			OnStop ();
 			return true;
+		}
+
+		// A configuration change, as when the device is turned: this activity saves its state and is destroyed inline,
+		// and a new one is created from the same intent with that state on the main thread.
+		public virtual void Recreate ()
+		{
+			var state = new Bundle ();
+			OnPause ();
+			OnSaveInstanceState (state);
+			OnStop ();
+			OnDestroy ();
+			Application.SynchronizationContext.Post (_ => Create (Intent, state), null);
 		}
 
 		// Ends the activity: OnPause, OnStop, OnDestroy run inline.

@@ -34,6 +34,7 @@ namespace Android.OS
 		public void PutString (string key, string value) { Put (key, value); }
 		public void PutBundle (string key, Bundle value) { Put (key, value); }
 		public void PutParcelable (string key, IParcelable value) { Put (key, value); }
+		public void PutStringArrayList (string key, IList<string> value) { Put (key, value == null ? null : new List<string> (value)); }
 
 		public bool GetBoolean (string key) { return Get (key, false); }
 		public bool GetBoolean (string key, bool defaultValue) { return Get (key, defaultValue); }
@@ -45,6 +46,7 @@ namespace Android.OS
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
 		public IParcelable GetParcelable (string key) { return Get<IParcelable> (key, null); }
+		public IList<string> GetStringArrayList (string key) { return Get<IList<string>> (key, null); }
 	}
 
 	public enum BuildVersionCodes

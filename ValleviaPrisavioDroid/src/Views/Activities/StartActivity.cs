@@ -53,8 +53,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
 
         private ActionBarDrawerToggle _drawerToggle;
         private int _lastShownFragmentIndex;
-        // These are content URIs already imported by this activity instance, so the check on each
-        // resume does not import the same shared PDF twice.
+        // These are content URIs already imported by this activity, kept in its saved state, so
+        // neither the check on each resume nor a recreated activity (e.g. after turning the
+        // device) imports the same shared PDF twice.
         private readonly List<string> _importedContent = new List<string>();
 
         private const string Startviewlatestbooksfragment = "StartViewLatestBooksFragment";
@@ -65,7 +66,8 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         // instance.
         private static bool HockeyRegistered;
 
-        // Async void: any failure while importing is not observed by the caller.
+        // Async void, so a failure while importing is caught here; the URI is then forgotten and
+        // the next resume tries again.
         private async void CheckIntent()
         {
             // Only view intents are handled, which matches the PDF intent filter above.
@@ -79,10 +81,18 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
                 }
 
                 _importedContent.Add(content);
-                // The shared content is copied to a file first, and that path is then imported as
-                // a notebook.
-                var filepath = Mvx.IocConstruct<DroidSharingService>().ImportFromContent(this, Intent);
-                await Mvx.Resolve<INoteBookService>().ImportNotebook(filepath);
+                try
+                {
+                    // The shared content is copied to a file first, and that path is then imported
+                    // as a notebook.
+                    var filepath = Mvx.IocConstruct<DroidSharingService>().ImportFromContent(this, Intent);
+                    await Mvx.Resolve<INoteBookService>().ImportNotebook(filepath);
+                }
+                catch (Exception e)
+                {
+                    _importedContent.Remove(content);
+                    Mvx.Error("StartActivity CheckIntent: import of {0} failed - {1}", content, e.Message);
+                }
             }
         }
 
@@ -97,6 +107,7 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             if (bundle != null)
             {
                 _lastShownFragmentIndex = bundle.GetInt("_lastShownFragmentIndex", 0);
+                _importedContent.AddRange(bundle.GetStringArrayList("_importedContent"));
             }
 
             base.OnCreate(bundle);
@@ -151,9 +162,10 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
         /// <param name="outState">The bundle.</param>
         protected override void OnSaveInstanceState(Bundle outState)
         {
-            // The tab index is written before the base call, so it is stored with the activity
-            // state.
+            // The tab index and the imported URIs are written before the base call, so they are
+            // stored with the activity state.
             outState.PutInt("_lastShownFragmentIndex", _lastShownFragmentIndex);
+            outState.PutStringArrayList("_importedContent", _importedContent);
             base.OnSaveInstanceState(outState);
         }
 
