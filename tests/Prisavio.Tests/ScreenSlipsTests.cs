@@ -36,7 +36,7 @@ namespace Prisavio.Tests
         }
 
         [Fact]
-        public async Task OnlyTheShownStartTabIsMarked()
+        public async Task OnlyTheShownStartTabIsMarkedAndBackLeavesTheTabs()
         {
             AppHarness.Setup();
             Mvx.Resolve<IMvxAndroidViewPresenter>().Show(new MvxViewModelRequest(typeof(StartViewModel), null, null, MvxRequestedBy.Unknown));
@@ -48,6 +48,10 @@ namespace Prisavio.Tests
             var tabs = start.FindViewById<LinearLayout>(Resource.Id.tabs_linear_layout);
             var marks = Enumerable.Range(0, 3).Select(i => ((ColorDrawable)((LinearLayout)tabs.GetChildAt(i)).GetChildAt(1).Background).Color);
             Assert.Equal(new[] { Color.White, Color.Transparent, Color.Transparent }, marks);
+
+            // Back leaves the screen rather than taking a tab away and leaving the frame empty.
+            start.OnBackPressed();
+            Assert.True(start.IsFinishing);
         }
 
         [Fact]

@@ -360,9 +360,9 @@ namespace Vallevia.Prisavio.Droid.Views.Activities
             {
                 FragmentTransaction trans = SupportFragmentManager.BeginTransaction();
 
+                // Tab fragments stay off the back stack: the others are only hidden, so popping one
+                // would leave the frame empty, and back leaves the activity instead.
                 trans.Add(Resource.Id.main_fragment_frame, frag, tag);
-                // Each newly added tab fragment goes on the back stack, so back can pop it.
-                trans.AddToBackStack(null);
 
                 trans.Commit();
 
