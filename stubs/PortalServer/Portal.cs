@@ -40,6 +40,7 @@ namespace PortalServer
         public ConcurrentDictionary<string, string> Sessions { get; } = new ConcurrentDictionary<string, string>();
         public ConcurrentDictionary<string, DateTime> Licences { get; } = new ConcurrentDictionary<string, DateTime>();
         public ConcurrentQueue<Dictionary<string, string>> SupportMessages { get; } = new ConcurrentQueue<Dictionary<string, string>>();
+        public bool PdfListDown { get; set; }
         private readonly ConcurrentDictionary<string, byte[]> _zips = new ConcurrentDictionary<string, byte[]>();
 
         public Portal(string dataFolder)

@@ -188,8 +188,8 @@ namespace PortalServer
                 return Results.File(Portal.Png(org ? 300 : 150, org ? 400 : 200, Portal.Colour(isbn + name.Split('-')[0])), "image/png");
             });
 
-            // The list of PDF editions: the books with a PDF file, as the app reads it (id, isbn, url).
-            app.MapGet("/api/v1/pdf-data", (HttpContext ctx) => Json(ctx, ((JsonArray)portal.Catalogue["books"]).OfType<JsonObject>()
+            // The list of PDF editions: the books with a PDF file, as the app reads it (id, isbn, url); 503 while it is down.
+            app.MapGet("/api/v1/pdf-data", (HttpContext ctx) => portal.PdfListDown ? Results.StatusCode(503) : Json(ctx, ((JsonArray)portal.Catalogue["books"]).OfType<JsonObject>()
                 .Where(b => (string)b["downloadUrl"] != null)
                 .Select((b, i) => new { id = i + 1, isbn = (string)b["sku"], url = (string)b["downloadUrl"] })));
 
@@ -276,6 +276,18 @@ namespace PortalServer
             app.MapDelete("/admin/support", () =>
             {
                 portal.SupportMessages.Clear();
+                return Results.Ok();
+            });
+
+            // Takes the PDF-edition list down (DELETE) and up again (POST).
+            app.MapDelete("/admin/pdf-data", () =>
+            {
+                portal.PdfListDown = true;
+                return Results.Ok();
+            });
+            app.MapPost("/admin/pdf-data", () =>
+            {
+                portal.PdfListDown = false;
                 return Results.Ok();
             });
 

@@ -64,6 +64,11 @@ namespace Prisavio.Tests
             (await _admin.DeleteAsync(BaseUrl + path)).EnsureSuccessStatusCode();
         }
 
+        public async Task AdminPost(string path)
+        {
+            (await _admin.PostAsync(BaseUrl + path, null)).EnsureSuccessStatusCode();
+        }
+
         public void Dispose()
         {
             _server.StopAsync().GetAwaiter().GetResult();

@@ -290,6 +290,19 @@ namespace Prisavio.Tests
             pdfTile.DeleteCommand.Execute(null);
             await Until(async () => !(await books.GetByIsbn(Mathematik)).PdfIsDownloaded);
             Assert.False(File.Exists(file));
+
+            // While the portal's PDF-edition list is down, a sync keeps the edition offered.
+            await _portal.AdminDelete("/admin/pdf-data");
+            try
+            {
+                await Mvx.Resolve<IBooksService>().ForceSync();
+            }
+            finally
+            {
+                await _portal.AdminPost("/admin/pdf-data");
+            }
+            Assert.True((await books.GetByIsbn(Mathematik)).HasPdfVariant);
+            Assert.Equal(book.DownloadUrl, (await books.GetByIsbn(Mathematik)).DownloadUrl);
         }
 
         [Fact]

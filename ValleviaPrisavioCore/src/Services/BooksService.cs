@@ -605,7 +605,9 @@ namespace Vallevia.Prisavio.Core.Services
         /// <returns></returns>
         private async Task AdjustHasPdfVariantAttribute(IEnumerable<Book> allBooks)
         {
-            var pdfBooks = await GetPdfVariantsFromApi();
+            // A failed fetch (null) keeps the PDF editions that the last sync stored.
+            var pdfBooks = await GetPdfVariantsFromApi() ?? (await _bookRepository.GetAllBooksUnfiltered())
+                .Where(x => x.HasPdfVariant).Select(x => new TempPdfBook { Isbn = x.Isbn, DownloadUrl = x.DownloadUrl }).ToList();
             var pdbBooksIsbn = pdfBooks.Select(x => x.Isbn).ToList();
 
             // Books marked as PDF are deleted from the database outright, not just unflagged. The
@@ -727,11 +729,11 @@ namespace Vallevia.Prisavio.Core.Services
             }
             catch (Exception e)
             {
-                Mvx.Resolve<Chance.MvvmCross.Plugins.UserInteraction.IUserInteraction>().Alert(
-                    e.Message + "\n\n-----\n\n" + e.StackTrace);
-                // On failure the user sees the raw exception in an alert, and an empty list is
-                // returned. AdjustHasPdfVariantAttribute then clears HasPdfVariant on every book.
-                return new List<TempPdfBook>();
+                Mvx.Resolve<Chance.MvvmCross.Plugins.UserInteraction.IUserInteraction>().Alert(e.Message);
+                // On failure the user sees the exception's message in an alert, and null is
+                // returned, as for an empty answer; AdjustHasPdfVariantAttribute then keeps the
+                // stored editions.
+                return null;
             }
         }
 
