@@ -329,8 +329,9 @@ namespace Vallevia.Prisavio.Core.ViewModels.Full
 
 		public int CurrentPagePercent {
 			get {
-				// Percentage of pages read; with 0 pages the division gives a non-finite float.
-				return Convert.ToInt16(((CurrentPageNumber*1f)/TotalPagesNumber)*100f);
+				// Percentage of pages read; 0 while no pages are loaded, where the division would
+				// give a non-finite float.
+				return TotalPagesNumber > 0 ? Convert.ToInt16(((CurrentPageNumber*1f)/TotalPagesNumber)*100f) : 0;
 			}
 		}
 
