@@ -52,7 +52,7 @@ namespace Vallevia.Prisavio.Droid.Services
 							using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
 							{
 								var plainTextBytes = new byte[cipherTextBytes.Length];
-								var decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+								var decryptedByteCount = cryptoStream.ReadAtLeast(plainTextBytes, plainTextBytes.Length, false);
 								return Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
 							}
 						}
