@@ -198,6 +198,13 @@ namespace Vallevia.Prisavio.Core.Services
 			var noteBooks = await _noteBookRepository.GetAllNoteBooks();
 			foreach (var noteBook in noteBooks)
 			{
+				// A row without a path is still being created (import or new notebook); it is
+				// listed once its file is in place, and must not be taken for a lost one.
+				if (noteBook.RelativePath == null)
+				{
+					continue;
+				}
+
 				if (!_fileStore.Exists(noteBook.RelativePath))
 				{
 					await _noteBookRepository.Delete(noteBook);
