@@ -72,7 +72,7 @@ namespace Prisavio.Tests
             turned.Recreate();
             await Until(() => Activity.LastCreated != turned);
             await Task.Delay(500);
-            await Until(() => true);
+            Activity.RunQueued();
             Assert.Equal(2, UserInteractionAnswers.Shown.Count(x => x == "Das Notizbuch wurde importiert."));
 
             await start.AllProductsViewModel.Fill();

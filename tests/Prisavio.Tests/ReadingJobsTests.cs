@@ -301,8 +301,9 @@ namespace Prisavio.Tests
             {
                 await _portal.AdminPost("/admin/pdf-data");
             }
-            Assert.True((await books.GetByIsbn(Mathematik)).HasPdfVariant);
-            Assert.Equal(book.DownloadUrl, (await books.GetByIsbn(Mathematik)).DownloadUrl);
+            var kept = await books.GetByIsbn(Mathematik);
+            Assert.True(kept.HasPdfVariant);
+            Assert.Equal(book.DownloadUrl, kept.DownloadUrl);
         }
 
         [Fact]
